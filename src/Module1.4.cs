@@ -1,0 +1,1491 @@
+using System;
+using System.Runtime;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Copies one 8-byte pointer value into the slot at _Ptr. A null destination is skipped, and
+    /// the copy still counts as done. The allocator argument is never used.
+    /// </summary>
+    internal static unsafe void ConstructComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
+    {
+        CComponent** result = _Ptr;
+        bool constructed = false;
+
+        // The flag is set only after the copy finishes, so the finally block releases the slot
+        // only if the copy threw partway through.
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            // Setting this after the store is what separates success from an exception. Moving it
+            // earlier would stop the cleanup path from ever running.
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CComponent** ForwardComponentPtr(CComponent** _Arg)
+    {
+        return _Arg;
+    }
+
+    /// <summary>
+    /// Performs the same 8-byte pointer copy as the construct form, but with no cleanup on failure.
+    /// </summary>
+    internal static unsafe void AssignComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)a;
+    }
+
+    internal static unsafe CbcCollection** ForwardCollectionPtr(CbcCollection** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
+    {
+        CbcCollection** result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CbcCollection** ForwardCollectionRef(CbcCollection** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)a;
+    }
+
+    internal static unsafe CfeaSubcase** ForwardSubcasePtr(CfeaSubcase** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
+    {
+        CfeaSubcase** result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CfeaSubcase** ForwardSubcaseRef(CfeaSubcase** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)a;
+    }
+
+    internal static unsafe CoordinateSystem** ForwardCoordinatePtr(CoordinateSystem** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
+    {
+        CoordinateSystem** result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CoordinateSystem** ForwardCoordinateRef(CoordinateSystem** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)a;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag ComponentIteratorTag(CComponent** A_0, CComponent** A_1)
+    {
+        return default;
+    }
+
+    internal static unsafe void DestroyComponentRange(CComponent** _First, CComponent** _Last, std.ComponentRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        return;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag CollectionIteratorTag(CbcCollection** A_0, CbcCollection** A_1)
+    {
+        return default;
+    }
+
+    internal static unsafe void DestroyCollectionRange(CbcCollection** _First, CbcCollection** _Last, std.CollectionRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        return;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag SubcaseIteratorTag(CfeaSubcase** A_0, CfeaSubcase** A_1)
+    {
+        return default;
+    }
+
+    internal static unsafe void DestroySubcaseRange(CfeaSubcase** _First, CfeaSubcase** _Last, std.SubcaseRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        return;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag CoordinateIteratorTag(CoordinateSystem** A_0, CoordinateSystem** A_1)
+    {
+        return default;
+    }
+
+    internal static unsafe void DestroyCoordinateRange(CoordinateSystem** _First, CoordinateSystem** _Last, std.CoordinateRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        return;
+    }
+
+    internal static unsafe void AssignGraphicsPtrValue(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void AssignComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void AssignCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void AssignSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void AssignCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void ConstructGraphicsPtr(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void ConstructComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void ConstructCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void ConstructSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void ConstructCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CComponent** ForwardComponentSrc(CComponent** _Src)
+    {
+        return _Src;
+    }
+
+    /// <summary>
+    /// Writes the source pointer into *_Dest and returns _Dest, so calls can be chained. _Dest must
+    /// not be null, because this method has no null check.
+    /// </summary>
+    internal static unsafe CComponent*** StoreComponentPtr(CComponent*** _Dest, CComponent** _Src)
+    {
+        *_Dest = _Src;
+        return _Dest;
+    }
+
+    internal static unsafe CbcCollection** ForwardCollectionSrc(CbcCollection** _Src)
+    {
+        return _Src;
+    }
+
+    internal static unsafe CbcCollection*** StoreCollectionPtr(CbcCollection*** _Dest, CbcCollection** _Src)
+    {
+        *_Dest = _Src;
+        return _Dest;
+    }
+
+    internal static unsafe CfeaSubcase** ForwardSubcaseSrc(CfeaSubcase** _Src)
+    {
+        return _Src;
+    }
+
+    internal static unsafe CfeaSubcase*** StoreSubcasePtr(CfeaSubcase*** _Dest, CfeaSubcase** _Src)
+    {
+        *_Dest = _Src;
+        return _Dest;
+    }
+
+    internal static unsafe CoordinateSystem** ForwardCoordinateSrc(CoordinateSystem** _Src)
+    {
+        return _Src;
+    }
+
+    internal static unsafe CoordinateSystem*** StoreCoordinatePtr(CoordinateSystem*** _Dest, CoordinateSystem** _Src)
+    {
+        *_Dest = _Src;
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Ignores its argument and always returns a null pointer of the component-graphics type.
+    /// </summary>
+    internal static unsafe ComponentGraphics** NullGraphicsPtr(ComponentGraphics** A_0)
+    {
+        return (ComponentGraphics**)(void*)null;
+    }
+
+    internal static unsafe CComponent** NullComponentPtr(CComponent** A_0)
+    {
+        return (CComponent**)(void*)null;
+    }
+
+    internal static unsafe CbcCollection** NullCollectionPtr(CbcCollection** A_0)
+    {
+        return (CbcCollection**)(void*)null;
+    }
+
+    internal static unsafe CfeaSubcase** NullSubcasePtr(CfeaSubcase** A_0)
+    {
+        return (CfeaSubcase**)(void*)null;
+    }
+
+    internal static unsafe CoordinateSystem** NullCoordinatePtr(CoordinateSystem** A_0)
+    {
+        return (CoordinateSystem**)(void*)null;
+    }
+
+    internal static void ComputeIrfLow()
+    {
+        // Sets the value 100 below irk. The result is truncated to uint, so if irk is below 100 it
+        // wraps to a large value instead of going negative.
+        irf = (uint)(irk - 100L);
+    }
+
+    internal static void ComputeIraLow()
+    {
+        // Sets the value 500 below irk. For example, irk = 1200 gives 700, while irk = 300 wraps
+        // around in uint.
+        ira = (uint)(irk - 500L);
+    }
+
+    internal static void ComputeIsgLow()
+    {
+        isg = (uint)(ism - 100L);
+    }
+
+    internal static void ComputeIsaLow()
+    {
+        isa = (uint)(ism - 500L);
+    }
+
+    internal static void ComputeItmLow()
+    {
+        itm = (uint)(itq - 100L);
+    }
+
+    internal static void ComputeItiLow()
+    {
+        iti = (uint)(itq - 500L);
+    }
+
+    internal static void ComputeIuiLow()
+    {
+        iui = (uint)(iun - 100L);
+    }
+
+    internal static void ComputeIucLow()
+    {
+        iuc = (uint)(iun - 500L);
+    }
+
+    internal static unsafe void CompareCbcGraphics(std.CbcGraphicsTraits* a, CbcGraphics** A_0, CbcGraphics** A_1)
+    {
+        return;
+    }
+
+    internal static unsafe void CompareGraphicsStruct(std.NativeHandleA* a, bcGraphicsStruct* A_0, bcGraphicsStruct* A_1)
+    {
+        return;
+    }
+
+    internal static unsafe ulong GraphicsMaxCount(std.NativeHandleA* a)
+    {
+        // This ceiling must stay in step with the limit tested in the allocators, because callers
+        // can use it to size requests that the allocators will then accept.
+        return 329406144173384850uL;
+    }
+
+    /// <summary>
+    /// Allocates raw, unconstructed storage for _Count graphics structs of 56 bytes each. For
+    /// example, a count of 3 requests 168 bytes. Elements still have to be built in place before
+    /// use.
+    /// </summary>
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStruct(std.GraphicsStructAllocatorPt* a, ulong _Count)
+    {
+        void* result = null;
+
+        // A zero count skips allocation entirely and returns null without raising an error, so
+        // callers must accept a null result for an empty request.
+        if (_Count != 0UL)
+        {
+            // Rejects counts above this ceiling before multiplying by the 56-byte element size, so
+            // the product cannot wrap around 64 bits and request a smaller block than the count
+            // implies. If the count passes but the allocation returns null, the same bad-alloc
+            // path is taken.
+            if (329406144173384850uL < _Count || (result = @new(_Count * 56uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (bcGraphicsStruct*)result;
+    }
+
+    internal static unsafe ulong GraphicsMaxCountPt(std.GraphicsStructAllocatorPt* a)
+    {
+        return 329406144173384850uL;
+    }
+
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructMp(std.GraphicsStructAllocator* a, ulong _Count)
+    {
+        void* result = null;
+
+        if (_Count != 0UL)
+        {
+            if (329406144173384850uL < _Count || (result = @new(_Count * 56uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (bcGraphicsStruct*)result;
+    }
+
+    internal static unsafe ulong GraphicsMaxCountMp(std.GraphicsStructAllocator* _Al)
+    {
+        return 329406144173384850uL;
+    }
+
+    internal static unsafe ulong GraphicsMaxCountAlloc(std.GraphicsStructAllocator* a)
+    {
+        return 329406144173384850uL;
+    }
+
+    internal static unsafe CbcGraphics** IdentityCbcGraphicsPtr(CbcGraphics** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void ConstructCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void AssignCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)b;
+    }
+
+    internal static unsafe bcGraphicsStruct* IdentityGraphicsStruct(bcGraphicsStruct* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Builds the struct in place at _Ptr by copying from b through lfu. A null destination does
+    /// nothing, and the finally block releases the slot only if lfu throws.
+    /// </summary>
+    internal static unsafe void ConstructGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    {
+        var _This_arg = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, b);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(_This_arg, _Ptr);
+        }
+    }
+
+    internal static unsafe void AssignGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    {
+        var @this = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, b);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(@this, _Ptr);
+        }
+    }
+
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructNoAlloc(ulong _Count, bcGraphicsStruct* __unnamed001)
+    {
+        void* result = null;
+
+        if (_Count != 0UL)
+        {
+            if (329406144173384850uL < _Count || (result = @new(_Count * 56uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (bcGraphicsStruct*)result;
+    }
+
+    internal static unsafe CbcGraphics** ForwardCbcGraphicsRef(CbcGraphics** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
+    {
+        CbcGraphics** result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe CbcGraphics** ForwardCbcGraphicsPtr(CbcGraphics** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)a;
+    }
+
+    internal static unsafe bcGraphicsStruct* ForwardGraphicsStructRef(bcGraphicsStruct* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    {
+        var @this = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, a);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(@this, _Ptr);
+        }
+    }
+
+    internal static unsafe bcGraphicsStruct* ForwardGraphicsStructPtr(bcGraphicsStruct* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    {
+        var @this = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, a);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(@this, _Ptr);
+        }
+    }
+
+    /// <summary>
+    /// Hands the whole range to qgx with a zero offset and a non-scalar tag, so element copies run
+    /// through per-element construction instead of a raw block copy.
+    /// </summary>
+    internal static unsafe bcGraphicsStruct* CopyGraphicsStructRange(bcGraphicsStruct* _First, bcGraphicsStruct* _Last, bcGraphicsStruct* _Dest, std.GraphicsStructAllocatorPt* _Al)
+    {
+        return qgx(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal static unsafe void AssignCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** _Val)
+    {
+        if (_Ptr != null)
+            *(long*)_Ptr = *(long*)_Val;
+    }
+
+    internal static unsafe void ConstructGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
+    {
+        var @this = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, _Val);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(@this, _Ptr);
+        }
+    }
+
+    internal static unsafe void ConstructCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void AssignGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, b);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe bcGraphicsStruct* ForwardGraphicsStructSrc(bcGraphicsStruct* _Src)
+    {
+        return _Src;
+    }
+
+    internal static unsafe bcGraphicsStruct* MoveGraphicsStructRange(bcGraphicsStruct* _First, bcGraphicsStruct* _Last, bcGraphicsStruct* _Dest, std.GraphicsStructAllocatorPt* _Al)
+    {
+        return qgx(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal static unsafe bcGraphicsStruct** StoreGraphicsStructPtr(bcGraphicsStruct** _Dest, bcGraphicsStruct* _Src)
+    {
+        *_Dest = _Src;
+        return _Dest;
+    }
+
+    internal static unsafe CbcGraphics** NullCbcGraphicsPtr(CbcGraphics** A_0)
+    {
+        return (CbcGraphics**)(void*)null;
+    }
+
+    internal static unsafe bcGraphicsStruct* NullGraphicsStructPtr(bcGraphicsStruct* A_0)
+    {
+        return null;
+    }
+
+    internal static unsafe void AssignGraphicsStructAlt(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, b);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe bcGraphicsStruct* ForwardGraphicsStructAlt(bcGraphicsStruct* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructGraphicsStructAlt(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, a);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe void AssignGraphicsStructAltMp(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                lfu(_Ptr, b);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static void ComputeIxlLow()
+    {
+        ixl = (uint)(ixp - 100L);
+    }
+
+    internal static void ComputeIxhLow()
+    {
+        ixh = (uint)(ixp - 500L);
+    }
+
+    internal static unsafe float* NodeCoordX(CNodeCoord* a)
+    {
+        return *(float**)a;
+    }
+
+    internal static unsafe void SaveNodeCoord(CNodeCoord* a, string fileName)
+    {
+        return;
+    }
+
+    internal static void ComputeIyrLow()
+    {
+        iyr = (uint)(iyv - 100L);
+    }
+
+    internal static void ComputeIykLow()
+    {
+        iyk = (uint)(iyv - 500L);
+    }
+
+    internal static void ComputeIzuLow()
+    {
+        izu = (uint)(izy - 100L);
+    }
+
+    internal static void ComputeIzpLow()
+    {
+        izp = (uint)(izy - 500L);
+    }
+
+    internal static void ComputeJarLow()
+    {
+        jar = (uint)(jax - 100L);
+    }
+
+    internal static void ComputeJanLow()
+    {
+        jan = (uint)(jax - 500L);
+    }
+
+    internal static void ComputeJbtLow()
+    {
+        jbt = (uint)(jby - 100L);
+    }
+
+    internal static void ComputeJboLow()
+    {
+        jbo = (uint)(jby - 500L);
+    }
+
+    internal static void ComputeJcrLow()
+    {
+        jcr = (uint)(jcw - 100L);
+    }
+
+    internal static void ComputeJcnLow()
+    {
+        jcn = (uint)(jcw - 500L);
+    }
+
+    internal static void ComputeJdrLow()
+    {
+        jdr = (uint)(jdw - 100L);
+    }
+
+    internal static void ComputeJdnLow()
+    {
+        jdn = (uint)(jdw - 500L);
+    }
+
+    internal static void ComputeJepLow()
+    {
+        jep = (uint)(jev - 100L);
+    }
+
+    internal static void ComputeJelLow()
+    {
+        jel = (uint)(jev - 500L);
+    }
+
+    internal static void ComputeJfrLow()
+    {
+        jfr = (uint)(jfv - 100L);
+    }
+
+    internal static void ComputeJflLow()
+    {
+        jfl = (uint)(jfv - 500L);
+    }
+
+    internal static void ComputeJgoLow()
+    {
+        jgo = (uint)(jgs - 100L);
+    }
+
+    internal static void ComputeJgkLow()
+    {
+        jgk = (uint)(jgs - 500L);
+    }
+
+    internal static void ComputeJhhLow()
+    {
+        jhh = (uint)(jhp - 100L);
+    }
+
+    internal static void ComputeJhdLow()
+    {
+        jhd = (uint)(jhp - 500L);
+    }
+
+    /// <summary>
+    /// Only the component id string is released. The node, graphics and color arguments are left
+    /// untouched.
+    /// </summary>
+    internal static unsafe void ReleaseTetraComponent(TetraP* a, std.StringStorage* componentId, CNodeCoord* nodeCoord, ModelGraphics* modelGraphics, ComponentGraphics* compGraphics, int* color)
+    {
+        lmu(componentId, true, 0UL);
+    }
+
+    /// <summary>
+    /// The recursion depth equals x. The product is truncated to 16 bits, so results wrap for x of
+    /// 9 and above. For example, 8 gives 40320, while 9 does not give 362880. Both 0 and 1 return
+    /// 1.
+    /// </summary>
+    internal static ushort Factorial(ushort x)
+    {
+        return (ushort)((x <= 1) ? 1 : (Factorial((ushort)(x - 1)) * x));
+    }
+
+    /// <summary>
+    /// The exponent is an unsigned 16-bit value, so negative powers cannot be requested through
+    /// this method.
+    /// </summary>
+    internal static double PowerByUshort(double _Left, ushort _Right)
+    {
+        return Math.Pow(_Left, _Right);
+    }
+
+    internal static void ComputeJilLow()
+    {
+        jil = (uint)(jip - 100L);
+    }
+
+    internal static void ComputeJihLow()
+    {
+        jih = (uint)(jip - 500L);
+    }
+
+    internal static void ComputeJjcLow()
+    {
+        jjc = (uint)(jjj - 100L);
+    }
+
+    internal static void ComputeJiyLow()
+    {
+        jiy = (uint)(jjj - 500L);
+    }
+
+    internal static void ComputeJkdLow()
+    {
+        jkd = (uint)(jkj - 100L);
+    }
+
+    internal static void ComputeJjzLow()
+    {
+        jjz = (uint)(jkj - 500L);
+    }
+
+    internal static void ComputeJlcLow()
+    {
+        jlc = (uint)(jlg - 100L);
+    }
+
+    internal static void ComputeJkyLow()
+    {
+        jky = (uint)(jlg - 500L);
+    }
+
+    /// <summary>
+    /// Exchanges the two floats through a temporary. It works even when a and b point at the same
+    /// float.
+    /// </summary>
+    internal static unsafe void SwapFloats2(float* a, float* b)
+    {
+        float num = *a;
+
+        *a = *b;
+        *b = num;
+    }
+
+    /// <summary>
+    /// Squares in double precision and then narrows to float. Large inputs above about 1.8e19
+    /// become infinity after the narrowing.
+    /// </summary>
+    internal static float SquareFloat(float x)
+    {
+        double value = x;
+        return (float)(value * value);
+    }
+
+    internal static unsafe void ReleaseCuttingPlane(CuttingPlane* a)
+    {
+        return;
+    }
+
+    internal static unsafe void ReleaseTexture(TextureImg* a)
+    {
+        rts(*(void**)a);
+    }
+
+    internal static unsafe sbyte* DataPointer(f.aor* a)
+    {
+        return *(sbyte**)a;
+    }
+
+    internal static unsafe sbyte* DataPointerAt(f.aor* a, int i)
+    {
+        // Offsets by i bytes from the stored data pointer. There is no bounds check, so i must lie
+        // within that buffer.
+        return *(sbyte**)a + i;
+    }
+
+    internal static void ComputeJnpLow()
+    {
+        jnp = (uint)(jnt - 100L);
+    }
+
+    internal static void ComputeJnlLow()
+    {
+        jnl = (uint)(jnt - 500L);
+    }
+
+    /// <summary>
+    /// Shows a modal box with an OK button and an information icon, and blocks the caller until the
+    /// user dismisses it.
+    /// </summary>
+    internal static void ShowInfoMessage2(string text)
+    {
+        MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+    }
+
+    internal static unsafe void ReleaseComponentHandle(std.hl* a)
+    {
+        lmu((std.StringStorage*)a, true, 0UL);
+    }
+
+    /// <summary>
+    /// Copies the 8-byte node pointer from a into _Right and returns _Right. Neither pointer may be
+    /// null.
+    /// </summary>
+    internal static unsafe std.jq* CopyNodeHandle(std.jp* a, std.jq* _Right)
+    {
+        *(long*)_Right = *(long*)a;
+        return _Right;
+    }
+
+    internal static unsafe std.jr* NodeValuePtr(std.jq* _Found)
+    {
+        // The node's value begins 32 bytes past the node start. Callers rely on this offset
+        // matching the node layout, so it must change together with the other 32-byte accessors.
+        return (std.jr*)(*(byte**)_Found + 32);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsSameHandle(std.fa* self, std.fa* _Right)
+    {
+        // Two handles are equal exactly when their stored node addresses match. The contents the
+        // nodes point at are not compared.
+        return *(sbyte**)(void*)self == *(sbyte**)(void*)_Right;
+    }
+
+    /// <summary>
+    /// Stores the node returned by qth for the key into _Right, so the handle points at that node
+    /// afterwards.
+    /// </summary>
+    internal static unsafe std.jq* InsertKeyedNode(std.jp* self, std.jq* _Right, std.StringStorage* _Keyval)
+    {
+        *(void**)_Right = qth(self, _Keyval);
+        return _Right;
+    }
+
+    internal static unsafe std.ll** RootNodePtr(std.jp* _Right)
+    {
+        return *(std.ll***)_Right;
+    }
+
+    internal static unsafe std.lj* IdentityLjPtr(std.kk* _Comp, std.lj* _Right)
+    {
+        return _Right;
+    }
+
+    internal static unsafe std.jq* SetNodeLink(std.jq* self, std.ll* _Pnode, std.ln* _Plist)
+    {
+        *(std.ll**)self = _Pnode;
+        return self;
+    }
+
+    /// <summary>
+    /// Uses the same 32-byte value offset as the found-node accessor. Both must agree, or reads
+    /// will land on link fields instead of the value.
+    /// </summary>
+    internal static unsafe std.jr* NodeValueOffset(std.jq* self)
+    {
+        return (std.jr*)(*(byte**)self + 32);
+    }
+
+    internal static unsafe std.ll* NodeLinkValue(std.qp* self)
+    {
+        return *(std.ll**)self;
+    }
+
+    internal static unsafe std.jr* IdentityJrPtr(std.jr* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.StringStorage* CastToComponentPtr(std.jp* self, std.jr* _Val)
+    {
+        return (std.StringStorage*)_Val;
+    }
+
+    internal static unsafe std.ll** CastToNodeLinkPtr(std.ll* _Pnode)
+    {
+        return (std.ll**)_Pnode;
+    }
+
+    internal static unsafe std.fa* SetFaNodeLink(std.fa* self, std.ll* _Pnode, std.ln* _Plist)
+    {
+        *(std.ll**)self = _Pnode;
+        return self;
+    }
+
+    internal static unsafe std.jr* FaNodeValueOffset(std.fa* self)
+    {
+        return (std.jr*)(*(byte**)self + 32);
+    }
+
+    internal static unsafe std.fa* ResetFaNode(std.fa* self)
+    {
+        qtv((std.qp*)(void*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// Reads the link stored 8 bytes into the head node, which is a different slot from the one at
+    /// offset 16 used below.
+    /// </summary>
+    internal static unsafe std.ll** NodeLinkOffset8(std.jp* self)
+    {
+        return (std.ll**)(*(byte**)self + 8);
+    }
+
+    internal static unsafe std.qo* IdentityQoPtr(std.lm* _Al, std.qo* _Ret_val)
+    {
+        return _Ret_val;
+    }
+
+    /// <summary>
+    /// Frees the block with a single delete and ignores _Count, so the block must have come from a
+    /// single-block allocation.
+    /// </summary>
+    internal static unsafe void ReleaseNodeBlock(std.qo* self, std.ll* _Ptr, ulong _Count)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.qp* SetQpNodeLink(std.qp* self, std.ll* _Pnode, std.ln* _Plist)
+    {
+        *(std.ll**)self = _Pnode;
+        return self;
+    }
+
+    /// <summary>
+    /// Reads the link stored 16 bytes into the head node. This is distinct from the offset-8 slot,
+    /// so the two must not be swapped.
+    /// </summary>
+    internal static unsafe std.ll** NodeLinkOffset16(std.jp* self)
+    {
+        return (std.ll**)(*(byte**)self + 16);
+    }
+
+    internal static unsafe std.qo* IdentityQoRef(std.qo* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void ReleaseNodeBlockQx(std.qx* self, std.ll* _Ptr, ulong __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.qx* IdentityQxRef(std.qx* self)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// Allocates storage for tree nodes of 72 bytes each. A count of zero yields null without
+    /// raising an error.
+    /// </summary>
+    internal static unsafe std.ll* AllocateNodeBlock72(std.qo* _Al, ulong _Count)
+    {
+        void* result = null;
+
+        if (_Count != 0UL)
+        {
+            // Applies the same overflow guard as the 56-byte allocator, but scaled to the 72-byte
+            // node size. For example, a count of 2 requests 144 bytes, and any count above the
+            // ceiling raises bad-alloc instead of wrapping.
+            if (256204778801521550uL < _Count || (result = @new(_Count * 72uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (std.ll*)result;
+    }
+
+    internal static unsafe std.ll* AllocateNodeBlockQx(std.qx* _Al, ulong _Count)
+    {
+        void* result = null;
+
+        if (_Count != 0UL)
+        {
+            if (256204778801521550uL < _Count || (result = @new(_Count * 72uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (std.ll*)result;
+    }
+
+    internal static unsafe std.aot* InitAotFromComponent(std.aot* self, std.StringStorage* _This_arg)
+    {
+        *(std.StringStorage**)self = _This_arg;
+        return self;
+    }
+
+    internal static unsafe std.jr* IdentityJrRef(std.jr* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.StringStorage* CastJrToComponent(std.jr* _Val)
+    {
+        return (std.StringStorage*)_Val;
+    }
+
+    internal static unsafe std.ll** IdentityLlPtrPtr(std.ll** _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Releasing a link slot does nothing, because it holds only a raw node pointer with no owned
+    /// resources.
+    /// </summary>
+    internal static unsafe void NoOpReleaseLlPtr(std.qo* _Al, std.ll** _Ptr)
+    {
+        return;
+    }
+
+    /// <summary>
+    /// The value slot holds string storage, so releasing it frees that string through lmu.
+    /// </summary>
+    internal static unsafe void ReleaseJrComponent(std.qo* _Al, std.jr* _Ptr)
+    {
+        lmu((std.StringStorage*)_Ptr, true, 0UL);
+    }
+
+    internal static unsafe void ConstructLlPtrValue(std.qo* _Al, std.ll** _Ptr, std.ll** _Val)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    /// <summary>
+    /// Shares the node-size constant and ceiling with the other node allocators, so the node layout
+    /// cannot change in one place only.
+    /// </summary>
+    internal static unsafe std.ll* AllocateNodeLink(ulong _Count, std.ll* __unnamed001)
+    {
+        void* result = null;
+
+        if (_Count != 0UL)
+        {
+            if (256204778801521550uL < _Count || (result = @new(_Count * 72uL)) == null)
+            {
+                ThrowBadAlloc();
+                return null;
+            }
+        }
+        return (std.ll*)result;
+    }
+
+    internal static unsafe std.aot* InitAotFromThisArg(std.aot* self, std.StringStorage* _This_arg)
+    {
+        *(std.StringStorage**)self = _This_arg;
+        return self;
+    }
+
+    internal static unsafe float** IdentityFloatPtrPtr(float** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.hl* IdentityHlPtr(std.hl* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.aot* IdentityAotPtr(std.aot* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void NoOpReleaseLlPtrQx(std.qx* _Al, std.ll** _Ptr)
+    {
+        return;
+    }
+
+    internal static unsafe void ReleaseJrComponentQx(std.qx* _Al, std.jr* _Ptr)
+    {
+        lmu((std.StringStorage*)_Ptr, true, 0UL);
+    }
+
+    internal static unsafe std.ll** IdentityLlPtrRef(std.ll** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructLlPtrValueQx(std.qx* _Al, std.ll** _Ptr, std.ll** a)
+    {
+        var @this = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)a;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(@this, _Ptr);
+        }
+    }
+
+    internal static unsafe std.aou* InitAouFromComponent(std.aou* self, std.StringStorage* _Arg)
+    {
+        *(std.StringStorage**)self = _Arg;
+        return self;
+    }
+
+    internal static unsafe void ReleaseNodeLink(std.ko* _Al, std.ll* _Pnode)
+    {
+        delete(_Pnode);
+    }
+
+    internal static unsafe std.jq* ResetJqHandle(std.jq* self)
+    {
+        qvu((std.qp*)(void*)self);
+        return self;
+    }
+
+    /// <summary>
+    /// Zeroing the stored node pointer leaves the handle pointing nowhere. Any node it referred to
+    /// is not freed.
+    /// </summary>
+    internal static unsafe std.fa* ClearFaHandle(std.fa* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe std.fa* ResetFaHandle(std.fa* self)
+    {
+        qvu((std.qp*)(void*)self);
+        return self;
+    }
+
+    internal static unsafe std.qp* ClearQpHandle(std.qp* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    /// <summary>
+    /// Builds the value at _Ptr from _Val via qwr. The slot is released only if qwr throws, and a
+    /// null _Ptr is skipped.
+    /// </summary>
+    internal static unsafe void ConstructJrFromHl(std.qo* _Al, std.jr* _Ptr, std.hl* _Val)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                qwr(_Ptr, _Val);
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+
+    internal static unsafe std.jr* IdentityJrValue(std.jr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void NoOpReleaseLlPtrQxAlt(std.qx* _Al, std.ll** _Ptr)
+    {
+        return;
+    }
+
+    internal static unsafe void ReleaseJrComponentQxAlt(std.qx* _Al, std.jr* _Ptr)
+    {
+        lmu((std.StringStorage*)_Ptr, true, 0UL);
+    }
+
+    internal static unsafe void ConstructLlPtrValueQxAlt(std.qx* _Al, std.ll** _Ptr, std.ll** b)
+    {
+        var result = _Ptr;
+        bool constructed = false;
+
+        try
+        {
+            if (_Ptr != null)
+                *(long*)_Ptr = *(long*)b;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+                delete(result, _Ptr);
+        }
+    }
+}

@@ -1,0 +1,990 @@
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using std;
+
+internal partial class Module1 {
+	internal static unsafe sbyte* FindChar(sbyte* _Str, int _Ch) {
+		return tnm(_Str, _Ch);
+	}
+
+	internal static double hypot(double __unnamed000, double __unnamed001) {
+		return _hypot(__unnamed000, __unnamed001);
+	}
+
+	internal static float fabsf(float _X) {
+		checked { return unchecked((float)Math.Abs(_X)); }
+	}
+
+	internal static double PowerDoubleInt(double _X, int _Y) {
+		return PowDouble(_X, _Y);
+	}
+
+	internal static float AbsValue(float _X) {
+		checked { return unchecked((float)Math.Abs(_X)); }
+	}
+
+	internal static float ArcCosine(float _X) {
+		return acosf(_X);
+	}
+
+	internal static float Cosine(float _X) {
+		return cosf(_X);
+	}
+
+	internal static float NaturalLog(float _X) {
+		return logf(_X);
+	}
+
+	internal static float PowerSingle(float __unnamed000, float __unnamed001) {
+		return powf(__unnamed000, __unnamed001);
+	}
+
+	internal static float PowerSingleInt(float _X, int _Y) {
+		return PowFloat(_X, _Y);
+	}
+
+	internal static float Sine(float _X) {
+		return sinf(_X);
+	}
+
+	internal static float SquareRoot(float _X) {
+		return sqrtf(_X);
+	}
+
+	/// <summary>
+	/// _N counts 2-byte chars, so the byte count is _N * 2.
+	/// </summary>
+	internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N) {
+		return (char*)memmove((void*)_S1, (void*)_S2, _N * 2ul);
+	}
+
+	[SpecialName]
+	internal static unsafe exception_ptr* CopyExceptionPtr(exception_ptr* a, exception_ptr* _Rhs) {
+		__ExceptionPtrCopy((void*)a, (void*)_Rhs);
+		return a;
+	}
+
+	internal static unsafe void* PlaceAt(ulong __unnamed000, void* _Where) {
+		return _Where;
+	}
+
+	internal static unsafe void delete(void* A_0, void* A_1) {
+	}
+
+	/// <summary>
+	/// A zero count returns the destination without calling memmove.
+	/// </summary>
+	internal static unsafe char* MoveWideChars(char* _First1, char* _First2, ulong _Count) {
+		return _Count == 0 ? _First1 : ((char*)memmove((void*)_First1, (void*)_First2, _Count * 2ul));
+	}
+
+	internal static unsafe void AssignWideChar(char* _Left, char* _Right) {
+		*(ushort*)_Left = *(ushort*)_Right;
+	}
+
+	internal static unsafe sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, ulong _Count) {
+		return _Count == 0 ? _First1 : ((sbyte*)memmove((void*)_First1, (void*)_First2, _Count));
+	}
+
+	internal static unsafe void AssignByte(sbyte* _Left, sbyte* _Right) {
+		*_Left = *_Right;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ByteEquals(sbyte* _Left, sbyte* _Right) {
+		return *_Left == *_Right;
+	}
+
+	internal static unsafe sbyte ReadCharFromMeta(int* _Meta) {
+		return unchecked((sbyte)(*_Meta));
+	}
+
+	internal static unsafe int ReadByteValue(sbyte* _Ch) {
+		// Masking with 0xFF turns signed bytes into 0..255, so they cannot be mistaken for -1.
+		checked { return *_Ch & 0xFF; }
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool IntEquals(int* _Left, int* _Right) {
+		return *_Left == *_Right;
+	}
+
+	/// <summary>
+	/// Maps the EOF value -1 to 0, and passes every other value through.
+	/// </summary>
+	internal static unsafe int ConvertEofToZero(int* _Meta) {
+		int num = *_Meta;
+		checked { return num != -1 ? num : 0; }
+	}
+
+	internal static int EndOfFileValue() {
+		checked { return -1; }
+	}
+
+	internal static unsafe void InitIteratorBase(_Iterator_base0* a, void* A_0) {
+	}
+
+	/// <summary>
+	/// Copies the container's first 8 bytes into the iterator only when a parent is given. A null
+	/// parent leaves the iterator as it was.
+	/// </summary>
+	internal static unsafe void BindIteratorToContainer(_Iterator_base12* a, _Container_base12* _Parent) {
+		if (_Parent != null) {
+			*(long*)a = *(long*)_Parent;
+		}
+	}
+
+	[SpecialName]
+	internal static unsafe GvHolder* CopyGvState(GvHolder* a, GvHolder* A_0) {
+		return a;
+	}
+
+	internal static unsafe void DestroyRuntimeError(runtime_error* a) {
+		rvb((exception*)a);
+	}
+
+	internal static unsafe _Ignore* ReturnIgnoreRef(_Ignore* a) {
+		return a;
+	}
+
+	internal static unsafe GwHolder* ReturnGwPointer(GwHolder* a) {
+		return a;
+	}
+
+	[SpecialName]
+	internal static unsafe GwHolder* AssignGw(GwHolder* a, GwHolder* A_0) {
+		return a;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool CategoriesEqual(error_category* a, error_category* _Right) {
+		// Categories compare by address, not contents.
+		return (nint)a == (nint)_Right;
+	}
+
+	internal static unsafe int ErrorCodeValue(error_code* a) {
+		return *(int*)a;
+	}
+
+	internal static unsafe int ErrorConditionValue(error_condition* a) {
+		return *(int*)a;
+	}
+
+	internal static unsafe void DestroySystemErrorBase(_System_error* a) {
+		rvb((exception*)a);
+	}
+
+	internal static unsafe void DestroySystemError(system_error* a) {
+		rvb((exception*)a);
+	}
+
+	internal static unsafe void DestroyIosFailure(ios_base.failure* a) {
+		rvb((exception*)a);
+	}
+
+	internal static unsafe void ReleaseSentry(hd.sentry* a) {
+		lgo((hd._Sentry_base*)a);
+	}
+
+	internal static unsafe tm* GetLocalTime64(long* _Time) {
+		return _localtime64(_Time);
+	}
+
+	internal static unsafe long GetTime64(long* _Time) {
+		return _time64(_Time);
+	}
+
+	/// <summary>
+	/// The subtraction is unchecked unsigned, so it wraps if bji is below 100.
+	/// </summary>
+	internal static void SetLowThreshold() {
+		unchecked { bhp = bji - 100u; }
+	}
+
+	/// <summary>
+	/// Same wraparound applies here if bji is below 500.
+	/// </summary>
+	internal static void SetHighThreshold() {
+		unchecked { bgg = bji - 500u; }
+	}
+
+	internal static void ShowErrorMessage(string text) {
+		System.Windows.Forms.MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+	}
+
+	internal static void ShowInfoMessage(string text) {
+		System.Windows.Forms.MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+	}
+
+	internal static void ShowWarningMessage(string text) {
+		System.Windows.Forms.MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+	}
+
+	internal static unsafe void SwapFloats(float* a, float* b) {
+		float num = *a;
+		*a = *b;
+		*b = num;
+	}
+
+	/// <summary>
+	/// Brightness factor for tinted icons. Any blue gives 0.8, red greater than green gives 1.0,
+	/// otherwise 0.9. The three branches in CreateIconVariant compute the same factor inline with r
+	/// &gt; g, which gives the same result as R &lt;= G picking 0.9.
+	/// </summary>
+	internal static double GetLuminanceWeight(int R, int G, int B) {
+		return checked(B != 0 ? 0.8 : R <= G ? 0.9 : 1.0);
+	}
+
+	/// <summary>
+	/// Greyed copy for inactive icons. Every visible pixel gets alpha 150, and fully transparent
+	/// pixels are copied unchanged.
+	/// </summary>
+	internal static Bitmap ToGrayscale(Bitmap original) {
+		Bitmap bitmap = new Bitmap(original.Width, original.Height);
+		int num = original.Width - 1;
+		for (int i = 0; i <= num; i++) {
+			int num2 = original.Height - 1;
+			for (int j = 0; j <= num2; j++) {
+				Color pixel = original.GetPixel(i, j);
+				if (pixel.A > 0) {
+					// Weighted grey with weights 0.3, 0.59 and 0.11. For example, (100,150,200)
+					// gives 30 + 88.5 + 22 = 140.5, which truncates to 140.
+					double num3 = pixel.B * 0.11 + (pixel.R * 0.3 + pixel.G * 0.59);
+					int num4 = (int)num3;
+					Color color = Color.FromArgb(150, num4, num4, num4);
+					bitmap.SetPixel(i, j, color);
+				} else {
+					bitmap.SetPixel(i, j, pixel);
+				}
+			}
+		}
+
+		return bitmap;
+	}
+
+	/// <summary>
+	/// Draws frontIcon over backIcon. Both must be at least 24x24, because only that region is
+	/// read.
+	/// </summary>
+	internal static Bitmap BlendIcons(Bitmap backIcon, Bitmap frontIcon) {
+		Bitmap bitmap = new Bitmap(24, 24, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+		int num = bitmap.Width - 1;
+		for (int i = 0; i <= num; i++) {
+			int num2 = bitmap.Height - 1;
+			for (int j = 0; j <= num2; j++) {
+				Color pixel = frontIcon.GetPixel(i, j);
+				Color pixel2 = backIcon.GetPixel(i, j);
+				Color color;
+				if (pixel.A > 0) {
+					// Alpha "over" compositing. With front alpha 128 the transparency is about
+					// 0.498. A back alpha of 255 gives a result alpha of 255, and a back alpha of
+					// 0 gives 128.
+					double num3 = 1.0 - pixel.A / 255.0;
+					int num4 = (int)((1.0 - (1.0 - pixel2.A / 255.0) * num3) * 255.0);
+					// The colour mix weights the front colour by the result alpha, not the front
+					// alpha. Dividing by 255 keeps each channel within 0..255.
+					int num5 = 255 - num4;
+					int num6 = pixel2.R * num5;
+					int num7 = ((pixel.R * num4 + num6) / 255);
+					int num8 = pixel2.G * num5;
+					int num9 = ((pixel.G * num4 + num8) / 255);
+					int num10 = pixel2.B * num5;
+					int num11 = ((pixel.B * num4 + num10) / 255);
+					color = Color.FromArgb(num4, num7, num9, num11);
+				} else {
+					color = pixel2;
+				}
+
+				bitmap.SetPixel(i, j, color);
+			}
+		}
+
+		return bitmap;
+	}
+
+	/// <summary>
+	/// An inactive icon is always greyed, whatever the error state. An active icon with an error
+	/// gets the overlay blended on top.
+	/// </summary>
+	internal static Bitmap PickIconState(Bitmap featureIcon, Bitmap exclamationIcon, [MarshalAs(UnmanagedType.U1)] bool isActive, [MarshalAs(UnmanagedType.U1)] bool isError) {
+		return isActive ? (!isError ? featureIcon : BlendIcons(featureIcon, exclamationIcon)) : ToGrayscale(featureIcon);
+	}
+
+	/// <summary>
+	/// Builds a 24x24 icon tinted with R, G, B from several source layers. An unknown type returns
+	/// a blank transparent bitmap.
+	/// </summary>
+	internal static Bitmap CreateIconVariant(int type, Bitmap colorIcon, Bitmap lineIcon, Bitmap featureIcon, Bitmap thinLineIcon, Bitmap mixIcon, byte R, byte G, byte B) {
+		Bitmap bitmap = new Bitmap(24, 24, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+		Color color = default(Color);
+		float num;
+		switch (type) {
+			case 0: {
+				int num2 = bitmap.Width - 1;
+				for (int i = 0; i <= num2; i++) {
+					int num3 = bitmap.Height - 1;
+					for (int j = 0; j <= num3; j++) {
+						Color pixel = lineIcon.GetPixel(i, j);
+						Color pixel2 = colorIcon.GetPixel(i, j);
+						// The divisor pixel.A + pixel2.A is at least 1 here, because pixel2.A > 0,
+						// so it cannot divide by zero.
+						if (pixel2.A > 0) {
+							int b = pixel2.B;
+							int g = pixel2.G;
+							int r = pixel2.R;
+							num = (float)(b != 0 ? 0.8 : r > g ? 1.0 : 0.9);
+							double num4 = 1.0 - pixel2.A / 255.0;
+							int num5 = (int)((1.0 - (1.0 - pixel.A / 255.0) * num4) * 255.0);
+							int num6 = pixel.R;
+							double num7 = pixel.A * num6;
+							double num8 = pixel2.A * R + num7;
+							int r2 = pixel2.A;
+							int num9 = (int)(num8 / (pixel.A + r2) * num);
+							int num10 = pixel.G;
+							double num11 = pixel.A * num10;
+							double num12 = pixel2.A * G + num11;
+							int r3 = pixel2.A;
+							int num13 = (int)(num12 / (pixel.A + r3) * num);
+							int num14 = pixel.B;
+							double num15 = pixel.A * num14;
+							double num16 = pixel2.A * B + num15;
+							int r4 = pixel2.A;
+							int num17 = (int)(num16 / (pixel.A + r4) * num);
+							color = Color.FromArgb(num5, num9, num13, num17);
+						} else {
+							// Transparent pixels still carry the tint colour, with alpha 0.
+							color = Color.FromArgb(0, R, G, B);
+						}
+
+						bitmap.SetPixel(i, j, color);
+					}
+				}
+
+				break;
+			}
+			case 1: {
+				int num18 = bitmap.Width - 1;
+				for (int i = 0; i <= num18; i++) {
+					int num19 = bitmap.Height - 1;
+					for (int j = 0; j <= num19; j++) {
+						Color pixel3 = colorIcon.GetPixel(i, j);
+						if (pixel3.A > 0) {
+							int b2 = pixel3.B;
+							int g2 = pixel3.G;
+							int r5 = pixel3.R;
+							num = (float)(b2 != 0 ? 0.8 : r5 > g2 ? 1.0 : 0.9);
+							color = Color.FromArgb(pixel3.A, (int)(R * (double)num), (int)(G * (double)num), (int)(B * (double)num));
+						} else {
+							color = Color.FromArgb(0, R, G, B);
+						}
+
+						bitmap.SetPixel(i, j, color);
+					}
+				}
+
+				break;
+			}
+			case 2:
+				// Replaces the 24x24 bitmap with a clone, so the result takes lineIcon's size.
+				// Only the colour changes and alpha is kept.
+				bitmap = (Bitmap)lineIcon.Clone();
+				for (int k = 0; k <= bitmap.Width - 1; k++) {
+					for (int l = 0; l <= bitmap.Height - 1; l++) {
+						Color pixel4 = bitmap.GetPixel(k, l);
+						Color color2 = Color.FromArgb(pixel4.A, R, G, B);
+						bitmap.SetPixel(k, l, color2);
+					}
+				}
+
+				break;
+			case 3: {
+				int num20 = bitmap.Width - 1;
+				for (int i = 0; i <= num20; i++) {
+					int num21 = bitmap.Height - 1;
+					for (int j = 0; j <= num21; j++) {
+						Color pixel5 = featureIcon.GetPixel(i, j);
+						Color pixel6 = colorIcon.GetPixel(i, j);
+						if (pixel6.A > 0) {
+							int b3 = pixel6.B;
+							int g3 = pixel6.G;
+							int r6 = pixel6.R;
+							num = (float)(b3 != 0 ? 0.8 : r6 > g3 ? 1.0 : 0.9);
+							double num22 = 1.0 - pixel6.A / 255.0;
+							int num23 = (int)((1.0 - (1.0 - pixel5.A / 255.0) * num22) * 255.0);
+							int num24 = pixel5.R;
+							double num25 = pixel5.A * num24;
+							double num26 = pixel6.A * R + num25;
+							int r7 = pixel6.A;
+							int num27 = (int)(num26 / (pixel5.A + r7) * num);
+							int num28 = pixel5.G;
+							double num29 = pixel5.A * num28;
+							double num30 = pixel6.A * G + num29;
+							int r8 = pixel6.A;
+							int num31 = (int)(num30 / (pixel5.A + r8) * num);
+							int num32 = pixel5.B;
+							double num33 = pixel5.A * num32;
+							double num34 = pixel6.A * B + num33;
+							int r9 = pixel6.A;
+							int num35 = (int)(num34 / (pixel5.A + r9) * num);
+							color = Color.FromArgb(num23, num27, num31, num35);
+						} else {
+							color = Color.FromArgb(0, R, G, B);
+						}
+
+						bitmap.SetPixel(i, j, color);
+					}
+				}
+
+				break;
+			}
+			case 4: {
+				int num36 = bitmap.Width - 1;
+				for (int i = 0; i <= num36; i++) {
+					int num37 = bitmap.Height - 1;
+					for (int j = 0; j <= num37; j++) {
+						Color pixel7 = thinLineIcon.GetPixel(i, j);
+						Color pixel8 = colorIcon.GetPixel(i, j);
+						// Either layer being visible is enough. That is why the divisor can still
+						// be zero here when pixel8.A is 0, giving a NaN or infinity before the int
+						// cast.
+						if (pixel7.A <= 0 && pixel8.A <= 0) {
+							color = Color.FromArgb(0, R, G, B);
+						} else {
+							int b4 = pixel8.B;
+							int g4 = pixel8.G;
+							int r10 = pixel8.R;
+							num = (float)(b4 != 0 ? 0.8 : r10 > g4 ? 1.0 : 0.9);
+							// The colour layer counts at half opacity in the alpha. The thin line
+							// counts five times in the colour mix, so thin strokes stay prominent.
+							double num38 = 1.0 - pixel8.A / 255.0 * 0.5;
+							int num39 = (int)((1.0 - (1.0 - pixel7.A / 255.0) * num38) * 255.0);
+							int num40 = pixel7.R;
+							double num41 = pixel7.A * num40 * 5.0;
+							double num42 = pixel8.A * R + num41;
+							int r11 = pixel7.A * 5;
+							int num43 = (int)(num42 / (pixel8.A + r11) * num);
+							int num44 = pixel7.G;
+							double num45 = pixel7.A * num44 * 5.0;
+							double num46 = pixel8.A * G + num45;
+							int r12 = pixel7.A * 5;
+							int num47 = (int)(num46 / (pixel8.A + r12) * num);
+							int num48 = pixel7.B;
+							double num49 = pixel7.A * num48 * 5.0;
+							double num50 = pixel8.A * B + num49;
+							int r13 = pixel7.A * 5;
+							int num51 = (int)(num50 / (pixel8.A + r13) * num);
+							color = Color.FromArgb(num39, num43, num47, num51);
+						}
+
+						bitmap.SetPixel(i, j, color);
+					}
+				}
+
+				break;
+			}
+			case 5:
+				// Returns a clone, so the caller owns it and mixIcon is untouched.
+				bitmap = (Bitmap)mixIcon.Clone();
+				break;
+		}
+
+		return bitmap;
+	}
+
+	/// <summary>
+	/// Rounds half up for non-negative values. For example, 2.5 - 2 = 0.5 is not below 0.5, so
+	/// Ceiling gives 3, while 2.4 floors to 2.
+	/// </summary>
+	internal static uint RoundToUnsigned(double num) {
+		return unchecked(num - (int)num < 0.5 ? (uint)Math.Floor(num) : (uint)Math.Ceiling(num));
+	}
+
+	/// <summary>
+	/// Puts the grid's current clipboard content on the clipboard. The selection itself is left
+	/// unchanged.
+	/// </summary>
+	internal static void CopyGridToClipboard(DataGridView dataGrid) {
+		Clipboard.SetDataObject(dataGrid.GetClipboardContent());
+	}
+
+	/// <summary>
+	/// Copies first and then blanks the cells, so the clipboard holds the values from before the
+	/// cut. Cells are set to an empty string, not null, and no rows are removed.
+	/// </summary>
+	internal static void CutGridSelection(DataGridView dataGrid) {
+		Clipboard.SetDataObject(dataGrid.GetClipboardContent());
+		checked {
+			if (0 < dataGrid.SelectedCells.Count) {
+				int num = 0;
+				do {
+					dataGrid.SelectedCells[num].Value = "";
+					num += 1;
+				}
+				while (num < dataGrid.SelectedCells.Count);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Pastes clipboard text into the grid. Lines become rows and tab-separated fields become
+	/// columns. An empty clipboard does nothing.
+	/// </summary>
+	internal static void PasteGridFromClipboard(DataGridView dataGrid) {
+		string text = Clipboard.GetText();
+		if (!(text == "")) {
+			// Splitting on both CR and LF and dropping empty entries handles CRLF line endings. It
+			// also means blank lines in the copied text are skipped rather than pasted as empty
+			// rows.
+			char[] separator = new char[2] { '\r', '\n' };
+			string[] array = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+			int num = 0;
+			int num2 = 0;
+			// The anchor is the only selected cell, or else the last entry in SelectedCells. With
+			// no selection the paste starts at row 0, column 0.
+			if (dataGrid.SelectedCells.Count == 1) {
+				num = dataGrid.SelectedCells[0].RowIndex;
+				num2 = dataGrid.SelectedCells[0].ColumnIndex;
+			} else if (dataGrid.SelectedCells.Count > 1) {
+				num = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].RowIndex;
+				num2 = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].ColumnIndex;
+			}
+
+			// Counts the rows that are short. For example, an anchor row of 3 with RowCount 5 and
+			// 4 pasted lines gives 3 - 5 + 4 = 2 extra rows.
+			int num3 = num - dataGrid.RowCount + array.Length;
+			if (num3 > 0) {
+				int num4 = num3;
+				do {
+					// Rows are added only when the grid allows it. Otherwise the loop still counts
+					// down and the paste is cut off at the existing last row.
+					if (dataGrid.AllowUserToAddRows) {
+						dataGrid.Rows.Add();
+					}
+
+					num4 += -1;
+				}
+				while (num4 != 0);
+			}
+
+			int num5 = num;
+			// Row index is num5. Line index is num5 - num, so line 0 lands on the anchor row.
+			// Pasting stops at whichever runs out first, rows or lines.
+			if (num < dataGrid.RowCount && array.Length > 0) {
+				do {
+					char[] separator2 = new char[1] { '\t' };
+					string[] array2 = array[num5 - num].Split(separator2);
+					int num6 = 0;
+					if (0 < array2.Length) {
+						do {
+							int columnIndex = num6 + num2;
+							dataGrid[columnIndex, num5].Value = array2[num6];
+							// Fields past the last column are dropped rather than wrapped onto the
+							// next row.
+							if (columnIndex == dataGrid.ColumnCount - 1) {
+								break;
+							}
+
+							num6 += 1;
+						}
+						while (num6 < array2.Length);
+					}
+
+					num5++;
+				}
+				while (num5 < dataGrid.RowCount && num5 - num < array.Length);
+			}
+		}
+	}
+
+	/// <summary>
+	/// new_size counts elements of 4 bytes each. The pointer is overwritten with realloc's result.
+	/// </summary>
+	internal static unsafe void ResizeUintArray(uint** arr, uint new_size) {
+		*arr = (uint*)realloc((void*)*arr, new_size * 4ul);
+	}
+
+	internal static unsafe void ResizeFloatArray(float** arr, uint new_size) {
+		*arr = (float*)realloc((void*)*arr, new_size * 4ul);
+	}
+
+	internal static unsafe void ResizeByteArray(sbyte** arr, uint new_size) {
+		*arr = (sbyte*)realloc((void*)*arr, new_size);
+	}
+
+	/// <summary>
+	/// Bit 0 of A_0 selects whether the memory is freed after the contents are released. Without it
+	/// only the contents are released, as for objects the caller still owns.
+	/// </summary>
+	internal static unsafe void* DestroyComponentGraphics(ComponentGraphics* a, uint A_0) {
+		pqd(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	internal static float SquareSingle(float x) {
+		double num = x;
+		return checked((float)(num * num));
+	}
+
+	internal static unsafe quaternion* SetQuaternionFromMatrix(quaternion* a, float* mat) {
+		lay(a, mat);
+		return a;
+	}
+
+	/// <summary>
+	/// A null path does nothing, and no texture is loaded.
+	/// </summary>
+	internal static unsafe void LoadBitmapTexture(opengl.CGraphics* a, sbyte* path) {
+		if (path != null) {
+			TextureImg* texture = loadBMP(path);
+			lbj(a, texture);
+		}
+	}
+
+	internal static unsafe void DrawPrimitives(opengl.CGraphics* a, premitiveTypes type, uint nodeNum) {
+		switch (type) {
+			case premitiveTypes.POINT_PRIMITIVE_TYPE:
+				glDrawElements(4u, (int)nodeNum, 5125u, 0L);
+				break;
+			case premitiveTypes.LINE_PRIMITIVE_TYPE:
+				glDrawElements(7u, (int)nodeNum, 5125u, 0L);
+				break;
+			case premitiveTypes.TRIANGLE_PRIMITIVE_TYPE:
+				glDrawElements(1u, (int)nodeNum, 5125u, 0L);
+				break;
+			case premitiveTypes.QUAD_PRIMITIVE_TYPE:
+				glDrawElements(0u, (int)nodeNum, 5125u, 0L);
+				break;
+		}
+	}
+
+	/// <summary>
+	/// Lighting and blending state is switched off while clearing and restored afterwards. The
+	/// third disabled state is not re-enabled here.
+	/// </summary>
+	internal static unsafe void ClearScene(opengl.CGraphics* a) {
+		glDisable(2896u);
+		glDisable(3042u);
+		glDisable(2881u);
+		glClearColor(1f, 1f, 1f, 1f);
+		glClear(16640u);
+		qra(*(long*)a);
+		glFlush();
+		glEnable(2896u);
+		glEnable(3042u);
+	}
+
+	/// <summary>
+	/// Draws a single 10-pixel marker into one buffer, then restores the state and the draw buffer.
+	/// Callers rely on the buffer being switched back.
+	/// </summary>
+	internal static unsafe void DrawPointMarker(opengl.CGraphics* a, float x, float y, float z) {
+		glDrawBuffer(1028u);
+		glDisable(2896u);
+		glEnable(3042u);
+		glEnable(2832u);
+		glPointSize(10f);
+		glColor4f(1f, 1f, 1f, 0.8f);
+		glBegin(0u);
+		glVertex3f(x, y, z);
+		glEnd();
+		glFlush();
+		glEnable(2896u);
+		glDisable(3042u);
+		glDisable(2832u);
+		glDrawBuffer(1029u);
+	}
+
+	/// <summary>
+	/// Same flag rule as DestroyComponentGraphics: the release always runs, and the free happens
+	/// only when bit 0 is set.
+	/// </summary>
+	internal static unsafe void* DestroyCuttingPlane(CuttingPlane* a, uint A_0) {
+		ReleaseCuttingPlane(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ReadByteFromFile(sbyte* _Byte, _iobuf* _File) {
+		int num = fgetc(_File);
+		if (num == -1) {
+			return false;
+		}
+
+		*_Byte = (sbyte)num;
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool WriteByteToFile(sbyte _Byte, _iobuf* _File) {
+		return fputc(_Byte, _File) != -1;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool UngetByteToFile(sbyte* _Byte, _iobuf* _File) {
+		// The cast to byte stops a negative char from becoming -1, which would signal failure.
+		return ungetc(((byte)(*_Byte)), _File) != -1;
+	}
+
+	internal static unsafe void* DestroyCGraphics(opengl.CGraphics* a, uint A_0) {
+		lbh(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	internal static unsafe void* DestroyModelGraphics(ModelGraphics* a, uint A_0) {
+		kxk(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	internal static unsafe void* DestroyPrepData(CfbprepData* a, uint A_0) {
+		non(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	internal static unsafe void* DestroyFeaModel(CfeaModel* a, uint A_0) {
+		psk(a);
+		if ((A_0 & 1u) != 0) {
+			delete(a);
+		}
+
+		return a;
+	}
+
+	internal static unsafe void ReleaseStringHandle(StringHandle* a) {
+		lmu((StringStorage*)a, true, 0ul);
+	}
+
+	/// <summary>
+	/// The self-assignment check stops a from being released before copying from itself.
+	/// </summary>
+	internal static unsafe StringStorage* AssignString(StringStorage* a, StringStorage* _Right) {
+		if ((nint)a != (nint)_Right) {
+			lmu(a, true, 0ul);
+			lmr(a, _Right);
+		}
+
+		return a;
+	}
+
+	internal static unsafe void ReleaseString(StringStorage* a) {
+		lmu(a, true, 0ul);
+	}
+
+	/// <summary>
+	/// Copies the whole of _Right, with position 0 and the maximum length, unless both refer to the
+	/// same storage.
+	/// </summary>
+	internal static unsafe StringStorage* AssignStringFrom(StringStorage* a, StringStorage* _Right) {
+		if ((nint)a != (nint)_Right) {
+			lms(a, _Right, 0ul, ulong.MaxValue);
+		}
+
+		return a;
+	}
+
+	internal static unsafe StringStorage* AssignStringChar(StringStorage* a, sbyte _Ch) {
+		return lms(a, 1ul, _Ch);
+	}
+
+	internal static unsafe StringStorage* AppendString(StringStorage* a, StringStorage* _Right) {
+		return lgc(a, _Right, 0ul, ulong.MaxValue);
+	}
+
+	internal static unsafe StringStorage* AppendStringChar(StringStorage* a, sbyte _Ch) {
+		return lgc(a, 1ul, _Ch);
+	}
+
+	internal static unsafe StringStorage* AppendStringAll(StringStorage* a, StringStorage* _Right) {
+		return lgc(a, _Right, 0ul, ulong.MaxValue);
+	}
+
+	internal static unsafe void ReleaseLinkedBase(LinkedBase* a) {
+		lnh(a, true, 0ul);
+	}
+
+	internal static unsafe void ClearElementSequence(ElementSequence* a) {
+		lns(a);
+	}
+
+	internal static unsafe SequenceIterator* CopySequenceToIterator(ElementSequence* a, SequenceIterator* b) {
+		*(long*)b = *(long*)a;
+		return b;
+	}
+
+	/// <summary>
+	/// Elements are 32 bytes apart from the base pointer stored in the first 8 bytes. No bounds
+	/// check is done.
+	/// </summary>
+	internal static unsafe StringStorage* GetSequenceElementAt(ElementSequence* a, ulong _Pos) {
+		return (StringStorage*)(_Pos * 32ul + *(ulong*)a);
+	}
+
+	internal static unsafe sbyte* GetPositionValue(PositionIterator* a) {
+		return (sbyte*)(*(long*)a);
+	}
+
+	internal static unsafe PositionIterator* IncrementPosition(PositionIterator* a) {
+		*(long*)a = *(long*)a + 1L;
+		return a;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool PositionsEqual(PositionIterator* a, PositionIterator* _Right) {
+		return *(long*)a == *(long*)_Right;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool PositionsNotEqual(PositionIterator* a, PositionIterator* _Right) {
+		return (*(long*)a != *(long*)_Right);
+	}
+
+	internal static unsafe TargetIterator* CopySourceToTarget(SourceIterator* a, TargetIterator* b) {
+		*(long*)b = *(long*)a;
+		return b;
+	}
+
+	internal static unsafe void ReleaseOwnerHandle(NativeHandleB* a) {
+		lon(a);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool KeysNotEqual(KeyHandle* a, KeyHandle* _Right) {
+		return (*(long*)a != *(long*)_Right);
+	}
+
+	internal static unsafe void ReleaseElementListHandle(ElementListHandle* a) {
+		lpe(a);
+	}
+
+	internal static unsafe ElementListGraphics** GetElementListAt(ElementListHandle* a, ulong _Pos) {
+		// Slots hold 8-byte pointers, so _Pos is an index and not a byte offset. The same holds
+		// for the other list getters except the 56-byte bcGraphicsStruct.
+		return (ElementListGraphics**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseCbcListHandle(CbcGraphicsTraits* a) {
+		lps(a);
+	}
+
+	internal static unsafe CbcGraphics** GetCbcListAt(CbcGraphicsTraits* a, ulong _Pos) {
+		return (CbcGraphics**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseComponentListHandle(ComponentListHandle* a) {
+		lqd(a);
+	}
+
+	internal static unsafe ComponentGraphics** GetComponentListAt(ComponentListHandle* a, ulong _Pos) {
+		return (ComponentGraphics**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseBcStructListHandle(NativeHandleA* a) {
+		lqi(a);
+	}
+
+	internal static unsafe bcGraphicsStruct* GetBcStructListAt(NativeHandleA* a, ulong _Pos) {
+		return (bcGraphicsStruct*)(_Pos * 56ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleasePinListHandle(PinListHandle* a) {
+		lra(a);
+	}
+
+	internal static unsafe Cpin** GetPinListAt(PinListHandle* a, ulong _Pos) {
+		return (Cpin**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleasePadListHandle(PadListHandle* a) {
+		lrh(a);
+	}
+
+	internal static unsafe Cpad** GetPadListAt(PadListHandle* a, ulong _Pos) {
+		return (Cpad**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseSuspMassListHandle(SuspMassListHandle* a) {
+		lro(a);
+	}
+
+	internal static unsafe CSuspMass** GetSuspMassListAt(SuspMassListHandle* a, ulong _Pos) {
+		return (CSuspMass**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseBallListHandle(BallListHandle* a) {
+		lrv(a);
+	}
+
+	internal static unsafe CBall** GetBallListAt(BallListHandle* a, ulong _Pos) {
+		return (CBall**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CCoincident** GetCoincidentListAt(CoincidentListHandle* a, ulong _Pos) {
+		return (CCoincident**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe void ReleaseBeamListHandle(BeamListHandle* a) {
+		lsc(a);
+	}
+
+	internal static unsafe CBeam** GetBeamListAt(BeamListHandle* a, ulong _Pos) {
+		return (CBeam**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CMass** GetMassListAt(MassListHandle* a, ulong _Pos) {
+		return (CMass**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CSpring** GetSpringListAt(SpringListHandle* a, ulong _Pos) {
+		return (CSpring**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CAset** GetAsetListAt(AsetListHandle* a, ulong _Pos) {
+		return (CAset**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CMaterial** GetMaterialListAt(MaterialListHandle* a, ulong _Pos) {
+		return (CMaterial**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CpreClean** GetPreCleanListAt(PreCleanListHandle* a, ulong _Pos) {
+		return (CpreClean**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CPinParams** GetPinParamsListAt(PinParamsListHandle* a, ulong _Pos) {
+		return (CPinParams**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CPadParams** GetPadParamsListAt(PadParamsListHandle* a, ulong _Pos) {
+		return (CPadParams**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CBallParams** GetBallParamsListAt(BallParamsListHandle* a, ulong _Pos) {
+		return (CBallParams**)(_Pos * 8ul + *(ulong*)a);
+	}
+
+	internal static unsafe CSuspMassParams** GetSuspMassParamsListAt(SuspMassParamsListHandle* a, ulong _Pos) {
+		return (CSuspMassParams**)(_Pos * 8ul + *(ulong*)a);
+	}
+}
