@@ -1,0 +1,6 @@
+/// <summary>
+/// Native struct of the program's C++ half.
+/// </summary>
+public unsafe struct CProperty
+{
+}
