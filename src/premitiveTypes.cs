@@ -1,0 +1,7 @@
+public enum premitiveTypes
+{
+	POINT_PRIMITIVE_TYPE = 0,
+	LINE_PRIMITIVE_TYPE = 1,
+	TRIANGLE_PRIMITIVE_TYPE = 2,
+	QUAD_PRIMITIVE_TYPE = 3,
+};
