@@ -727,6 +727,11 @@ namespace std
 
 	public unsafe struct random_access_iterator_tag
 	{
+		// A random-access iterator is also a forward iterator; the tags carry no data.
+		public static implicit operator forward_iterator_tag(random_access_iterator_tag tag)
+		{
+			return default(forward_iterator_tag);
+		}
 	}
 
 	public unsafe struct rc
