@@ -117,7 +117,7 @@ public class DoNotShowAgainMessageBox : Form
 		this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
 		this.pictureBox1.TabIndex = 0;
 		this.pictureBox1.TabStop = false;
-		this.pictureBox1.Image = new Bitmap(Module1.GetInstallPath() + "Arts\\message_question_32.png");
+		this.pictureBox1.Image = new Bitmap(Module1.GetInstallPath() + "Arts/message_question_32.png");
 		this.label1.AutoSize = true;
 		Point point3 = new Point(53, 10);
 		this.label1.Location = point3;

@@ -522,7 +522,7 @@ public unsafe partial class fbprep : basicGui
 	protected override void OnAboutToolStripMenuItem_Click(object sender, EventArgs e)
 	{
 		if (aboutDialog == null) {
-			this.ralravelLogo = new System.Drawing.Bitmap(Module1.getExecutablePath() + "Arts\\ralravel_logo.png");
+			this.ralravelLogo = new System.Drawing.Bitmap(Module1.getExecutablePath() + "Arts/ralravel_logo.png");
 			this.aboutDialog = new AboutDialog();
 			this.aboutDialog.pictureBox1.Image = this.ralravelLogo;
 		}

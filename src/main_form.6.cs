@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+public unsafe partial class fbprep : basicGui
+{
+	protected void completeJob()
+	{
+	}
+}
