@@ -4,7 +4,8 @@ internal unsafe partial class Module1
 {
 	internal static FBPrepFeatureTypes getFeatType(CfbprepData* fb, string featName)
 	{
-		return FBPrepFeatureTypes.NO_FEATURE;
+		FBPrepFeature feat = fb->find(featName);
+		return feat != null ? feat.type : FBPrepFeatureTypes.NO_FEATURE;
 	}
 
 	internal static string findConfigFile()

@@ -18,6 +18,6 @@ public unsafe partial class fbprep : basicGui
 
 	protected bool hasFeatureData()
 	{
-		return false;
+		return fb->features.Count > 1;
 	}
 }
