@@ -328,6 +328,7 @@ public partial class basicGui : Form
 		this.analysisBGWorker.DoWork += new DoWorkEventHandler(this.analysisBGWorker_DoWork);
 		this.analysisBGWorker.ProgressChanged += new ProgressChangedEventHandler(this.analysisBGWorker_ProgressChanged);
 		this.analysisBGWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.analysisBGWorker_RunWorkerCompleted);
+		this.InitializeEditPanels();
 		this.ClientSize = new Size(1200, 800);
 		this.Controls.Add(this.splitContainer1);
 		this.Controls.Add(this.statusStrip1);

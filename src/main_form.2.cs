@@ -93,6 +93,12 @@ public unsafe partial class fbprep : basicGui
 
 		loadConfigFile();
 
+		this.panelList = new templateEditPanel[] {
+			this.ModelPanel, this.PinPanel, this.PinParamsPanel, this.PadPanel, this.PadParamsPanel,
+			this.PadNodesPanel, this.SuspMassPanel, this.SuspMassParamsPanel, this.CoincidentNodePanel,
+			this.SpringPanel, this.MassPanel, this.MassParamPanel, this.BallPanel, this.BallParamsPanel,
+			this.BeamPanel, this.BeamPropsPanel, this.MaterialPanel, this.AsetPanel, this.ReservePanel,
+			this.CleanPanel, this.PreBulkPanel, this.BulkPanel, this.UserComPanel };
 		this.toolStripButtonList = new ToolStripButton[] {
 			this.toolStripButton_SelectComponents,
 			this.toolStripButton_ShowHideComponent,

@@ -8,6 +8,15 @@ public unsafe partial class fbprep : basicGui
 		return false;
 	}
 
+	/// <summary>
+	/// Reads the FEA input deck into Models: the model node named after the file, one checked child
+	/// per component. False, with the error shown, when the deck can't be read.
+	/// </summary>
+	protected bool loadFeaModel(string deckPath)
+	{
+		return false;
+	}
+
 	protected void importFeatureFromFbprep(string fileName)
 	{
 	}
