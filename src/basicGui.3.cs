@@ -100,7 +100,7 @@ public partial class basicGui : Form
 		this.status1 = new ToolStripStatusLabel();
 		this.splitContainer1 = new SplitContainer();
 		this.splitContainer2 = new SplitContainer();
-		this.openglPanel = new Panel();
+		this.openglPanel = new opengl.GLPanel();
 		this.runPanel = new templateEditPanel("Run FBPrep");
 		this.runTextBox = new TextBox();
 		this.openFileDialog2 = new OpenFileDialog();
@@ -302,7 +302,6 @@ public partial class basicGui : Form
 		this.openglPanel.BackColor = Color.FromArgb(64, 64, 96);
 		this.openglPanel.Dock = DockStyle.Fill;
 		this.openglPanel.Name = "openglPanel";
-		this.openglPanel.TabStop = true;
 		this.openglPanel.Paint += new PaintEventHandler(this.onOpenGLPanelPaint);
 		this.openglPanel.MouseWheel += new MouseEventHandler(this.openglPanel_MouseWheel);
 		this.openglPanel.MouseEnter += new EventHandler(this.openglPanel_MouseEnter);

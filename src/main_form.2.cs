@@ -90,6 +90,7 @@ public unsafe partial class fbprep : basicGui
 		this.componentList = new List<string>();
 		this.bubbleToolTip = new ToolTip();
 		this.transparentDialog = new TransparentDialog();
+		this.transparentDialog.trackBar1.ValueChanged += new EventHandler(this.onTransparencyChanged);
 
 		loadConfigFile();
 

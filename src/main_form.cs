@@ -2891,6 +2891,7 @@ public unsafe partial class fbprep : basicGui
 		// Blocks only the worker thread. isFbprepRunning is cleared only after the process has
 		// exited.
 		proc.WaitForExit();
+		fbprepExitCode = proc.ExitCode;
 		isFbprepRunning = false;
 	}
 
