@@ -92,6 +92,7 @@ public unsafe partial class fbprep : basicGui
 		this.transparentDialog = new TransparentDialog();
 
 		loadConfigFile();
+		copyConfigSettings();
 
 		this.panelList = new templateEditPanel[] {
 			this.ModelPanel, this.PinPanel, this.PinParamsPanel, this.PadPanel, this.PadParamsPanel,
