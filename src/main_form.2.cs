@@ -93,6 +93,7 @@ public unsafe partial class fbprep : basicGui
 		this.transparentDialog.trackBar1.ValueChanged += new EventHandler(this.onTransparencyChanged);
 
 		loadConfigFile();
+		copyConfigSettings();
 
 		this.panelList = new templateEditPanel[] {
 			this.ModelPanel, this.PinPanel, this.PinParamsPanel, this.PadPanel, this.PadParamsPanel,
