@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[Collection("form")]
+public unsafe class RunTests : FormTest
+{
+	/// <summary>
+	/// Opens a copy of the sample session in a fresh folder, so a run's temporary file lands there.
+	/// </summary>
+	private string openSampleCopy()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "fbprep_run_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		foreach (string name in new[] { "sample.fbprep", "sample.bdf" })
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name), Path.Combine(folder, name));
+		Assert.True(form.OpenFbprepFile(Path.Combine(folder, "sample.fbprep")));
+		return folder;
+	}
+
+	private void runPin()
+	{
+		form.currentFeatName = "pin_1";
+		Call("runFeature");
+		DateTime end = DateTime.Now.AddSeconds(20);
+		while ((form.isFbprepRunning || form.analysisBGWorker.IsBusy) && DateTime.Now < end)
+			Application.DoEvents();
+		Application.DoEvents();
+	}
+
+	[Fact]
+	public void RunShowsTheProcessorOutputAndDeletesTheTemporaryFile()
+	{
+		string folder = openSampleCopy();
+		runPin();
+		Assert.Contains("processed PIN pin_1", Get<TextBox>("runTextBox").Text);
+		Assert.True(Get<templateEditPanel>("runPanel").Visible);
+		Assert.False(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+	}
+
+	[Fact]
+	public void FailedRunKeepsTheFileOnlyWhenTheSettingSaysSo()
+	{
+		string folder = openSampleCopy();
+		File.Delete(Path.Combine(folder, "sample.bdf"));
+		form.keepFbprepInfoFile = true;
+		runPin();
+		Assert.Contains("FEA input deck not found", Get<TextBox>("runTextBox").Text);
+		Assert.True(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+
+		form.keepFbprepInfoFile = false;
+		runPin();
+		Assert.False(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+	}
+
+	[Fact]
+	public void AutoCloseClosesTheRunPanelAfterASuccessfulRun()
+	{
+		openSampleCopy();
+		form.runPanelAutoClose = 1;
+		runPin();
+		Assert.False(Get<templateEditPanel>("runPanel").Visible);
+	}
+
+	[Fact]
+	public void SettingsShowAndTakeBackTheValues()
+	{
+		form.writeInstructionalComment = false;
+		form.nastranVersionDefault = "2024";
+		Timer closer = new Timer();
+		closer.Interval = 50;
+		closer.Tick += (s, e) => {
+			SettingsWindow window = Get<SettingsWindow>("settingsWindow");
+			if (window == null || !window.Visible) return;
+			closer.Stop();
+			Assert.Equal("2024", window.textBox1.Text);
+			window.checkBox1.Checked = true;
+			window.checkBox3.Checked = false;
+			window.Close();
+		};
+		closer.Start();
+		Get<ToolStripMenuItem>("settingToolStripMenuItem").PerformClick();
+		Assert.True(form.autoCloseCMDWindows);
+		Assert.Equal(1, form.runPanelAutoClose);
+		Assert.False(form.keepFbprepInfoFile);
+		Assert.False(form.writeInstructionalComment);
+	}
+
+	[Fact]
+	public void DoNotShowAgainBoxShowsTextAndReturnsAnswerAndCheckBox()
+	{
+		DoNotShowAgainMessageBox box = new DoNotShowAgainMessageBox();
+		Timer answer = new Timer();
+		answer.Interval = 50;
+		answer.Tick += (s, e) => {
+			answer.Stop();
+			Assert.Equal("Replace the model?", box.label1.Text);
+			box.checkBox1.Checked = true;
+			box.button1.PerformClick();
+		};
+		answer.Start();
+		bool isChecked = false;
+		Assert.Equal(MyDialogResultType.Yes, box.ShowMessage("Replace the model?", ref isChecked));
+		Assert.True(isChecked);
+	}
+}
