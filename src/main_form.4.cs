@@ -197,14 +197,14 @@ public unsafe partial class fbprep : basicGui
 		if (applyEditPanel(panel)) hideAllPanels();
 	}
 
-	protected override void PinPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.PinPanel); }
-	protected override void PadPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.PadPanel); }
-	protected override void SuspMassPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.SuspMassPanel); }
-	protected override void CoincidentNodePanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.CoincidentNodePanel); }
-	protected override void SpringPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.SpringPanel); }
-	protected override void MassPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.MassPanel); }
-	protected override void BallPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.BallPanel); }
-	protected override void BeamPanelApplyButton_Click(object sender, EventArgs e) { applyEditPanel(this.BeamPanel); }
+	protected override void PinPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.PinPanel)) runFeature(); }
+	protected override void PadPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.PadPanel)) runFeature(); }
+	protected override void SuspMassPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.SuspMassPanel)) runFeature(); }
+	protected override void CoincidentNodePanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.CoincidentNodePanel)) runFeature(); }
+	protected override void SpringPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.SpringPanel)) runFeature(); }
+	protected override void MassPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.MassPanel)) runFeature(); }
+	protected override void BallPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.BallPanel)) runFeature(); }
+	protected override void BeamPanelApplyButton_Click(object sender, EventArgs e) { if (applyEditPanel(this.BeamPanel)) runFeature(); }
 
 	protected override void PinParamsPanelSaveButton_Click(object sender, EventArgs e) { saveEditPanel(this.PinParamsPanel); }
 	protected override void PadParamsPanelSaveButton_Click(object sender, EventArgs e) { saveEditPanel(this.PadParamsPanel); }

@@ -19,10 +19,13 @@ public unsafe class RunTests : FormTest
 		return folder;
 	}
 
+	/// <summary>
+	/// Apply on the pin's panel, as the user does, and waits for the run to end.
+	/// </summary>
 	private void runPin()
 	{
-		form.currentFeatName = "pin_1";
-		Call("runFeature");
+		Call("editFeature", form.flexBodyFeatNode.Nodes[1]);
+		Get<templateEditPanel>("PinPanel").applyButton.PerformClick();
 		DateTime end = DateTime.Now.AddSeconds(20);
 		while ((form.isFbprepRunning || form.analysisBGWorker.IsBusy) && DateTime.Now < end)
 			Application.DoEvents();
