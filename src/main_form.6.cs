@@ -7,6 +7,9 @@ public unsafe partial class fbprep : basicGui
 {
 	// Set by analysisBGWorker_DoWork when fbprep.exe exits; completeJob reads it.
 	protected int fbprepExitCode;
+	// The running feature's temporary file, kept so that completeJob removes the file the run
+	// read even if the session or the feature's name changed meanwhile.
+	protected string runFilePath;
 
 	/// <summary>
 	/// The temporary file of the running feature: the session's folder, or the program's folder for
@@ -27,9 +30,9 @@ public unsafe partial class fbprep : basicGui
 	{
 		FBPrepFeature feat = fb->find(currentFeatName);
 		if (feat == null || isFbprepRunning) return;
-		string runFile = getRunFilePath();
-		FBPrepFile.write(runFile, new List<FBPrepFeature> { fb->deck, feat }, writeInstructionalComment);
-		Directory.SetCurrentDirectory(Path.GetDirectoryName(runFile));
+		runFilePath = getRunFilePath();
+		FBPrepFile.write(runFilePath, new List<FBPrepFeature> { fb->deck, feat }, writeInstructionalComment);
+		Directory.SetCurrentDirectory(Path.GetDirectoryName(runFilePath));
 		outputReader = null;
 		errorReader = null;
 		runTextBox.Text = "";
@@ -51,7 +54,7 @@ public unsafe partial class fbprep : basicGui
 		pushMessageToRunTextBox();
 		bool failed = fbprepExitCode != 0;
 		if (runPanelAutoClose != 0 && !failed) runPanel.Visible = false;
-		if (!(failed && keepFbprepInfoFile)) File.Delete(getRunFilePath());
+		if (!(failed && keepFbprepInfoFile)) File.Delete(runFilePath);
 	}
 
 	protected override void runPanel_CancelButton_Click(object sender, EventArgs e)
