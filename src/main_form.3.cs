@@ -180,12 +180,23 @@ public unsafe partial class fbprep : basicGui
 		while (this.flexBodyFeatNode.Nodes.Count > 1)
 			this.flexBodyFeatNode.Nodes.RemoveAt(1);
 		List<FBPrepFeature> features = fb->features;
-		for (int i = 1; i < features.Count; i++) {
-			TreeNode node = this.flexBodyFeatNode.Nodes.Add(features[i].name, features[i].name);
-			setFeatureNodeImage(node, features[i].type.ToString(), getFeatureIcon(features[i].type), features[i].isActive);
-		}
+		for (int i = 1; i < features.Count; i++)
+			addFeatureNode(features[i], i);
 		this.flexBodyFeatNode.Expand();
 		this.treeView1.EndUpdate();
+	}
+
+	/// <summary>
+	/// The feature's node at that index under FBPrep Features, with its type's icon, greyed when
+	/// deactivated.
+	/// </summary>
+	protected TreeNode addFeatureNode(FBPrepFeature feature, int index)
+	{
+		TreeNode node = new TreeNode(feature.name);
+		node.Name = feature.name;
+		this.flexBodyFeatNode.Nodes.Insert(index, node);
+		setFeatureNodeImage(node, feature.type.ToString(), getFeatureIcon(feature.type), feature.isActive);
+		return node;
 	}
 
 	private void showFeaModel(string deckPath, List<string> componentIds)

@@ -280,7 +280,7 @@ public unsafe partial class fbprep : basicGui
 	private static bool isTemplate(Control control)
 	{
 		return control is templateTextboxField || control is templateOpenFileField || control is templateSelectNodeList
-			|| control is templateSelectSingleNodeId || control is templateCoordSelection || control is templateAsetPanel
+			|| control is templateCoordSelection || control is templateAsetPanel
 			|| control is templateSpringPanel || control is DataGridView;
 	}
 
@@ -295,7 +295,6 @@ public unsafe partial class fbprep : basicGui
 		if (control is templateTextboxField) return ((templateTextboxField)control).textBox.Text;
 		if (control is templateOpenFileField) return ((templateOpenFileField)control).textBox.Text;
 		if (control is templateSelectNodeList) return ((templateSelectNodeList)control).textBox.Text;
-		if (control is templateSelectSingleNodeId) return ((templateSelectSingleNodeId)control).textbox.Text;
 		if (control is templateCoordSelection) return gridValue(((templateCoordSelection)control).dataGridView);
 		if (control is DataGridView) return gridValue((DataGridView)control);
 		if (control is templateAsetPanel) {
@@ -364,7 +363,6 @@ public unsafe partial class fbprep : basicGui
 		if (control is templateTextboxField) ((templateTextboxField)control).textBox.Text = value;
 		else if (control is templateOpenFileField) ((templateOpenFileField)control).textBox.Text = value;
 		else if (control is templateSelectNodeList) ((templateSelectNodeList)control).textBox.Text = value;
-		else if (control is templateSelectSingleNodeId) ((templateSelectSingleNodeId)control).textbox.Text = value;
 		else if (control is templateCoordSelection) setGridValue(((templateCoordSelection)control).dataGridView, value, true);
 		else if (control is DataGridView) setGridValue((DataGridView)control, value, false);
 		else if (control is templateAsetPanel) {

@@ -53,9 +53,7 @@ public unsafe partial class fbprep : basicGui
 		copy.isActive = feat.isActive;
 		copy.values = new System.Collections.Generic.Dictionary<string, string>(feat.values);
 		fb->features.Insert(fb->features.IndexOf(feat) + 1, copy);
-		TreeNode node = new TreeNode(name);
-		flexBodyFeatNode.Nodes.Insert(clickedNode.Index + 1, node);
-		setFeatureNodeImage(node, copy.type.ToString(), getFeatureIcon(copy.type), copy.isActive);
+		addFeatureNode(copy, clickedNode.Index + 1);
 		setSessionSaved(false);
 	}
 
@@ -141,19 +139,30 @@ public unsafe partial class fbprep : basicGui
 
 	/// <summary>
 	/// Applies the display type, or colorDialog1's colour for CHANGE_COLOR, to the selected
-	/// components and to every component of a selected model, and updates their icons.
+	/// components and updates their icons.
 	/// </summary>
 	protected void setDisplayType(DisplayType type)
 	{
+		foreach (TreeNode compNode in selectedComponentNodes())
+			setComponentDisplayType(compNode, type);
+		Module1.redraw(this.graphics);
+	}
+
+	/// <summary>
+	/// The selected components, and every component of a selected model.
+	/// </summary>
+	private System.Collections.Generic.List<TreeNode> selectedComponentNodes()
+	{
+		System.Collections.Generic.List<TreeNode> compNodes = new System.Collections.Generic.List<TreeNode>();
 		foreach (TreeNode selectedNode in this.treeView1.SelectedNodes) {
 			if (checkTreeNodeType(selectedNode) == TreeNodeType.MODEL_NODE && selectedNode.Parent == modelsNode) {
-				foreach (TreeNode compNode in selectedNode.Nodes) setComponentDisplayType(compNode, type);
+				foreach (TreeNode compNode in selectedNode.Nodes) compNodes.Add(compNode);
 			}
 			else if (checkTreeNodeType(selectedNode) == TreeNodeType.COMPONENT_NODE) {
-				setComponentDisplayType(selectedNode, type);
+				compNodes.Add(selectedNode);
 			}
 		}
-		Module1.redraw(this.graphics);
+		return compNodes;
 	}
 
 	private void setComponentDisplayType(TreeNode compNode, DisplayType type)
@@ -185,13 +194,8 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected void onTransparencyChanged(object sender, EventArgs e)
 	{
-		foreach (TreeNode selectedNode in this.treeView1.SelectedNodes) {
-			if (checkTreeNodeType(selectedNode) == TreeNodeType.COMPONENT_NODE)
-				graphics->component(componentKey(selectedNode)).transparency = transparentDialog.trackBar1.Value;
-			else if (checkTreeNodeType(selectedNode) == TreeNodeType.MODEL_NODE && selectedNode.Parent == modelsNode)
-				foreach (TreeNode compNode in selectedNode.Nodes)
-					graphics->component(componentKey(compNode)).transparency = transparentDialog.trackBar1.Value;
-		}
+		foreach (TreeNode compNode in selectedComponentNodes())
+			graphics->component(componentKey(compNode)).transparency = transparentDialog.trackBar1.Value;
 		Module1.redraw(this.graphics);
 	}
 
@@ -342,8 +346,7 @@ public unsafe partial class fbprep : basicGui
 		feat.values["Y"] = xyz[1];
 		feat.values["Z"] = xyz[2];
 		fb->features.Add(feat);
-		TreeNode node = flexBodyFeatNode.Nodes.Add(name);
-		setFeatureNodeImage(node, feat.type.ToString(), getFeatureIcon(feat.type), true);
+		addFeatureNode(feat, flexBodyFeatNode.Nodes.Count);
 		flexBodyFeatNode.Expand();
 		Module1.DrawPointMarker(graphics, (float)Convert.ToDouble(xyz[0]), (float)Convert.ToDouble(xyz[1]), (float)Convert.ToDouble(xyz[2]));
 		setSessionSaved(false);
