@@ -269,7 +269,8 @@ public partial class basicGui : Form
 		this.toolStripButton_IsolateComponent.Click += new EventHandler(this.OnIsolateComponent);
 		this.tmpNodeButtonCoordToolStripButton.DisplayStyle = ToolStripItemDisplayStyle.Text;
 		this.tmpNodeButtonCoordToolStripButton.Text = "XYZ";
-		this.tmpNodeButtonCoordToolStripButton.Click += new EventHandler(this.tmpNodeButtonCoord_Click);		this.toolStripButtonComboRotation.DefaultItem = this.toolStripButtonRotatePosX;
+		this.tmpNodeButtonCoordToolStripButton.Click += new EventHandler(this.tmpNodeButtonCoord_Click);
+		this.toolStripButtonComboRotation.DefaultItem = this.toolStripButtonRotatePosX;
 		this.toolStripButtonComboRotation.Text = "Rotate";
 		this.toolStripButtonComboRotation.ButtonClick += new EventHandler(this.OnRotatePosX);
 		this.toolStripButton_SelectComponents.ToolTipText = "Select component (S)";

@@ -222,14 +222,16 @@ public unsafe partial class fbprep : basicGui
 	protected override void UserComPanelSaveButton_Click(object sender, EventArgs e) { saveEditPanel(this.UserComPanel); }
 
 	/// <summary>
-	/// Stores the deck's values and reads the deck named in the FEA model field into Models. A deck
-	/// that cannot be read keeps the panel open (loadFeaModel shows why).
+	/// Reads the deck named in the FEA model field into Models, then stores the deck's values. The
+	/// values are stored only once the checks pass and the deck has been read, so a refused Save keeps
+	/// the panel open and leaves the session naming the deck that Models shows (loadFeaModel shows why).
 	/// </summary>
 	protected override void ModelPanelSaveButton_Click(object sender, EventArgs e)
 	{
-		if (!applyEditPanel(this.ModelPanel)) return;
+		if (!isPanelConditionSatisfied(this.ModelPanel.contentPanel)) return;
 		string deckPath = this.mdTextBoxFeaModel.Text.Trim();
 		if (deckPath != "" && !loadFeaModel(deckPath)) return;
+		applyEditPanel(this.ModelPanel);
 		hideAllPanels();
 	}
 

@@ -36,9 +36,22 @@ public unsafe class EditPanelTests : FormTest
 		Call("editFeature", features.Nodes[0]);
 		templateEditPanel panel = Get<templateEditPanel>("ModelPanel");
 		Assert.True(panel.Visible);
+		string deck = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cards.bdf");
+		Get<MyTextBox>("mdTextBoxFeaModel").Text = deck;
+		panel.saveButton.PerformClick();
+		Assert.Equal(deck, form.fb->deck.values["mdTextBoxFeaModel"]);
+		Assert.False(panel.Visible);
+
+		// A deck that can't be read is refused before anything is stored: deck, Models and title stay.
+		Call("editFeature", features.Nodes[0]);
+		string title = form.Text;
 		Get<MyTextBox>("mdTextBoxFeaModel").Text = "missing.bdf";
 		panel.saveButton.PerformClick();
-		Assert.Equal("missing.bdf", form.fb->deck.values["mdTextBoxFeaModel"]);
+		Assert.Single(messages);
+		Assert.True(panel.Visible);
+		Assert.Equal(deck, form.fb->deck.values["mdTextBoxFeaModel"]);
+		Assert.Equal("cards.bdf", Get<TreeNode>("modelsNode").Nodes[0].Text);
+		Assert.Equal(title, form.Text);
 
 		// A bare file name gets its field's extension when the field is left.
 		templateOpenFileField fb3 = Get<templateOpenFileField>("mdOpenfb3FilePanel");
