@@ -36,7 +36,7 @@ public unsafe class EditPanelTests : FormTest
 		Call("editFeature", features.Nodes[0]);
 		templateEditPanel panel = Get<templateEditPanel>("ModelPanel");
 		Assert.True(panel.Visible);
-		string deck = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cards.bdf");
+		string deck = data("cards.bdf");
 		Get<MyTextBox>("mdTextBoxFeaModel").Text = deck;
 		panel.saveButton.PerformClick();
 		Assert.Equal(deck, form.fb->deck.values["mdTextBoxFeaModel"]);

@@ -14,7 +14,7 @@ public unsafe class RunTests : FormTest
 		string folder = Path.Combine(Path.GetTempPath(), "fbprep_run_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
 		foreach (string name in new[] { "sample.fbprep", "sample.bdf" })
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name), Path.Combine(folder, name));
+			File.Copy(data(name), Path.Combine(folder, name));
 		Assert.True(form.OpenFbprepFile(Path.Combine(folder, "sample.fbprep")));
 		return folder;
 	}

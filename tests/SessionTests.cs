@@ -9,11 +9,6 @@ using Xunit;
 [Collection("form")]
 public unsafe class SessionTests : FormTest
 {
-	private static string data(string name)
-	{
-		return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
-	}
-
 	private List<FBPrepFeature> features()
 	{
 		return form.fb->features;
