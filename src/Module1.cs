@@ -284,15 +284,15 @@ internal partial class Module1 {
 					// 0 gives 128.
 					double num3 = 1.0 - pixel.A / 255.0;
 					int num4 = (int)((1.0 - (1.0 - pixel2.A / 255.0) * num3) * 255.0);
-					// The colour mix weights the front colour by the result alpha, not the front
-					// alpha. Dividing by 255 keeps each channel within 0..255.
-					int num5 = 255 - num4;
+					// The colour mix weights the front colour by the front alpha and the back
+					// colour by the rest. Dividing by 255 keeps each channel within 0..255.
+					int num5 = 255 - pixel.A;
 					int num6 = pixel2.R * num5;
-					int num7 = ((pixel.R * num4 + num6) / 255);
+					int num7 = ((pixel.R * pixel.A + num6) / 255);
 					int num8 = pixel2.G * num5;
-					int num9 = ((pixel.G * num4 + num8) / 255);
+					int num9 = ((pixel.G * pixel.A + num8) / 255);
 					int num10 = pixel2.B * num5;
-					int num11 = ((pixel.B * num4 + num10) / 255);
+					int num11 = ((pixel.B * pixel.A + num10) / 255);
 					color = Color.FromArgb(num4, num7, num9, num11);
 				} else {
 					color = pixel2;
@@ -650,16 +650,16 @@ internal partial class Module1 {
 	internal static unsafe void DrawPrimitives(opengl.CGraphics* a, premitiveTypes type, uint nodeNum) {
 		switch (type) {
 			case premitiveTypes.POINT_PRIMITIVE_TYPE:
-				glDrawElements(4u, (int)nodeNum, 5125u, 0L);
+				glDrawElements(0u, (int)nodeNum, 5125u, 0L);
 				break;
 			case premitiveTypes.LINE_PRIMITIVE_TYPE:
-				glDrawElements(7u, (int)nodeNum, 5125u, 0L);
-				break;
-			case premitiveTypes.TRIANGLE_PRIMITIVE_TYPE:
 				glDrawElements(1u, (int)nodeNum, 5125u, 0L);
 				break;
+			case premitiveTypes.TRIANGLE_PRIMITIVE_TYPE:
+				glDrawElements(4u, (int)nodeNum, 5125u, 0L);
+				break;
 			case premitiveTypes.QUAD_PRIMITIVE_TYPE:
-				glDrawElements(0u, (int)nodeNum, 5125u, 0L);
+				glDrawElements(7u, (int)nodeNum, 5125u, 0L);
 				break;
 		}
 	}

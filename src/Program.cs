@@ -694,21 +694,21 @@ internal unsafe partial class Module1 {
 					// transparencies, scaled to 0..255. With an opaque back (A 255) the result is
 					// always 255. With a transparent back (A 0) and front A 128, it is about 128.
 					alpha = (int)((1 - (1 - backPixel.A / 255.0) * alpha_prime) * 255);
-					// newAlpha is the weight given to the back colour and alpha the weight given
-					// to the front colour. Both are in 0..255 and sum to 255, so each blended
-					// channel stays within 0..255.
-					var newAlpha = 255 - alpha;
+					// newAlpha is the weight given to the back colour and the front alpha the
+					// weight given to the front colour. Both are in 0..255 and sum to 255, so each
+					// blended channel stays within 0..255.
+					var newAlpha = 255 - frontPixel.A;
 
 					//Blend with background
 					rb = backPixel.R * newAlpha;
 					// This uses integer division, so the channel is truncated. For example, a
-					// front R of 200 and back R of 100 with alpha 128 give (200*128 + 100*127)/255
-					// = 150.
-					rr = (frontPixel.R * alpha + rb) / 255;
+					// front R of 200 and back R of 100 with front alpha 128 give
+					// (200*128 + 100*127)/255 = 150.
+					rr = (frontPixel.R * frontPixel.A + rb) / 255;
 					gb = backPixel.G * newAlpha;
-					gr = (frontPixel.G * alpha + gb) / 255;
+					gr = (frontPixel.G * frontPixel.A + gb) / 255;
 					bb = backPixel.B * newAlpha;
-					br = (frontPixel.B * alpha + bb) / 255;
+					br = (frontPixel.B * frontPixel.A + bb) / 255;
 
 					//Add back cell alpha to front icon
 					color = Color.FromArgb(alpha, rr, gr, br);

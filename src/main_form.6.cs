@@ -10,6 +10,9 @@ public unsafe partial class fbprep : basicGui
 	// The running feature's temporary file, kept so that completeJob removes the file the run
 	// read even if the session or the feature's name changed meanwhile.
 	protected string runFilePath;
+	// The run's standard output followed by its standard error, set by analysisBGWorker_DoWork
+	// once fbprep.exe has closed them.
+	protected string runOutput;
 
 	/// <summary>
 	/// The temporary file of the running feature: the session's folder, or the program's folder for
@@ -35,6 +38,7 @@ public unsafe partial class fbprep : basicGui
 		Directory.SetCurrentDirectory(Path.GetDirectoryName(runFilePath));
 		outputReader = null;
 		errorReader = null;
+		runOutput = null;
 		runTextBox.Text = "";
 		runPanel.Visible = true;
 		runPanel.BringToFront();

@@ -391,13 +391,12 @@ public unsafe partial class fbprep : basicGui
 	}
 
 	/// <summary>
-	/// Acts only when the release position matches the stored mouseX/mouseY on at least one axis.
-	/// The press-to-release motion of a drag that moved diagonally is therefore not taken as a
-	/// click.
+	/// Acts only when the release position matches the stored mouseX/mouseY on both axes. The
+	/// press-to-release motion of a drag is therefore not taken as a click.
 	/// </summary>
 	protected override void mainMouseClick(object sender, MouseEventArgs e)
 	{
-		if (mouseX == e.X || mouseY == e.Y)
+		if (mouseX == e.X && mouseY == e.Y)
 		{
 			if (e.Button == MouseButtons.Left) {
 				// The left button drives every picking mode. Leaving SELECT_NOTHING only resets
@@ -740,6 +739,7 @@ public unsafe partial class fbprep : basicGui
 				// menu.
 				if (clickedNode.Text == (this.flexBodyFeatNode.Nodes[0]).Text) {
 					fbToolStripMenuItem_Edit.Enabled = true;
+					fbToolStripMenuItem_Delete.Enabled = false;
 					fbToolStripMenuItem_Duplicate.Enabled = false;
 					fbToolStripMenuItem_Rename.Enabled = false;
 					fbToolStripMenuItem_ImportFeature.Visible = false;
@@ -2759,7 +2759,8 @@ public unsafe partial class fbprep : basicGui
 			int r = grid.HitTest(e.X, e.Y).RowIndex;
 			if (r >= 0) {
 				int col = grid.HitTest(e.X, e.Y).ColumnIndex;
-				DataGridViewCell cell = (grid.Rows[r].Cells[col]);
+				// On the row header there is no column: the row's first cell stands for the row.
+				DataGridViewCell cell = (grid.Rows[r].Cells[Math.Max(col, 0)]);
 				if (!grid.SelectedCells.Contains(cell)) {
 					grid.ClearSelection();
 					cell.Selected = true;
@@ -2773,7 +2774,7 @@ public unsafe partial class fbprep : basicGui
 		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
 		if (dataGridView1 != null) {
-			dataGridView1.Rows.Insert(dataGridView1.SelectedCells[0].RowIndex, 1);
+			dataGridView1.Rows.Insert(dataGridView1.SelectedCells[0].RowIndex + 1, 1);
 		}
 	}
 	/// <summary>
@@ -2869,8 +2870,8 @@ public unsafe partial class fbprep : basicGui
 	/// <summary>
 	/// Runs on the worker thread. Quotes are stripped from the feature name so the argument stays a
 	/// single quoted token. For example, name run"1 gives "run1.fbprep". fbprep.exe is found by the
-	/// normal process search path. Output is redirected and read by the timer through outputReader
-	/// and errorReader, so no console window opens.
+	/// normal process search path. Output is redirected and read here into runOutput, which the
+	/// timer shows, so no console window opens.
 	/// </summary>
 	protected override void analysisBGWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 	{
@@ -2888,10 +2889,15 @@ public unsafe partial class fbprep : basicGui
 
 		outputReader = proc.StandardOutput;
 		errorReader = proc.StandardError;
+		// Both pipes are read to their end on this thread, the error pipe alongside the output, so
+		// that neither fills up and stalls fbprep.exe, and the timer never waits on them.
+		System.Threading.Tasks.Task<string> errors = errorReader.ReadToEndAsync();
+		runOutput = outputReader.ReadToEnd() + errors.Result;
 		// Blocks only the worker thread. isFbprepRunning is cleared only after the process has
 		// exited.
 		proc.WaitForExit();
 		fbprepExitCode = proc.ExitCode;
+		proc.Dispose();
 		isFbprepRunning = false;
 	}
 
@@ -2900,20 +2906,26 @@ public unsafe partial class fbprep : basicGui
 
 	protected override void analysisBGWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 	{
+		// The worker threw, as when fbprep.exe can't be started: a failed run, with the reason as
+		// its output.
+		if (e.Error != null) {
+			isFbprepRunning = false;
+			fbprepExitCode = -1;
+			runOutput = e.Error.Message;
+		}
 		completeJob();
 	}
 
 	/// <summary>
-	/// Called on each timer tick. ReadToEnd returns only once the stream is closed, which happens
-	/// when the process exits. The box text is replaced, not appended, each tick. "\n" becomes
-	/// "\r\n" because a TextBox needs CRLF to break lines.
+	/// Called on each timer tick. The output shows once the worker has read it to its end, which
+	/// happens when the process exits. The box text is replaced, not appended, each tick. "\n"
+	/// becomes "\r\n" because a TextBox needs CRLF to break lines.
 	/// </summary>
 	protected void pushMessageToRunTextBox()
 	{
 		this.runTextBox.Text = "=====RUNNING FBPREP=====";
-		if (outputReader != null) {
-			this.runTextBox.Text = this.runTextBox.Text + outputReader.ReadToEnd().Replace("\n", "\r\n");
-			this.runTextBox.Text = this.runTextBox.Text + errorReader.ReadToEnd().Replace("\n", "\r\n");
+		if (runOutput != null) {
+			this.runTextBox.Text = this.runTextBox.Text + runOutput.Replace("\n", "\r\n");
 		}
 		Application.DoEvents();
 	}
@@ -3008,11 +3020,12 @@ public unsafe partial class fbprep : basicGui
 	}
 
 	/// <summary>
-	/// The timer is stopped before Close so it cannot fire again while the form shuts down.
+	/// The timer is stopped before the message box, so it cannot fire again while the box waits
+	/// or the form shuts down.
 	/// </summary>
 	protected override void onCloseProgramTimerTick(object sender, EventArgs e) {
-		MessageBox.Show("Program close!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		closeProgramTimer.Stop();
+		MessageBox.Show("Program close!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		this.Close();
 	}
 

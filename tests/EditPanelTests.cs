@@ -248,9 +248,9 @@ public unsafe class EditPanelTests : FormTest
 		grid.Rows[0].Cells[0].Selected = true;
 		Call("insertRowBelowToolStripMenuItem_Click", menu, EventArgs.Empty);
 		Assert.Equal(4, grid.Rows.Count);
-		Assert.Null(grid.Rows[0].Cells[0].Value);
+		Assert.Null(grid.Rows[1].Cells[0].Value);
 		grid.ClearSelection();
-		grid.Rows[0].Cells[0].Selected = true;
+		grid.Rows[1].Cells[0].Selected = true;
 		Call("deleteSelectedRowsToolStripMenuItem_Click", menu, EventArgs.Empty);
 		Assert.Equal(3, grid.Rows.Count);
 		Assert.Equal("1", (string)grid.Rows[0].Cells[0].Value);

@@ -32,6 +32,21 @@ public unsafe class RunTests : FormTest
 		Application.DoEvents();
 	}
 
+	/// <summary>
+	/// runPin with the processor searched on another PATH.
+	/// </summary>
+	private void runPinWithPath(string searchPath)
+	{
+		string path = Environment.GetEnvironmentVariable("PATH");
+		Environment.SetEnvironmentVariable("PATH", searchPath);
+		try {
+			runPin();
+		}
+		finally {
+			Environment.SetEnvironmentVariable("PATH", path);
+		}
+	}
+
 	[Fact]
 	public void RunShowsTheProcessorOutputAndDeletesTheTemporaryFile()
 	{
@@ -40,6 +55,17 @@ public unsafe class RunTests : FormTest
 		Assert.Contains("processed PIN pin_1", Get<TextBox>("runTextBox").Text);
 		Assert.True(Get<templateEditPanel>("runPanel").Visible);
 		Assert.False(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+	}
+
+	[Fact]
+	public void OutputOfARunLongerThanATimerTickStays()
+	{
+		string folder = openSampleCopy();
+		string processor = Path.Combine(folder, "fbprep.exe");
+		File.WriteAllText(processor, "#!/bin/sh\nsleep 1\necho slow run done\n");
+		System.Diagnostics.Process.Start("chmod", "+x " + processor).WaitForExit();
+		runPinWithPath(folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+		Assert.Contains("slow run done", Get<TextBox>("runTextBox").Text);
 	}
 
 	[Fact]
@@ -55,6 +81,14 @@ public unsafe class RunTests : FormTest
 		form.keepFbprepInfoFile = false;
 		runPin();
 		Assert.False(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+
+		// A processor that can't be started fails the run too, and leaves Apply able to run again.
+		form.keepFbprepInfoFile = true;
+		runPinWithPath(folder);
+		Assert.Contains("fbprep.exe", Get<TextBox>("runTextBox").Text);
+		Assert.True(File.Exists(Path.Combine(folder, "pin_1.fbprep")));
+		runPin();
+		Assert.Contains("FEA input deck not found", Get<TextBox>("runTextBox").Text);
 	}
 
 	[Fact]

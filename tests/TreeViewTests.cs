@@ -33,6 +33,12 @@ public unsafe class TreeViewTests : FormTest
 		return e;
 	}
 
+	private void rightClick(TreeNode node)
+	{
+		tree.ExpandAll();
+		Call("treeView1_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, node.Bounds.X + 1, node.Bounds.Y + 1));
+	}
+
 	[Fact]
 	public void RenameRefusesBadCharactersEmptyNamesAndClashes()
 	{
@@ -95,6 +101,14 @@ public unsafe class TreeViewTests : FormTest
 		Call("fbToolStripMenuItemDuplicate_Click", this, EventArgs.Empty);
 		Assert.Equal("pinA_1", form.flexBodyFeatNode.Nodes[2].Text);
 		Assert.Equal("0.5", fb->find("pinA_1").values["pinTolerance"]);
+
+		// The FEA input deck's menu offers no Delete, even right after a feature's menu did.
+		ToolStripMenuItem delete = Get<ToolStripMenuItem>("fbToolStripMenuItem_Delete");
+		rightClick(pad);
+		Assert.True(delete.Enabled);
+		rightClick(form.flexBodyFeatNode.Nodes[0]);
+		Assert.False(delete.Enabled);
+		Get<ContextMenuStrip>("fbFeatContextMenu").Close();
 
 		form.clickedNode = pad;
 		Call("fbToolStripMenuItemDelete_Click", this, EventArgs.Empty);
