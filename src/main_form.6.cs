@@ -36,8 +36,6 @@ public unsafe partial class fbprep : basicGui
 		runFilePath = getRunFilePath();
 		FBPrepFile.write(runFilePath, new List<FBPrepFeature> { fb->deck, feat }, writeInstructionalComment);
 		Directory.SetCurrentDirectory(Path.GetDirectoryName(runFilePath));
-		outputReader = null;
-		errorReader = null;
 		runOutput = null;
 		runTextBox.Text = "";
 		runPanel.Visible = true;
