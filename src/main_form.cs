@@ -206,7 +206,7 @@ public unsafe partial class fbprep : basicGui
 	{
 		if (graphics != null) {
 			Module1.removeAll(graphics);
-			Module1.delete((void*)graphics);
+			Module1.delete(graphics);
 		}
 	}
 
@@ -225,7 +225,7 @@ public unsafe partial class fbprep : basicGui
 		recentFilesToolStripMenuItem.DropDownItems.Clear();
 		int i = 1;
 		cliext.StringListIterator it;
-		for (it = ((cliext.impl.StringListImpl)recentOpenFilesList).begin(); !it.equal_to(((cliext.impl.StringListImpl)recentOpenFilesList).end()); it.next()) {
+		for (it = recentOpenFilesList.begin(); !it.equal_to(recentOpenFilesList.end()); it.next()) {
 			string recentFileName = it.get_cref();
 			int j = i;
 			// The path goes into the Name argument because the display text carries the "&n: "
@@ -367,7 +367,7 @@ public unsafe partial class fbprep : basicGui
 	{
 		// Delta is usually a multiple of 120 per notch. The cursor position is passed so the zoom
 		// centres under the pointer.
-		Module1.zoom(graphics, (float)e.Delta, e.X, e.Y);
+		Module1.zoom(graphics, e.Delta, e.X, e.Y);
 		Module1.redraw(graphics);
 	}
 
@@ -3051,17 +3051,17 @@ public unsafe partial class fbprep : basicGui
 				{
 					try
 					{
-						((IDisposable)recentOpenFilesList).Dispose();
+						recentOpenFilesList.Dispose();
 					}
 					finally
 					{
 						try
 						{
-							((IDisposable)selectedModelList).Dispose();
+							selectedModelList.Dispose();
 						}
 						finally
 						{
-							((IDisposable)selectedNodeList).Dispose();
+							selectedNodeList.Dispose();
 						}
 					}
 				}
