@@ -227,10 +227,9 @@ public unsafe partial class fbprep : basicGui
 		cliext.StringListIterator it;
 		for (it = recentOpenFilesList.begin(); !it.equal_to(recentOpenFilesList.end()); it.next()) {
 			string recentFileName = it.get_cref();
-			int j = i;
 			// The path goes into the Name argument because the display text carries the "&n: "
 			// prefix and cannot be passed to OpenFbprepFile.
-			ToolStripMenuItem button = new ToolStripMenuItem("&" + j + ": " + recentFileName, null, new EventHandler(onRecentOpenFileClick), recentFileName);
+			ToolStripMenuItem button = new ToolStripMenuItem("&" + i + ": " + recentFileName, null, new EventHandler(onRecentOpenFileClick), recentFileName);
 			this.recentFilesToolStripMenuItem.DropDownItems.Add(button);
 			i++;
 		}
@@ -1237,7 +1236,7 @@ public unsafe partial class fbprep : basicGui
 	protected override void mdSupportsDatagridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 	{
 		// The node-pick button applies only to the first column of the supports grid.
-		mdSupportsNode1.Enabled = (e.ColumnIndex == 0 ? true : false);
+		mdSupportsNode1.Enabled = e.ColumnIndex == 0;
 	}
 
 	// pin
@@ -2347,8 +2346,7 @@ public unsafe partial class fbprep : basicGui
 	/// most one button checked at a time.
 	/// </summary>
 	protected virtual void UncheckAllButton() {
-		int len = toolStripButtonList.Length;
-		for (int i = 0; i < len; i++) {
+		for (int i = 0; i < toolStripButtonList.Length; i++) {
 			if (toolStripButtonList[i].Checked == true) {
 				toolStripButtonList[i].Checked = false;
 				break;
@@ -2987,8 +2985,7 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	public string getFilePath(string fileFullPath)
 	{
-		string fileFullPath2 = fileFullPath.Replace("/", "\\");
-		string[] split = fileFullPath2.Split('\\');
+		string[] split = fileFullPath.Replace("/", "\\").Split('\\');
 
 		string path = "";
 		for (int iSplit = 0; iSplit < split.Length - 1; iSplit++) {
@@ -3002,8 +2999,7 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	public string getFileName(string fileFullPath)
 	{
-		string fileFullPath2 = fileFullPath.Replace("/", "\\");
-		string[] split = fileFullPath2.Split('\\');
+		string[] split = fileFullPath.Replace("/", "\\").Split('\\');
 		return split[split.Length - 1];
 	}
 	public void repeatLastButtonSelected()
