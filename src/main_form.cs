@@ -307,21 +307,21 @@ public unsafe partial class fbprep : basicGui
 	protected TreeNode getComponentNode(string modelName, string compName)
 	{
 		TreeNode node = null;
-		IEnumerator myEnum;
-		IEnumerator myEnum2;
-		myEnum = modelsNode.Nodes.GetEnumerator();
-		while (myEnum.MoveNext())
+		IEnumerator modelEnum;
+		IEnumerator componentEnum;
+		modelEnum = modelsNode.Nodes.GetEnumerator();
+		while (modelEnum.MoveNext())
 		{
-			TreeNode modelNode = (TreeNode)myEnum.Current;
+			TreeNode modelNode = (TreeNode)modelEnum.Current;
 			if (modelNode.Text == modelName)
 			{
-				myEnum2 = modelNode.Nodes.GetEnumerator();
-				while (myEnum2.MoveNext())
+				componentEnum = modelNode.Nodes.GetEnumerator();
+				while (componentEnum.MoveNext())
 				{
-					TreeNode tmpNode = (TreeNode)myEnum2.Current;
-					if (tmpNode.Text == compName)
+					TreeNode componentNode = (TreeNode)componentEnum.Current;
+					if (componentNode.Text == compName)
 					{
-						node = tmpNode;
+						node = componentNode;
 						break;
 					}
 				}
@@ -586,22 +586,22 @@ public unsafe partial class fbprep : basicGui
 	{
 		bool isChecked = false;
 
-		IEnumerator myEnumator;
-		myEnumator = treeNode.Nodes.GetEnumerator();
-		if (myEnumator.MoveNext()) {
+		IEnumerator childEnum;
+		childEnum = treeNode.Nodes.GetEnumerator();
+		if (childEnum.MoveNext()) {
 			do
 			{
-				TreeNode tmpTreeNode = (TreeNode)myEnumator.Current;
+				TreeNode childNode = (TreeNode)childEnum.Current;
 
-				if (tmpTreeNode.Nodes.Count > 0) {
-					CheckChildNodes_State(tmpTreeNode);
+				if (childNode.Nodes.Count > 0) {
+					CheckChildNodes_State(childNode);
 				}
 
 				// Keeps isChecked true once any child is checked. Later unchecked children cannot
 				// reset it.
-				isChecked = (tmpTreeNode.Checked) ? true : isChecked;
+				isChecked = (childNode.Checked) ? true : isChecked;
 
-			} while (myEnumator.MoveNext());
+			} while (childEnum.MoveNext());
 
 			if (isChecked) {
 				treeNode.Checked = true;
@@ -621,26 +621,26 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected void CheckAllChildNodes(TreeNode treeNode, bool nodeChecked)
 	{
-		IEnumerator myEnumator;
-		myEnumator = treeNode.Nodes.GetEnumerator();
-		if (myEnumator.MoveNext())
+		IEnumerator childEnum;
+		childEnum = treeNode.Nodes.GetEnumerator();
+		if (childEnum.MoveNext())
 		{
 			do
 			{
-				TreeNode tmpTreeNode = (TreeNode)myEnumator.Current;
-				tmpTreeNode.Checked = nodeChecked;
+				TreeNode childNode = (TreeNode)childEnum.Current;
+				childNode.Checked = nodeChecked;
 
-				if (tmpTreeNode.Nodes.Count > 0)
+				if (childNode.Nodes.Count > 0)
 				{
 					// recursive;
-					CheckAllChildNodes(tmpTreeNode, nodeChecked);
+					CheckAllChildNodes(childNode, nodeChecked);
 				}
 				else
 				{
-					this.showModelAndComps(tmpTreeNode);
+					this.showModelAndComps(childNode);
 				}
 
-			} while (myEnumator.MoveNext());
+			} while (childEnum.MoveNext());
 		}
 	}
 
@@ -699,26 +699,26 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected override void treeView1_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
 	{
-		TreeNode tmpNode;
+		TreeNode ancestor;
 		bool isModelNode = false;
 		bool isFbFeatNode = false;
-		TreeNode nodeLocation;
-		nodeLocation = this.treeView1.GetNodeAt(e.X, e.Y);
+		TreeNode hitNode;
+		hitNode = this.treeView1.GetNodeAt(e.X, e.Y);
 
-		clickedNode = nodeLocation;
-		tmpNode = nodeLocation;
+		clickedNode = hitNode;
+		ancestor = hitNode;
 
-		if (tmpNode != null) {
-			while (tmpNode != null) {
-				if (tmpNode == this.modelsNode) {
+		if (ancestor != null) {
+			while (ancestor != null) {
+				if (ancestor == this.modelsNode) {
 					isModelNode = true;
 					break;
 				}
-				else if (tmpNode == this.flexBodyFeatNode) {
+				else if (ancestor == this.flexBodyFeatNode) {
 					isFbFeatNode = true;
 					break;
 				}
-				else tmpNode = tmpNode.Parent;
+				else ancestor = ancestor.Parent;
 			}
 		}
 
@@ -810,18 +810,18 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected override void treeView1_MouseDoubleClick(object sender, MouseEventArgs e)
 	{
-		TreeNode tmpNode;
-		TreeNode nodeLocation;
-		nodeLocation = this.treeView1.GetNodeAt(e.Location);
+		TreeNode ancestor;
+		TreeNode hitNode;
+		hitNode = this.treeView1.GetNodeAt(e.Location);
 
-		tmpNode = nodeLocation;
-		if (tmpNode != null) {
-			while (tmpNode != null) {
-				if (tmpNode == this.flexBodyFeatNode) {
-					editFeature(nodeLocation);
+		ancestor = hitNode;
+		if (ancestor != null) {
+			while (ancestor != null) {
+				if (ancestor == this.flexBodyFeatNode) {
+					editFeature(hitNode);
 					break;
 				}
-				tmpNode = tmpNode.Parent;
+				ancestor = ancestor.Parent;
 			}
 		}
 	}
@@ -981,24 +981,24 @@ public unsafe partial class fbprep : basicGui
 	/// Refreshes the icon of every component under Models. Models with no components are skipped.
 	/// </summary>
 	protected virtual void updateAllTreeNodeIcons() {
-		IEnumerator myModelsNodesEnum;
-		myModelsNodesEnum = this.treeView1.Nodes[0].Nodes.GetEnumerator();
-		if (myModelsNodesEnum.MoveNext()) {
+		IEnumerator modelEnum;
+		modelEnum = this.treeView1.Nodes[0].Nodes.GetEnumerator();
+		if (modelEnum.MoveNext()) {
 			do {
-				TreeNode tmpModelNode;
-				tmpModelNode = (TreeNode)myModelsNodesEnum.Current;
+				TreeNode modelNode;
+				modelNode = (TreeNode)modelEnum.Current;
 
-				IEnumerator myComponentsNodesEnum;
-				myComponentsNodesEnum = tmpModelNode.Nodes.GetEnumerator();
-				if (myComponentsNodesEnum.MoveNext()) {
+				IEnumerator componentEnum;
+				componentEnum = modelNode.Nodes.GetEnumerator();
+				if (componentEnum.MoveNext()) {
 					do {
-						TreeNode tmpComponentNode;
-						tmpComponentNode = (TreeNode)myComponentsNodesEnum.Current;
+						TreeNode componentNode;
+						componentNode = (TreeNode)componentEnum.Current;
 
-						this.setComponentTreeNodeIcon(tmpComponentNode);
-					} while (myComponentsNodesEnum.MoveNext());
+						this.setComponentTreeNodeIcon(componentNode);
+					} while (componentEnum.MoveNext());
 				}
-			} while (myModelsNodesEnum.MoveNext());
+			} while (modelEnum.MoveNext());
 		}
 	}
 
@@ -1010,15 +1010,15 @@ public unsafe partial class fbprep : basicGui
 
 			foreach (TreeNode selectedNode in this.treeView1.SelectedNodes) {
 				if (checkTreeNodeType(selectedNode) == TreeNodeType.MODEL_NODE) {
-					IEnumerator myComponentsNodesEnum;
-					myComponentsNodesEnum = selectedNode.Nodes.GetEnumerator();
-					if (myComponentsNodesEnum.MoveNext()) {
+					IEnumerator componentEnum;
+					componentEnum = selectedNode.Nodes.GetEnumerator();
+					if (componentEnum.MoveNext()) {
 						do {
-							TreeNode tmpComponentNode;
-							tmpComponentNode = (TreeNode)myComponentsNodesEnum.Current;
+							TreeNode componentNode;
+							componentNode = (TreeNode)componentEnum.Current;
 
-							this.setComponentTreeNodeIcon(tmpComponentNode);
-						} while (myComponentsNodesEnum.MoveNext());
+							this.setComponentTreeNodeIcon(componentNode);
+						} while (componentEnum.MoveNext());
 					}
 				}
 				else if (checkTreeNodeType(selectedNode) == TreeNodeType.COMPONENT_NODE) {
