@@ -1066,8 +1066,8 @@ public unsafe partial class fbprep : basicGui
 				// Picks the importer from the text after the last dot. The comparison is
 				// case-sensitive, so "x.FBPREP" goes to the archive importer. A name with no dot
 				// also goes to the archive importer.
-				string[] fileName = this.openFileDialog3.FileName.Split('.');
-				if (fileName[fileName.Length - 1] == "fbprep") { importFeatureFromFbprep(this.openFileDialog3.FileName); }
+				string[] nameParts = this.openFileDialog3.FileName.Split('.');
+				if (nameParts[nameParts.Length - 1] == "fbprep") { importFeatureFromFbprep(this.openFileDialog3.FileName); }
 				else importFeatureFromArchive(this.openFileDialog3.FileName);
 			}
 		}
@@ -1435,7 +1435,7 @@ public unsafe partial class fbprep : basicGui
 		isBreak = true;
 
 		// The state the clicked item is about to take, not the state it has now.
-		bool val = !mdCheckedListBox.GetItemChecked(e.Index);
+		bool willBeChecked = !mdCheckedListBox.GetItemChecked(e.Index);
 
 		switch (e.Index) {
 			// Items 6 and 15 both drive item 14. Either one follows 14 only while the other is
@@ -1443,18 +1443,18 @@ public unsafe partial class fbprep : basicGui
 			// it.
 			case 6: {
 				if (!mdCheckedListBox.GetItemChecked(15))
-					mdCheckedListBox.SetItemChecked(14, val);
+					mdCheckedListBox.SetItemChecked(14, willBeChecked);
 				break;
 			}
 			// Checking item 10 also checks item 9. Unchecking 10 leaves 9 as it is.
 			case 10: {
-				if (val)
+				if (willBeChecked)
 					mdCheckedListBox.SetItemChecked(9, true);
 				break;
 			}
 			case 15: {
 				if (!mdCheckedListBox.GetItemChecked(6))
-					mdCheckedListBox.SetItemChecked(14, val);
+					mdCheckedListBox.SetItemChecked(14, willBeChecked);
 				break;
 			}
 		}
@@ -1571,34 +1571,35 @@ public unsafe partial class fbprep : basicGui
 
 	/// <summary>
 	/// Uses the same isBreak guard as mdCheckedListBox_ItemCheck: the nested ItemCheck raised by
-	/// SetItemChecked is swallowed, and val is the state the clicked item is about to take.
+	/// SetItemChecked is swallowed, and willBeChecked is the state the clicked item is about to
+	/// take.
 	/// </summary>
 	protected override void pinp_CheckedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
 	{
 		if (isBreak) { isBreak = false; return; }
 		isBreak = true;
 
-		bool val = !pinp_CheckedListBox.GetItemChecked(e.Index);
+		bool willBeChecked = !pinp_CheckedListBox.GetItemChecked(e.Index);
 
 		switch (e.Index) {
 			// Items 0 and 8 are kept in step with each other, and so are items 6 and 7.
 			case 0: {
-				pinp_CheckedListBox.SetItemChecked(8, val);
+				pinp_CheckedListBox.SetItemChecked(8, willBeChecked);
 				break; }
 			case 6: {
-				pinp_CheckedListBox.SetItemChecked(7, val);
+				pinp_CheckedListBox.SetItemChecked(7, willBeChecked);
 				// When the paired beam options are toggled, an empty beam radius is seeded from
 				// the constant radius field. An existing value is never overwritten.
 				if (pinp_BeamRadtextBox.Text == "")
 					pinp_BeamRadtextBox.Text = pinp_ConstRadiusValueTextbox.Text;
 				break; }
 			case 7: {
-				pinp_CheckedListBox.SetItemChecked(6, val);
+				pinp_CheckedListBox.SetItemChecked(6, willBeChecked);
 				if (pinp_BeamRadtextBox.Text == "")
 					pinp_BeamRadtextBox.Text = pinp_ConstRadiusValueTextbox.Text;
 				break; }
 			case 8: {
-				pinp_CheckedListBox.SetItemChecked(0, val);
+				pinp_CheckedListBox.SetItemChecked(0, willBeChecked);
 				break; }
 			// Checking or unchecking item 12 always leaves item 4 unchecked.
 			case 12: {
@@ -2468,21 +2469,21 @@ public unsafe partial class fbprep : basicGui
 	}
 	protected override void pnodeCheckbox_CheckedChanged(object sender, EventArgs e)
 	{
-		System.Windows.Forms.CheckBox callingButton = (System.Windows.Forms.CheckBox)sender;
+		System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
 
-		if (callingButton == this.pnodeCheckboxOoptol)
+		if (checkBox == this.pnodeCheckboxOoptol)
 		{
 			pnodeTextboxOoptol.Visible = pnodeCheckboxOoptol.Checked;
 			pnodeTextboxOoptol.Focus();
 		}
 		else
-		if (callingButton == this.pnodeCheckboxRegtol)
+		if (checkBox == this.pnodeCheckboxRegtol)
 		{
 			pnodeTextboxRegtol.Visible = pnodeCheckboxRegtol.Checked;
 			pnodeTextboxRegtol.Focus();
 		}
 		else
-		if (callingButton == this.pnodeCheckboxFlange)
+		if (checkBox == this.pnodeCheckboxFlange)
 		{
 			pnodeFlangePanel.Visible = pnodeCheckboxFlange.Checked;
 			pnodeInnerTextbox.Focus();
@@ -2502,21 +2503,21 @@ public unsafe partial class fbprep : basicGui
 	}
 	protected override void OnBpropCheckBox_CheckedChange(object sender, EventArgs e)
 	{
-		System.Windows.Forms.CheckBox callingButton = (System.Windows.Forms.CheckBox)sender;
+		System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
 
-		if (callingButton == this.bpropInnerRadCheckbox)
+		if (checkBox == this.bpropInnerRadCheckbox)
 		{
 			bpropInnerRadTextbox.Visible = bpropInnerRadCheckbox.Checked;
 			bpropInnerRadTextbox.Focus();
 		}
 		else
-		if (callingButton == this.bpropInnerShapeCheckbox)
+		if (checkBox == this.bpropInnerShapeCheckbox)
 		{
 			bpropInnerShapeTextbox.Visible = bpropInnerShapeCheckbox.Checked;
 			bpropInnerShapeTextbox.Focus();
 		}
 		else
-		if (callingButton == this.bpropNasLabelCheckbox)
+		if (checkBox == this.bpropNasLabelCheckbox)
 		{
 			bpropNasLabelTextbox.Visible = bpropNasLabelCheckbox.Checked;
 			bpropNasLabelTextbox.Focus();
@@ -2525,14 +2526,14 @@ public unsafe partial class fbprep : basicGui
 
 	protected override void OnBeamCheckbox_CheckedChanged(object sender, EventArgs e)
 	{
-		System.Windows.Forms.CheckBox callingButton = (System.Windows.Forms.CheckBox)sender;
-		if (callingButton == this.beamAsetCheckbox) {
+		System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)sender;
+		if (checkBox == this.beamAsetCheckbox) {
 			beamAsetAllRadioButton.Enabled = beamAsetCheckbox.Checked;
 			beamAsetRadioButton.Enabled = beamAsetCheckbox.Checked;
 			beamAsetPanel.Visible = beamAsetCheckbox.Checked;
 		}
 		else
-		if (callingButton == this.beamNasLabelCheckbox) {
+		if (checkBox == this.beamNasLabelCheckbox) {
 			beamNasLabelTextbox.Visible = beamNasLabelCheckbox.Checked;
 			beamNasLabelTextbox.Focus();
 		}
@@ -2754,11 +2755,11 @@ public unsafe partial class fbprep : basicGui
 		// cell, so the menu acts on what was clicked. A right-click inside the selection keeps a
 		// multi-cell selection for cut and copy.
 		if (e.Button == MouseButtons.Right) {
-			int r = grid.HitTest(e.X, e.Y).RowIndex;
-			if (r >= 0) {
-				int col = grid.HitTest(e.X, e.Y).ColumnIndex;
+			int rowIndex = grid.HitTest(e.X, e.Y).RowIndex;
+			if (rowIndex >= 0) {
+				int columnIndex = grid.HitTest(e.X, e.Y).ColumnIndex;
 				// On the row header there is no column: the row's first cell stands for the row.
-				DataGridViewCell cell = (grid.Rows[r].Cells[Math.Max(col, 0)]);
+				DataGridViewCell cell = grid.Rows[rowIndex].Cells[Math.Max(columnIndex, 0)];
 				if (!grid.SelectedCells.Contains(cell)) {
 					grid.ClearSelection();
 					cell.Selected = true;
@@ -2769,10 +2770,10 @@ public unsafe partial class fbprep : basicGui
 	}
 	protected override void insertRowBelowToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
-		if (dataGridView1 != null) {
-			dataGridView1.Rows.Insert(dataGridView1.SelectedCells[0].RowIndex + 1, 1);
+		if (grid != null) {
+			grid.Rows.Insert(grid.SelectedCells[0].RowIndex + 1, 1);
 		}
 	}
 	/// <summary>
@@ -2781,15 +2782,15 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected override void deleteSelectedRowsToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
-		if (dataGridView1 != null) {
-			if (dataGridView1.SelectedCells[0].RowIndex != dataGridView1.Rows.Count - 1) {
-				dataGridView1.Rows.RemoveAt(dataGridView1.SelectedCells[0].RowIndex);
+		if (grid != null) {
+			if (grid.SelectedCells[0].RowIndex != grid.Rows.Count - 1) {
+				grid.Rows.RemoveAt(grid.SelectedCells[0].RowIndex);
 			}
 			else {
-				for (int i = 0; i < dataGridView1.ColumnCount; i++) {
-					dataGridView1.Rows[dataGridView1.SelectedCells[0].RowIndex].Cells[i].Value = "";
+				for (int i = 0; i < grid.ColumnCount; i++) {
+					grid.Rows[grid.SelectedCells[0].RowIndex].Cells[i].Value = "";
 				}
 			}
 		}
@@ -2800,37 +2801,37 @@ public unsafe partial class fbprep : basicGui
 	/// </summary>
 	protected override void addRowToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
-		if (dataGridView1 != null) {
-			dataGridView1.Rows.Insert(dataGridView1.Rows.Count - 1, 1);
-			for (int i = 0; i < dataGridView1.Columns.Count; i++) {
-				dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells[i].Value = (string)dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[i].Value;
-				dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[i].Value = "";
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		if (grid != null) {
+			grid.Rows.Insert(grid.Rows.Count - 1, 1);
+			for (int i = 0; i < grid.Columns.Count; i++) {
+				grid.Rows[grid.Rows.Count - 2].Cells[i].Value = (string)grid.Rows[grid.Rows.Count - 1].Cells[i].Value;
+				grid.Rows[grid.Rows.Count - 1].Cells[i].Value = "";
 			}
 		}
 	}
 	protected override void dataCutToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
-		if (dataGridView1 != null) {
-			Module1.CutGridSelection(dataGridView1);
+		if (grid != null) {
+			Module1.CutGridSelection(grid);
 		}
 	}
 	protected override void dataCopyToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
-		if (dataGridView1 != null) {
-			Clipboard.SetDataObject(dataGridView1.GetClipboardContent());
+		if (grid != null) {
+			Clipboard.SetDataObject(grid.GetClipboardContent());
 		}
 	}
 	protected override void dataPasteToolStripMenuItem_Click(object sender, EventArgs e)
 	{
-		DataGridView dataGridView1 = (DataGridView)contextMenuStripForDataGrid.SourceControl;
+		DataGridView grid = (DataGridView)contextMenuStripForDataGrid.SourceControl;
 
-		if (dataGridView1 != null) {
-			Module1.PasteGridFromClipboard(dataGridView1);
+		if (grid != null) {
+			Module1.PasteGridFromClipboard(grid);
 		}
 	}
 
