@@ -73,10 +73,7 @@ public partial class basicGui : Form {
 	protected ContextMenuStrip treeview_menu;
 	protected ToolStripMenuItem expandAllToolStripMenuItem;
 	protected ToolStripMenuItem collapseAllToolStripMenuItem;
-	/// <summary>
-	/// The trailing tab is harmless whitespace.
-	/// </summary>
-	protected ToolStripSeparator toolStripSeparator10;	
+	protected ToolStripSeparator toolStripSeparator10;
 	protected ToolStripMenuItem renameToolStripMenuItem;
 	protected ToolStripMenuItem useTextureToolStripMenuItem;	
 	/// <summary>
@@ -94,7 +91,7 @@ public partial class basicGui : Form {
 	protected ToolStripButton toolStripButton_ShowHideComponent;
 	protected ToolStripButton toolStripButton_IsolateComponent;
 	protected ToolStripButton toolStripButton_ShowCuttingPlanePanel;
-	///// tmporary node
+	// temporary node
 	public ToolStrip toolStripTempNode;
 	/// <summary>
 	/// Public container that hosts a tool strip, so it can be shown, hidden or laid out from
@@ -105,11 +102,7 @@ public partial class basicGui : Form {
 	protected ToolStripButton tmpNodeButtonCoordToolStripButton;
 	protected ToolStripButton tmpNodeButtonClearToolStripButton;
 	protected ToolStripButton tmpNodeButtonRadiusToolStripButton;
-	/// <summary>
-	/// The new modifier hides any inherited member with the same name. Code typed as this class
-	/// binds to this field, while code typed as a base class binds to the inherited one.
-	/// </summary>
-	new protected ToolStripSeparator tmpNodeToolStripLabel;
+	protected ToolStripSeparator tmpNodeToolStripLabel;
 	protected ToolStripButton tmpNodeButtonDistanceToolStripButton;
 	protected ToolStripButton tmpNodeButtonNodeInfor;
 
@@ -133,14 +126,9 @@ public partial class basicGui : Form {
 	protected ButtonSelectionTemplate pinp_PosButtonN3;
 	protected ButtonSelectionTemplate pinp_PosButtonN2;
 	protected ButtonSelectionTemplate pinp_PosButtonN1;
-	/// <summary>
-	/// Like the other fields declared with new, this hides an inherited member of the same name.
-	/// Removing new keeps the code compiling but adds a hiding warning, and the hiding stays in
-	/// place.
-	/// </summary>
-	new protected MyLabel pinp_PosLabelX;
-	new protected MyLabel pinp_PosLabelY;
-	new protected MyLabel pinp_PosLabelZ;
+	protected MyLabel pinp_PosLabelX;
+	protected MyLabel pinp_PosLabelY;
+	protected MyLabel pinp_PosLabelZ;
 	protected MyTextBox pinp_PosTextbox3;
 	protected MyTextBox pinp_PosTextbox1;
 	protected MyLabel pinp_PosLabel1;
@@ -170,9 +158,9 @@ public partial class basicGui : Form {
 	protected Label pinp_BeamRadLabel;
 	protected MyGroupbox pinp_BeamMatPanel;
 	protected TableLayoutPanel pinp_BeamMatTableLayoutPanel;
-	new protected MyLabel pinp_LabelRho;
-	new protected MyLabel pinp_LabelNu;
-	new protected MyLabel pinp_LabelE;
+	protected MyLabel pinp_LabelRho;
+	protected MyLabel pinp_LabelNu;
+	protected MyLabel pinp_LabelE;
 	protected MyTextBox pinp_TextBoxE;
 	protected MyTextBox pinp_TextBoxNu;
 	protected MyTextBox pinp_TextBoxRho;
@@ -190,12 +178,12 @@ public partial class basicGui : Form {
 	/// The six spring labels and text boxes follow a fixed order of translational Kx, Ky, Kz, then
 	/// rotational Krx, Kry, Krz. Keep the same order wherever they are read or written together.
 	/// </summary>
-	new protected MyLabel pinp_SpringLabelKrz;
-	new protected MyLabel pinp_SpringLabelKry;
-	new protected MyLabel pinp_SpringLabelKrx;
-	new protected MyLabel pinp_SpringLabelKz;
-	new protected MyLabel pinp_SpringLabelKy;
-	new protected MyLabel pinp_SpringLabelKx;
+	protected MyLabel pinp_SpringLabelKrz;
+	protected MyLabel pinp_SpringLabelKry;
+	protected MyLabel pinp_SpringLabelKrx;
+	protected MyLabel pinp_SpringLabelKz;
+	protected MyLabel pinp_SpringLabelKy;
+	protected MyLabel pinp_SpringLabelKx;
 	protected MyTextBox pinp_SpringTextboxKx;
 	protected MyTextBox pinp_SpringTextboxKy;
 	protected MyTextBox pinp_SpringTextboxKz;
@@ -377,13 +365,9 @@ public partial class basicGui : Form {
 	protected Label pnodeOptionalParamsLabel;
 	protected Label pnodeDevider;
 	protected TableLayoutPanel pnodeFlangePanel;
-	/// <summary>
-	/// Declared with new and so hides any inherited member of this name. See the note on
-	/// tmpNodeToolStripLabel.
-	/// </summary>
-	new protected Label pnodeInnerDistLabel;
-	new protected MyTextBox pnodeInnerTextbox;
-	new protected Label pnodeOuterDistLabel;
+	protected Label pnodeInnerDistLabel;
+	protected MyTextBox pnodeInnerTextbox;
+	protected Label pnodeOuterDistLabel;
 	protected MyTextBox pnodeTextboxOuterDist;
 	protected templateEditPanel MassParamPanel;
 	protected templateEditPanel BallParamsPanel;
@@ -520,11 +504,7 @@ public partial class basicGui : Form {
 	protected ComboBox ballP_ParamSetCombobox;
 	protected ComboBox ballP_ShowOptionComboBox;
 
-	/// <summary>
-	/// Hidden with new. Code that holds this object as a base-class reference sees the inherited
-	/// member, not this panel.
-	/// </summary>
-	new protected templateEditPanel MassPanel;
+	protected templateEditPanel MassPanel;
 	protected TableLayoutPanel massGrid;
 	protected MyTextBox massTextBoxLabel;
 	protected CheckBox massCheckBoxLabel;
@@ -599,9 +579,9 @@ public partial class basicGui : Form {
 	protected RadioButton padWeightRadioButton2;
 	protected RadioButton padWeightRadioButton1;
 	protected MyLabel padWeightLabel;
-	new protected MyLabel padSuspLabelKx;
-	new protected MyLabel padSuspLabelKy;
-	new protected MyLabel padSuspLabelKz;
+	protected MyLabel padSuspLabelKx;
+	protected MyLabel padSuspLabelKy;
+	protected MyLabel padSuspLabelKz;
 	protected MyTextBox padSuspTextboxKx;
 	protected MyTextBox padSuspTextboxKy;
 	protected MyTextBox padSuspTextboxKz;
@@ -612,8 +592,8 @@ public partial class basicGui : Form {
 	protected templateTextboxField padLabelStringPanel;
 	protected MyGroupbox padFlangePanel;
 	protected TableLayoutPanel padFlageTableLayoutPanel;
-	new protected MyLabel padFlangeLabel2;
-	new protected MyLabel padFlangeLabel3;
+	protected MyLabel padFlangeLabel2;
+	protected MyLabel padFlangeLabel3;
 	protected MyTextBox padFlangetextBoxInnerDist;
 	protected MyTextBox padFlangetextBoxOuterDist;
 	protected templateAsetPanel padAsetsPanel;
@@ -658,9 +638,9 @@ public partial class basicGui : Form {
 	protected RadioButton padp_WeightRadioButton2;
 	protected RadioButton padp_WeightRadioButton1;
 	protected MyLabel padp_WeightLabel;
-	new protected MyLabel padp_SuspLabelKx;
-	new protected MyLabel padp_SuspLabelKy;
-	new protected MyLabel padp_SuspLabelKz;
+	protected MyLabel padp_SuspLabelKx;
+	protected MyLabel padp_SuspLabelKy;
+	protected MyLabel padp_SuspLabelKz;
 	protected MyTextBox padp_SuspTextboxKx;
 	protected MyTextBox padp_SuspTextboxKy;
 	protected MyTextBox padp_SuspTextboxKz;
@@ -675,8 +655,8 @@ public partial class basicGui : Form {
 	/// protected pad counterpart.
 	/// </summary>
 	TableLayoutPanel padp_FlageTableLayoutPanel;
-	new protected MyLabel padp_FlangeLabel2;
-	new protected MyLabel padp_FlangeLabel3;
+	protected MyLabel padp_FlangeLabel2;
+	protected MyLabel padp_FlangeLabel3;
 	protected MyTextBox padp_FlangetextBoxInnerDist;
 	protected MyTextBox padp_FlangetextBoxOuterDist;
 	protected templateAsetPanel padp_AsetsPanel;
@@ -884,10 +864,7 @@ public partial class basicGui : Form {
 	protected MyTextBox ccdTextboxKz;
 	protected templateTextboxField ccdNode2Panel;
 	protected templateSelectSingleNodeId ccdNode1Panel;
-	/// <summary>
-	/// The new modifier hides any inherited member named toolTip1.
-	/// </summary>
-	new protected System.Windows.Forms.ToolTip toolTip1;
+	protected System.Windows.Forms.ToolTip toolTip1;
  	/// <summary>
  	/// Follows the designer convention: the container collects components created with it so that
  	/// they can all be released together on dispose.
@@ -1207,8 +1184,8 @@ public partial class basicGui : Form {
 		protected System.Windows.Forms.Label runLabelTimer;
 		protected System.Windows.Forms.TextBox runTextBox;	
 		/// <summary>
-		/// Tracks the most recently clicked button and the currently selected one. They are public
-		/// and null until they are first set.
+		/// The pick button now armed for node picking (null when none) and the last one armed, which
+		/// the R key clicks again. They are public and null until a pick button is first armed.
 		/// </summary>
 		public Button recentButtonClicked;
 	public Button lastButtonSelected;
