@@ -30,9 +30,9 @@ public class DoNotShowAgainMessageBox : Form
 	private Container components;
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{
@@ -68,16 +68,14 @@ public class DoNotShowAgainMessageBox : Form
 
 	private void DisposeComponents()
 	{
-		Container container = this.components;
-		if (container != null)
+		if (this.components != null)
 		{
-			container.Dispose();
+			this.components.Dispose();
 		}
 	}
 
 	private void InitializeComponent()
 	{
-		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(DoNotShowAgainMessageBox));
 		this.tableLayoutPanel1 = new TableLayoutPanel();
 		this.pictureBox1 = new PictureBox();
 		this.label1 = new Label();
@@ -90,42 +88,33 @@ public class DoNotShowAgainMessageBox : Form
 		this.tableLayoutPanel2.SuspendLayout();
 		base.SuspendLayout();
 		this.tableLayoutPanel1.AutoSize = true;
-		Color buttonHighlight = SystemColors.ButtonHighlight;
-		this.tableLayoutPanel1.BackColor = buttonHighlight;
+		this.tableLayoutPanel1.BackColor = SystemColors.ButtonHighlight;
 		this.tableLayoutPanel1.ColumnCount = 2;
 		this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
 		this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
 		this.tableLayoutPanel1.Controls.Add(this.pictureBox1, 0, 0);
 		this.tableLayoutPanel1.Controls.Add(this.label1, 1, 0);
 		this.tableLayoutPanel1.Dock = DockStyle.Top;
-		Point point = new Point(0, 0);
-		this.tableLayoutPanel1.Location = point;
+		this.tableLayoutPanel1.Location = new Point(0, 0);
 		this.tableLayoutPanel1.Name = "tableLayoutPanel1";
 		this.tableLayoutPanel1.RowCount = 1;
 		this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
-		Size size = new Size(318, 62);
-		this.tableLayoutPanel1.Size = size;
+		this.tableLayoutPanel1.Size = new Size(318, 62);
 		this.tableLayoutPanel1.TabIndex = 0;
 		this.pictureBox1.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-		Point point2 = new Point(15, 10);
-		this.pictureBox1.Location = point2;
-		Padding margin = new Padding(5, 18, 3, 20);
-		this.pictureBox1.Margin = margin;
+		this.pictureBox1.Location = new Point(15, 10);
+		this.pictureBox1.Margin = new Padding(5, 18, 3, 20);
 		this.pictureBox1.Name = "pictureBox1";
-		Size size2 = new Size(32, 32);
-		this.pictureBox1.Size = size2;
+		this.pictureBox1.Size = new Size(32, 32);
 		this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
 		this.pictureBox1.TabIndex = 0;
 		this.pictureBox1.TabStop = false;
 		this.pictureBox1.Image = new Bitmap(Module1.GetInstallPath() + "Arts/message_question_32.png");
 		this.label1.AutoSize = true;
-		Point point3 = new Point(53, 10);
-		this.label1.Location = point3;
-		Padding margin2 = new Padding(0, 20, 10, 25);
-		this.label1.Margin = margin2;
+		this.label1.Location = new Point(53, 10);
+		this.label1.Margin = new Padding(0, 20, 10, 25);
 		this.label1.Name = "label1";
-		Size size3 = new Size(151, 13);
-		this.label1.Size = size3;
+		this.label1.Size = new Size(151, 13);
 		this.label1.TabIndex = 1;
 		this.label1.Text = "Do you want to do something?";
 		this.tableLayoutPanel2.AutoSize = true;
@@ -137,35 +126,27 @@ public class DoNotShowAgainMessageBox : Form
 		this.tableLayoutPanel2.Controls.Add(this.button1, 1, 0);
 		this.tableLayoutPanel2.Controls.Add(this.button2, 2, 0);
 		this.tableLayoutPanel2.Dock = DockStyle.Top;
-		Point point4 = new Point(0, 62);
-		this.tableLayoutPanel2.Location = point4;
+		this.tableLayoutPanel2.Location = new Point(0, 62);
 		this.tableLayoutPanel2.Name = "tableLayoutPanel2";
 		this.tableLayoutPanel2.RowCount = 1;
 		this.tableLayoutPanel2.RowStyles.Add(new RowStyle());
-		Size size4 = new Size(318, 39);
-		this.tableLayoutPanel2.Size = size4;
+		this.tableLayoutPanel2.Size = new Size(318, 39);
 		this.tableLayoutPanel2.TabIndex = 1;
 		this.checkBox1.Anchor = AnchorStyles.Left;
 		this.checkBox1.AutoSize = true;
-		Point point5 = new Point(12, 11);
-		this.checkBox1.Location = point5;
-		Padding margin3 = new Padding(12, 6, 6, 6);
-		this.checkBox1.Margin = margin3;
+		this.checkBox1.Location = new Point(12, 11);
+		this.checkBox1.Margin = new Padding(12, 6, 6, 6);
 		this.checkBox1.Name = "checkBox1";
-		Size size5 = new Size(134, 17);
-		this.checkBox1.Size = size5;
+		this.checkBox1.Size = new Size(134, 17);
 		this.checkBox1.TabIndex = 0;
 		this.checkBox1.Text = "&Do not show this again";
 		this.checkBox1.UseVisualStyleBackColor = true;
 		this.checkBox1.Click += this.checkBox1_Click;
 		this.button1.Anchor = AnchorStyles.None;
-		Point point6 = new Point(182, 8);
-		this.button1.Location = point6;
-		Padding margin4 = new Padding(8, 8, 4, 8);
-		this.button1.Margin = margin4;
+		this.button1.Location = new Point(182, 8);
+		this.button1.Margin = new Padding(8, 8, 4, 8);
 		this.button1.Name = "button1";
-		Size size6 = new Size(70, 23);
-		this.button1.MinimumSize = size6;
+		this.button1.MinimumSize = new Size(70, 23);
 		this.button1.AutoSize = true;
 		this.button1.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.button1.TabIndex = 1;
@@ -174,13 +155,10 @@ public class DoNotShowAgainMessageBox : Form
 		this.button1.Click += this.button1_Click;
 		this.button2.Anchor = AnchorStyles.None;
 		this.button2.DialogResult = DialogResult.Cancel;
-		Point point7 = new Point(250, 8);
-		this.button2.Location = point7;
-		Padding margin5 = new Padding(4, 8, 8, 8);
-		this.button2.Margin = margin5;
+		this.button2.Location = new Point(250, 8);
+		this.button2.Margin = new Padding(4, 8, 8, 8);
 		this.button2.Name = "button2";
-		Size size7 = new Size(70, 23);
-		this.button2.MinimumSize = size7;
+		this.button2.MinimumSize = new Size(70, 23);
 		this.button2.AutoSize = true;
 		this.button2.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 		this.button2.TabIndex = 2;
@@ -188,13 +166,11 @@ public class DoNotShowAgainMessageBox : Form
 		this.button2.UseVisualStyleBackColor = true;
 		this.button2.Click += this.button2_Click;
 		this.AcceptButton = this.button1;
-		SizeF sizeF = new SizeF(6f, 13f);
-		base.AutoScaleDimensions = sizeF;
+		base.AutoScaleDimensions = new SizeF(6f, 13f);
 		this.AutoScaleMode = AutoScaleMode.Font;
 		this.AutoSize = true;
 		this.CancelButton = this.button2;
-		Size size8 = new Size(318, 99);
-		this.ClientSize = size8;
+		this.ClientSize = new Size(318, 99);
 		base.Controls.Add(this.tableLayoutPanel2);
 		base.Controls.Add(this.tableLayoutPanel1);
 		this.FormBorderStyle = FormBorderStyle.FixedDialog;
