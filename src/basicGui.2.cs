@@ -33,9 +33,8 @@ public partial class basicGui : Form
     /// created, so the null check is required.
     /// </summary>
     private void DisposeComponents() {
-        IContainer container = components;
-        if (container != null) {
-            container.Dispose();
+        if (components != null) {
+            components.Dispose();
         }
     }
 

@@ -96,7 +96,7 @@ public partial class basicGui : Form
 		for (int i = 0; i < cells.Length; i++) {
 			if (cells[i] == null) continue;
 			if (cells[i] is Label || cells[i] is CheckBox || cells[i] is RadioButton) {
-				((Control)cells[i]).Anchor = AnchorStyles.Left;
+				cells[i].Anchor = AnchorStyles.Left;
 				if (cells[i] is Label && ((Label)cells[i]).Text != "") ((Label)cells[i]).AutoSize = true;
 			}
 			else if (!(cells[i] is Button)) cells[i].Dock = DockStyle.Fill;
