@@ -247,7 +247,7 @@ public unsafe partial class fbprep : basicGui
 		if (this.openFileDialog2.ShowDialog() != DialogResult.OK) return;
 		this.mdTextBoxFeaModel.Text = this.openFileDialog2.FileName;
 		if (loadFeaModel(this.openFileDialog2.FileName)) {
-			fb->deck.values["mdTextBoxFeaModel"] = this.openFileDialog2.FileName;
+			fb->deck.values[deckPathKey] = this.openFileDialog2.FileName;
 			setSessionSaved(false);
 		}
 	}
