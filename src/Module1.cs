@@ -15,7 +15,7 @@ internal partial class Module1 {
 	}
 
 	internal static float fabsf(float _X) {
-		checked { return unchecked((float)Math.Abs(_X)); }
+		return Math.Abs(_X);
 	}
 
 	internal static double PowerDoubleInt(double _X, int _Y) {
@@ -23,7 +23,7 @@ internal partial class Module1 {
 	}
 
 	internal static float AbsValue(float _X) {
-		checked { return unchecked((float)Math.Abs(_X)); }
+		return Math.Abs(_X);
 	}
 
 	internal static float ArcCosine(float _X) {
@@ -58,12 +58,12 @@ internal partial class Module1 {
 	/// _N counts 2-byte chars, so the byte count is _N * 2.
 	/// </summary>
 	internal static unsafe char* wmemmove(char* _S1, char* _S2, ulong _N) {
-		return (char*)memmove((void*)_S1, (void*)_S2, _N * 2ul);
+		return (char*)memmove(_S1, _S2, _N * 2ul);
 	}
 
 	[SpecialName]
 	internal static unsafe exception_ptr* CopyExceptionPtr(exception_ptr* a, exception_ptr* _Rhs) {
-		__ExceptionPtrCopy((void*)a, (void*)_Rhs);
+		__ExceptionPtrCopy(a, _Rhs);
 		return a;
 	}
 
@@ -78,7 +78,7 @@ internal partial class Module1 {
 	/// A zero count returns the destination without calling memmove.
 	/// </summary>
 	internal static unsafe char* MoveWideChars(char* _First1, char* _First2, ulong _Count) {
-		return _Count == 0 ? _First1 : ((char*)memmove((void*)_First1, (void*)_First2, _Count * 2ul));
+		return _Count == 0 ? _First1 : (char*)memmove(_First1, _First2, _Count * 2ul);
 	}
 
 	internal static unsafe void AssignWideChar(char* _Left, char* _Right) {
@@ -86,7 +86,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe sbyte* MoveBytes(sbyte* _First1, sbyte* _First2, ulong _Count) {
-		return _Count == 0 ? _First1 : ((sbyte*)memmove((void*)_First1, (void*)_First2, _Count));
+		return _Count == 0 ? _First1 : (sbyte*)memmove(_First1, _First2, _Count);
 	}
 
 	internal static unsafe void AssignByte(sbyte* _Left, sbyte* _Right) {
@@ -99,12 +99,12 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe sbyte ReadCharFromMeta(int* _Meta) {
-		return unchecked((sbyte)(*_Meta));
+		return (sbyte)*_Meta;
 	}
 
 	internal static unsafe int ReadByteValue(sbyte* _Ch) {
 		// Masking with 0xFF turns signed bytes into 0..255, so they cannot be mistaken for -1.
-		checked { return *_Ch & 0xFF; }
+		return *_Ch & 0xFF;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -117,11 +117,11 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe int ConvertEofToZero(int* _Meta) {
 		int num = *_Meta;
-		checked { return num != -1 ? num : 0; }
+		return num != -1 ? num : 0;
 	}
 
 	internal static int EndOfFileValue() {
-		checked { return -1; }
+		return -1;
 	}
 
 	internal static unsafe void InitIteratorBase(_Iterator_base0* a, void* A_0) {
@@ -162,7 +162,7 @@ internal partial class Module1 {
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CategoriesEqual(error_category* a, error_category* _Right) {
 		// Categories compare by address, not contents.
-		return (nint)a == (nint)_Right;
+		return a == _Right;
 	}
 
 	internal static unsafe int ErrorCodeValue(error_code* a) {
@@ -201,14 +201,14 @@ internal partial class Module1 {
 	/// The subtraction is unchecked unsigned, so it wraps if bji is below 100.
 	/// </summary>
 	internal static void SetLowThreshold() {
-		unchecked { bhp = bji - 100u; }
+		bhp = bji - 100u;
 	}
 
 	/// <summary>
 	/// Same wraparound applies here if bji is below 500.
 	/// </summary>
 	internal static void SetHighThreshold() {
-		unchecked { bgg = bji - 500u; }
+		bgg = bji - 500u;
 	}
 
 	internal static void ShowErrorMessage(string text) {
@@ -235,7 +235,7 @@ internal partial class Module1 {
 	/// &gt; g, which gives the same result as R &lt;= G picking 0.9.
 	/// </summary>
 	internal static double GetLuminanceWeight(int R, int G, int B) {
-		return checked(B != 0 ? 0.8 : R <= G ? 0.9 : 1.0);
+		return B != 0 ? 0.8 : R <= G ? 0.9 : 1.0;
 	}
 
 	/// <summary>
@@ -499,7 +499,7 @@ internal partial class Module1 {
 	/// Ceiling gives 3, while 2.4 floors to 2.
 	/// </summary>
 	internal static uint RoundToUnsigned(double num) {
-		return unchecked(num - (int)num < 0.5 ? (uint)Math.Floor(num) : (uint)Math.Ceiling(num));
+		return num - (int)num < 0.5 ? (uint)Math.Floor(num) : (uint)Math.Ceiling(num);
 	}
 
 	/// <summary>
@@ -516,15 +516,13 @@ internal partial class Module1 {
 	/// </summary>
 	internal static void CutGridSelection(DataGridView dataGrid) {
 		Clipboard.SetDataObject(dataGrid.GetClipboardContent());
-		checked {
-			if (0 < dataGrid.SelectedCells.Count) {
-				int num = 0;
-				do {
-					dataGrid.SelectedCells[num].Value = "";
-					num += 1;
-				}
-				while (num < dataGrid.SelectedCells.Count);
+		if (0 < dataGrid.SelectedCells.Count) {
+			int num = 0;
+			do {
+				dataGrid.SelectedCells[num].Value = "";
+				num += 1;
 			}
+			while (num < dataGrid.SelectedCells.Count);
 		}
 	}
 
@@ -603,15 +601,15 @@ internal partial class Module1 {
 	/// new_size counts elements of 4 bytes each. The pointer is overwritten with realloc's result.
 	/// </summary>
 	internal static unsafe void ResizeUintArray(uint** arr, uint new_size) {
-		*arr = (uint*)realloc((void*)*arr, new_size * 4ul);
+		*arr = (uint*)realloc(*arr, new_size * 4ul);
 	}
 
 	internal static unsafe void ResizeFloatArray(float** arr, uint new_size) {
-		*arr = (float*)realloc((void*)*arr, new_size * 4ul);
+		*arr = (float*)realloc(*arr, new_size * 4ul);
 	}
 
 	internal static unsafe void ResizeByteArray(sbyte** arr, uint new_size) {
-		*arr = (sbyte*)realloc((void*)*arr, new_size);
+		*arr = (sbyte*)realloc(*arr, new_size);
 	}
 
 	/// <summary>
@@ -629,7 +627,7 @@ internal partial class Module1 {
 
 	internal static float SquareSingle(float x) {
 		double num = x;
-		return checked((float)(num * num));
+		return (float)(num * num);
 	}
 
 	internal static unsafe quaternion* SetQuaternionFromMatrix(quaternion* a, float* mat) {
@@ -733,7 +731,7 @@ internal partial class Module1 {
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool UngetByteToFile(sbyte* _Byte, _iobuf* _File) {
 		// The cast to byte stops a negative char from becoming -1, which would signal failure.
-		return ungetc(((byte)(*_Byte)), _File) != -1;
+		return ungetc((byte)*_Byte, _File) != -1;
 	}
 
 	internal static unsafe void* DestroyCGraphics(opengl.CGraphics* a, uint A_0) {
@@ -780,7 +778,7 @@ internal partial class Module1 {
 	/// The self-assignment check stops a from being released before copying from itself.
 	/// </summary>
 	internal static unsafe StringStorage* AssignString(StringStorage* a, StringStorage* _Right) {
-		if ((nint)a != (nint)_Right) {
+		if (a != _Right) {
 			lmu(a, true, 0ul);
 			lmr(a, _Right);
 		}
@@ -797,7 +795,7 @@ internal partial class Module1 {
 	/// same storage.
 	/// </summary>
 	internal static unsafe StringStorage* AssignStringFrom(StringStorage* a, StringStorage* _Right) {
-		if ((nint)a != (nint)_Right) {
+		if (a != _Right) {
 			lms(a, _Right, 0ul, ulong.MaxValue);
 		}
 
