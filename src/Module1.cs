@@ -10,8 +10,8 @@ internal partial class Module1 {
 		return tnm(_Str, _Ch);
 	}
 
-	internal static double hypot(double __unnamed000, double __unnamed001) {
-		return _hypot(__unnamed000, __unnamed001);
+	internal static double hypot(double _X, double _Y) {
+		return _hypot(_X, _Y);
 	}
 
 	internal static float fabsf(float _X) {
@@ -38,8 +38,8 @@ internal partial class Module1 {
 		return logf(_X);
 	}
 
-	internal static float PowerSingle(float __unnamed000, float __unnamed001) {
-		return powf(__unnamed000, __unnamed001);
+	internal static float PowerSingle(float _X, float _Y) {
+		return powf(_X, _Y);
 	}
 
 	internal static float PowerSingleInt(float _X, int _Y) {
@@ -67,7 +67,7 @@ internal partial class Module1 {
 		return a;
 	}
 
-	internal static unsafe void* PlaceAt(ulong __unnamed000, void* _Where) {
+	internal static unsafe void* PlaceAt(ulong _Size, void* _Where) {
 		return _Where;
 	}
 
@@ -116,8 +116,8 @@ internal partial class Module1 {
 	/// Maps the EOF value -1 to 0, and passes every other value through.
 	/// </summary>
 	internal static unsafe int ConvertEofToZero(int* _Meta) {
-		int num = *_Meta;
-		return num != -1 ? num : 0;
+		int value = *_Meta;
+		return value != -1 ? value : 0;
 	}
 
 	internal static int EndOfFileValue() {
@@ -224,9 +224,9 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void SwapFloats(float* a, float* b) {
-		float num = *a;
+		float oldA = *a;
 		*a = *b;
-		*b = num;
+		*b = oldA;
 	}
 
 	/// <summary>
@@ -498,8 +498,8 @@ internal partial class Module1 {
 	/// Rounds half up for non-negative values. For example, 2.5 - 2 = 0.5 is not below 0.5, so
 	/// Ceiling gives 3, while 2.4 floors to 2.
 	/// </summary>
-	internal static uint RoundToUnsigned(double num) {
-		return num - (int)num < 0.5 ? (uint)Math.Floor(num) : (uint)Math.Ceiling(num);
+	internal static uint RoundToUnsigned(double value) {
+		return value - (int)value < 0.5 ? (uint)Math.Floor(value) : (uint)Math.Ceiling(value);
 	}
 
 	/// <summary>
@@ -517,12 +517,12 @@ internal partial class Module1 {
 	internal static void CutGridSelection(DataGridView dataGrid) {
 		Clipboard.SetDataObject(dataGrid.GetClipboardContent());
 		if (0 < dataGrid.SelectedCells.Count) {
-			int num = 0;
+			int i = 0;
 			do {
-				dataGrid.SelectedCells[num].Value = "";
-				num += 1;
+				dataGrid.SelectedCells[i].Value = "";
+				i += 1;
 			}
-			while (num < dataGrid.SelectedCells.Count);
+			while (i < dataGrid.SelectedCells.Count);
 		}
 	}
 
@@ -613,12 +613,12 @@ internal partial class Module1 {
 	}
 
 	/// <summary>
-	/// Bit 0 of A_0 selects whether the memory is freed after the contents are released. Without it
+	/// Bit 0 of flags selects whether the memory is freed after the contents are released. Without it
 	/// only the contents are released, as for objects the caller still owns.
 	/// </summary>
-	internal static unsafe void* DestroyComponentGraphics(ComponentGraphics* a, uint A_0) {
+	internal static unsafe void* DestroyComponentGraphics(ComponentGraphics* a, uint flags) {
 		pqd(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
@@ -626,8 +626,8 @@ internal partial class Module1 {
 	}
 
 	internal static float SquareSingle(float x) {
-		double num = x;
-		return (float)(num * num);
+		double value = x;
+		return (float)(value * value);
 	}
 
 	internal static unsafe quaternion* SetQuaternionFromMatrix(quaternion* a, float* mat) {
@@ -703,9 +703,9 @@ internal partial class Module1 {
 	/// Same flag rule as DestroyComponentGraphics: the release always runs, and the free happens
 	/// only when bit 0 is set.
 	/// </summary>
-	internal static unsafe void* DestroyCuttingPlane(CuttingPlane* a, uint A_0) {
+	internal static unsafe void* DestroyCuttingPlane(CuttingPlane* a, uint flags) {
 		ReleaseCuttingPlane(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
@@ -714,12 +714,12 @@ internal partial class Module1 {
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ReadByteFromFile(sbyte* _Byte, _iobuf* _File) {
-		int num = fgetc(_File);
-		if (num == -1) {
+		int readChar = fgetc(_File);
+		if (readChar == -1) {
 			return false;
 		}
 
-		*_Byte = (sbyte)num;
+		*_Byte = (sbyte)readChar;
 		return true;
 	}
 
@@ -734,36 +734,36 @@ internal partial class Module1 {
 		return ungetc((byte)*_Byte, _File) != -1;
 	}
 
-	internal static unsafe void* DestroyCGraphics(opengl.CGraphics* a, uint A_0) {
+	internal static unsafe void* DestroyCGraphics(opengl.CGraphics* a, uint flags) {
 		lbh(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
 		return a;
 	}
 
-	internal static unsafe void* DestroyModelGraphics(ModelGraphics* a, uint A_0) {
+	internal static unsafe void* DestroyModelGraphics(ModelGraphics* a, uint flags) {
 		kxk(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
 		return a;
 	}
 
-	internal static unsafe void* DestroyPrepData(CfbprepData* a, uint A_0) {
+	internal static unsafe void* DestroyPrepData(CfbprepData* a, uint flags) {
 		non(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
 		return a;
 	}
 
-	internal static unsafe void* DestroyFeaModel(CfeaModel* a, uint A_0) {
+	internal static unsafe void* DestroyFeaModel(CfeaModel* a, uint flags) {
 		psk(a);
-		if ((A_0 & 1u) != 0) {
+		if ((flags & 1u) != 0) {
 			delete(a);
 		}
 
