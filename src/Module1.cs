@@ -231,8 +231,9 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Brightness factor for tinted icons. Any blue gives 0.8, red greater than green gives 1.0,
-	/// otherwise 0.9. The three branches in CreateIconVariant compute the same factor inline with r
-	/// &gt; g, which gives the same result as R &lt;= G picking 0.9.
+	/// otherwise 0.9. The four tinting branches in CreateIconVariant compute the same factor inline
+	/// from the colour layer's pixel with R &gt; G, which gives the same result as R &lt;= G picking
+	/// 0.9.
 	/// </summary>
 	internal static double GetLuminanceWeight(int R, int G, int B) {
 		return B != 0 ? 0.8 : R <= G ? 0.9 : 1.0;
@@ -244,20 +245,16 @@ internal partial class Module1 {
 	/// </summary>
 	internal static Bitmap ToGrayscale(Bitmap original) {
 		Bitmap bitmap = new Bitmap(original.Width, original.Height);
-		int num = original.Width - 1;
-		for (int i = 0; i <= num; i++) {
-			int num2 = original.Height - 1;
-			for (int j = 0; j <= num2; j++) {
-				Color pixel = original.GetPixel(i, j);
+		for (int x = 0; x <= original.Width - 1; x++) {
+			for (int y = 0; y <= original.Height - 1; y++) {
+				Color pixel = original.GetPixel(x, y);
 				if (pixel.A > 0) {
 					// Weighted grey with weights 0.3, 0.59 and 0.11. For example, (100,150,200)
 					// gives 30 + 88.5 + 22 = 140.5, which truncates to 140.
-					double num3 = pixel.B * 0.11 + (pixel.R * 0.3 + pixel.G * 0.59);
-					int num4 = (int)num3;
-					Color color = Color.FromArgb(150, num4, num4, num4);
-					bitmap.SetPixel(i, j, color);
+					int grey = (int)(pixel.B * 0.11 + (pixel.R * 0.3 + pixel.G * 0.59));
+					bitmap.SetPixel(x, y, Color.FromArgb(150, grey, grey, grey));
 				} else {
-					bitmap.SetPixel(i, j, pixel);
+					bitmap.SetPixel(x, y, pixel);
 				}
 			}
 		}
@@ -271,34 +268,29 @@ internal partial class Module1 {
 	/// </summary>
 	internal static Bitmap BlendIcons(Bitmap backIcon, Bitmap frontIcon) {
 		Bitmap bitmap = new Bitmap(24, 24, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-		int num = bitmap.Width - 1;
-		for (int i = 0; i <= num; i++) {
-			int num2 = bitmap.Height - 1;
-			for (int j = 0; j <= num2; j++) {
-				Color pixel = frontIcon.GetPixel(i, j);
-				Color pixel2 = backIcon.GetPixel(i, j);
+		for (int x = 0; x <= bitmap.Width - 1; x++) {
+			for (int y = 0; y <= bitmap.Height - 1; y++) {
+				Color frontPixel = frontIcon.GetPixel(x, y);
+				Color backPixel = backIcon.GetPixel(x, y);
 				Color color;
-				if (pixel.A > 0) {
+				if (frontPixel.A > 0) {
 					// Alpha "over" compositing. With front alpha 128 the transparency is about
 					// 0.498. A back alpha of 255 gives a result alpha of 255, and a back alpha of
 					// 0 gives 128.
-					double num3 = 1.0 - pixel.A / 255.0;
-					int num4 = (int)((1.0 - (1.0 - pixel2.A / 255.0) * num3) * 255.0);
+					double transparency = 1.0 - frontPixel.A / 255.0;
+					int alpha = (int)((1.0 - (1.0 - backPixel.A / 255.0) * transparency) * 255.0);
 					// The colour mix weights the front colour by the front alpha and the back
 					// colour by the rest. Dividing by 255 keeps each channel within 0..255.
-					int num5 = 255 - pixel.A;
-					int num6 = pixel2.R * num5;
-					int num7 = ((pixel.R * pixel.A + num6) / 255);
-					int num8 = pixel2.G * num5;
-					int num9 = ((pixel.G * pixel.A + num8) / 255);
-					int num10 = pixel2.B * num5;
-					int num11 = ((pixel.B * pixel.A + num10) / 255);
-					color = Color.FromArgb(num4, num7, num9, num11);
+					int backWeight = 255 - frontPixel.A;
+					int red = (frontPixel.R * frontPixel.A + backPixel.R * backWeight) / 255;
+					int green = (frontPixel.G * frontPixel.A + backPixel.G * backWeight) / 255;
+					int blue = (frontPixel.B * frontPixel.A + backPixel.B * backWeight) / 255;
+					color = Color.FromArgb(alpha, red, green, blue);
 				} else {
-					color = pixel2;
+					color = backPixel;
 				}
 
-				bitmap.SetPixel(i, j, color);
+				bitmap.SetPixel(x, y, color);
 			}
 		}
 
@@ -320,68 +312,49 @@ internal partial class Module1 {
 	internal static Bitmap CreateIconVariant(int type, Bitmap colorIcon, Bitmap lineIcon, Bitmap featureIcon, Bitmap thinLineIcon, Bitmap mixIcon, byte R, byte G, byte B) {
 		Bitmap bitmap = new Bitmap(24, 24, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 		Color color = default(Color);
-		float num;
+		float brightness;
 		switch (type) {
 			case 0: {
-				int num2 = bitmap.Width - 1;
-				for (int i = 0; i <= num2; i++) {
-					int num3 = bitmap.Height - 1;
-					for (int j = 0; j <= num3; j++) {
-						Color pixel = lineIcon.GetPixel(i, j);
-						Color pixel2 = colorIcon.GetPixel(i, j);
-						// The divisor pixel.A + pixel2.A is at least 1 here, because pixel2.A > 0,
-						// so it cannot divide by zero.
-						if (pixel2.A > 0) {
-							int b = pixel2.B;
-							int g = pixel2.G;
-							int r = pixel2.R;
-							num = (float)(b != 0 ? 0.8 : r > g ? 1.0 : 0.9);
-							double num4 = 1.0 - pixel2.A / 255.0;
-							int num5 = (int)((1.0 - (1.0 - pixel.A / 255.0) * num4) * 255.0);
-							int num6 = pixel.R;
-							double num7 = pixel.A * num6;
-							double num8 = pixel2.A * R + num7;
-							int r2 = pixel2.A;
-							int num9 = (int)(num8 / (pixel.A + r2) * num);
-							int num10 = pixel.G;
-							double num11 = pixel.A * num10;
-							double num12 = pixel2.A * G + num11;
-							int r3 = pixel2.A;
-							int num13 = (int)(num12 / (pixel.A + r3) * num);
-							int num14 = pixel.B;
-							double num15 = pixel.A * num14;
-							double num16 = pixel2.A * B + num15;
-							int r4 = pixel2.A;
-							int num17 = (int)(num16 / (pixel.A + r4) * num);
-							color = Color.FromArgb(num5, num9, num13, num17);
+				for (int x = 0; x <= bitmap.Width - 1; x++) {
+					for (int y = 0; y <= bitmap.Height - 1; y++) {
+						Color linePixel = lineIcon.GetPixel(x, y);
+						Color colorPixel = colorIcon.GetPixel(x, y);
+						// The divisor linePixel.A + colorPixel.A is at least 1 here, because
+						// colorPixel.A > 0, so it cannot divide by zero.
+						if (colorPixel.A > 0) {
+							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							double transparency = 1.0 - colorPixel.A / 255.0;
+							int alpha = (int)((1.0 - (1.0 - linePixel.A / 255.0) * transparency) * 255.0);
+							double redSum = colorPixel.A * R + linePixel.A * linePixel.R;
+							int red = (int)(redSum / (linePixel.A + colorPixel.A) * brightness);
+							double greenSum = colorPixel.A * G + linePixel.A * linePixel.G;
+							int green = (int)(greenSum / (linePixel.A + colorPixel.A) * brightness);
+							double blueSum = colorPixel.A * B + linePixel.A * linePixel.B;
+							int blue = (int)(blueSum / (linePixel.A + colorPixel.A) * brightness);
+							color = Color.FromArgb(alpha, red, green, blue);
 						} else {
 							// Transparent pixels still carry the tint colour, with alpha 0.
 							color = Color.FromArgb(0, R, G, B);
 						}
 
-						bitmap.SetPixel(i, j, color);
+						bitmap.SetPixel(x, y, color);
 					}
 				}
 
 				break;
 			}
 			case 1: {
-				int num18 = bitmap.Width - 1;
-				for (int i = 0; i <= num18; i++) {
-					int num19 = bitmap.Height - 1;
-					for (int j = 0; j <= num19; j++) {
-						Color pixel3 = colorIcon.GetPixel(i, j);
-						if (pixel3.A > 0) {
-							int b2 = pixel3.B;
-							int g2 = pixel3.G;
-							int r5 = pixel3.R;
-							num = (float)(b2 != 0 ? 0.8 : r5 > g2 ? 1.0 : 0.9);
-							color = Color.FromArgb(pixel3.A, (int)(R * (double)num), (int)(G * (double)num), (int)(B * (double)num));
+				for (int x = 0; x <= bitmap.Width - 1; x++) {
+					for (int y = 0; y <= bitmap.Height - 1; y++) {
+						Color colorPixel = colorIcon.GetPixel(x, y);
+						if (colorPixel.A > 0) {
+							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							color = Color.FromArgb(colorPixel.A, (int)(R * (double)brightness), (int)(G * (double)brightness), (int)(B * (double)brightness));
 						} else {
 							color = Color.FromArgb(0, R, G, B);
 						}
 
-						bitmap.SetPixel(i, j, color);
+						bitmap.SetPixel(x, y, color);
 					}
 				}
 
@@ -391,95 +364,65 @@ internal partial class Module1 {
 				// Replaces the 24x24 bitmap with a clone, so the result takes lineIcon's size.
 				// Only the colour changes and alpha is kept.
 				bitmap = (Bitmap)lineIcon.Clone();
-				for (int k = 0; k <= bitmap.Width - 1; k++) {
-					for (int l = 0; l <= bitmap.Height - 1; l++) {
-						Color pixel4 = bitmap.GetPixel(k, l);
-						Color color2 = Color.FromArgb(pixel4.A, R, G, B);
-						bitmap.SetPixel(k, l, color2);
+				for (int x = 0; x <= bitmap.Width - 1; x++) {
+					for (int y = 0; y <= bitmap.Height - 1; y++) {
+						Color pixel = bitmap.GetPixel(x, y);
+						bitmap.SetPixel(x, y, Color.FromArgb(pixel.A, R, G, B));
 					}
 				}
 
 				break;
 			case 3: {
-				int num20 = bitmap.Width - 1;
-				for (int i = 0; i <= num20; i++) {
-					int num21 = bitmap.Height - 1;
-					for (int j = 0; j <= num21; j++) {
-						Color pixel5 = featureIcon.GetPixel(i, j);
-						Color pixel6 = colorIcon.GetPixel(i, j);
-						if (pixel6.A > 0) {
-							int b3 = pixel6.B;
-							int g3 = pixel6.G;
-							int r6 = pixel6.R;
-							num = (float)(b3 != 0 ? 0.8 : r6 > g3 ? 1.0 : 0.9);
-							double num22 = 1.0 - pixel6.A / 255.0;
-							int num23 = (int)((1.0 - (1.0 - pixel5.A / 255.0) * num22) * 255.0);
-							int num24 = pixel5.R;
-							double num25 = pixel5.A * num24;
-							double num26 = pixel6.A * R + num25;
-							int r7 = pixel6.A;
-							int num27 = (int)(num26 / (pixel5.A + r7) * num);
-							int num28 = pixel5.G;
-							double num29 = pixel5.A * num28;
-							double num30 = pixel6.A * G + num29;
-							int r8 = pixel6.A;
-							int num31 = (int)(num30 / (pixel5.A + r8) * num);
-							int num32 = pixel5.B;
-							double num33 = pixel5.A * num32;
-							double num34 = pixel6.A * B + num33;
-							int r9 = pixel6.A;
-							int num35 = (int)(num34 / (pixel5.A + r9) * num);
-							color = Color.FromArgb(num23, num27, num31, num35);
+				for (int x = 0; x <= bitmap.Width - 1; x++) {
+					for (int y = 0; y <= bitmap.Height - 1; y++) {
+						Color featurePixel = featureIcon.GetPixel(x, y);
+						Color colorPixel = colorIcon.GetPixel(x, y);
+						if (colorPixel.A > 0) {
+							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							double transparency = 1.0 - colorPixel.A / 255.0;
+							int alpha = (int)((1.0 - (1.0 - featurePixel.A / 255.0) * transparency) * 255.0);
+							double redSum = colorPixel.A * R + featurePixel.A * featurePixel.R;
+							int red = (int)(redSum / (featurePixel.A + colorPixel.A) * brightness);
+							double greenSum = colorPixel.A * G + featurePixel.A * featurePixel.G;
+							int green = (int)(greenSum / (featurePixel.A + colorPixel.A) * brightness);
+							double blueSum = colorPixel.A * B + featurePixel.A * featurePixel.B;
+							int blue = (int)(blueSum / (featurePixel.A + colorPixel.A) * brightness);
+							color = Color.FromArgb(alpha, red, green, blue);
 						} else {
 							color = Color.FromArgb(0, R, G, B);
 						}
 
-						bitmap.SetPixel(i, j, color);
+						bitmap.SetPixel(x, y, color);
 					}
 				}
 
 				break;
 			}
 			case 4: {
-				int num36 = bitmap.Width - 1;
-				for (int i = 0; i <= num36; i++) {
-					int num37 = bitmap.Height - 1;
-					for (int j = 0; j <= num37; j++) {
-						Color pixel7 = thinLineIcon.GetPixel(i, j);
-						Color pixel8 = colorIcon.GetPixel(i, j);
-						// Either layer being visible is enough. That is why the divisor can still
-						// be zero here when pixel8.A is 0, giving a NaN or infinity before the int
-						// cast.
-						if (pixel7.A <= 0 && pixel8.A <= 0) {
+				for (int x = 0; x <= bitmap.Width - 1; x++) {
+					for (int y = 0; y <= bitmap.Height - 1; y++) {
+						Color thinLinePixel = thinLineIcon.GetPixel(x, y);
+						Color colorPixel = colorIcon.GetPixel(x, y);
+						// Either layer being visible is enough. The divisor is still at least 1
+						// then, because it adds colorPixel.A to five times thinLinePixel.A.
+						if (thinLinePixel.A <= 0 && colorPixel.A <= 0) {
 							color = Color.FromArgb(0, R, G, B);
 						} else {
-							int b4 = pixel8.B;
-							int g4 = pixel8.G;
-							int r10 = pixel8.R;
-							num = (float)(b4 != 0 ? 0.8 : r10 > g4 ? 1.0 : 0.9);
+							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
 							// The colour layer counts at half opacity in the alpha. The thin line
 							// counts five times in the colour mix, so thin strokes stay prominent.
-							double num38 = 1.0 - pixel8.A / 255.0 * 0.5;
-							int num39 = (int)((1.0 - (1.0 - pixel7.A / 255.0) * num38) * 255.0);
-							int num40 = pixel7.R;
-							double num41 = pixel7.A * num40 * 5.0;
-							double num42 = pixel8.A * R + num41;
-							int r11 = pixel7.A * 5;
-							int num43 = (int)(num42 / (pixel8.A + r11) * num);
-							int num44 = pixel7.G;
-							double num45 = pixel7.A * num44 * 5.0;
-							double num46 = pixel8.A * G + num45;
-							int r12 = pixel7.A * 5;
-							int num47 = (int)(num46 / (pixel8.A + r12) * num);
-							int num48 = pixel7.B;
-							double num49 = pixel7.A * num48 * 5.0;
-							double num50 = pixel8.A * B + num49;
-							int r13 = pixel7.A * 5;
-							int num51 = (int)(num50 / (pixel8.A + r13) * num);
-							color = Color.FromArgb(num39, num43, num47, num51);
+							double transparency = 1.0 - colorPixel.A / 255.0 * 0.5;
+							int alpha = (int)((1.0 - (1.0 - thinLinePixel.A / 255.0) * transparency) * 255.0);
+							double redSum = colorPixel.A * R + thinLinePixel.A * thinLinePixel.R * 5.0;
+							int red = (int)(redSum / (colorPixel.A + thinLinePixel.A * 5) * brightness);
+							double greenSum = colorPixel.A * G + thinLinePixel.A * thinLinePixel.G * 5.0;
+							int green = (int)(greenSum / (colorPixel.A + thinLinePixel.A * 5) * brightness);
+							double blueSum = colorPixel.A * B + thinLinePixel.A * thinLinePixel.B * 5.0;
+							int blue = (int)(blueSum / (colorPixel.A + thinLinePixel.A * 5) * brightness);
+							color = Color.FromArgb(alpha, red, green, blue);
 						}
 
-						bitmap.SetPixel(i, j, color);
+						bitmap.SetPixel(x, y, color);
 					}
 				}
 
