@@ -474,30 +474,28 @@ internal partial class Module1 {
 	/// columns. An empty clipboard does nothing.
 	/// </summary>
 	internal static void PasteGridFromClipboard(DataGridView dataGrid) {
-		string text = Clipboard.GetText();
-		if (!(text == "")) {
+		string clipboardText = Clipboard.GetText();
+		if (clipboardText != "") {
 			// Splitting on both CR and LF and dropping empty entries handles CRLF line endings. It
 			// also means blank lines in the copied text are skipped rather than pasted as empty
 			// rows.
-			char[] separator = new char[2] { '\r', '\n' };
-			string[] array = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-			int num = 0;
-			int num2 = 0;
+			string[] lines = clipboardText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			int anchorRow = 0;
+			int anchorColumn = 0;
 			// The anchor is the only selected cell, or else the last entry in SelectedCells. With
 			// no selection the paste starts at row 0, column 0.
 			if (dataGrid.SelectedCells.Count == 1) {
-				num = dataGrid.SelectedCells[0].RowIndex;
-				num2 = dataGrid.SelectedCells[0].ColumnIndex;
+				anchorRow = dataGrid.SelectedCells[0].RowIndex;
+				anchorColumn = dataGrid.SelectedCells[0].ColumnIndex;
 			} else if (dataGrid.SelectedCells.Count > 1) {
-				num = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].RowIndex;
-				num2 = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].ColumnIndex;
+				anchorRow = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].RowIndex;
+				anchorColumn = dataGrid.SelectedCells[dataGrid.SelectedCells.Count - 1].ColumnIndex;
 			}
 
 			// Counts the rows that are short. For example, an anchor row of 3 with RowCount 5 and
 			// 4 pasted lines gives 3 - 5 + 4 = 2 extra rows.
-			int num3 = num - dataGrid.RowCount + array.Length;
-			if (num3 > 0) {
-				int num4 = num3;
+			int rowsToAdd = anchorRow - dataGrid.RowCount + lines.Length;
+			if (rowsToAdd > 0) {
 				do {
 					// Rows are added only when the grid allows it. Otherwise the loop still counts
 					// down and the paste is cut off at the existing last row.
@@ -505,37 +503,36 @@ internal partial class Module1 {
 						dataGrid.Rows.Add();
 					}
 
-					num4 += -1;
+					rowsToAdd--;
 				}
-				while (num4 != 0);
+				while (rowsToAdd != 0);
 			}
 
-			int num5 = num;
-			// Row index is num5. Line index is num5 - num, so line 0 lands on the anchor row.
-			// Pasting stops at whichever runs out first, rows or lines.
-			if (num < dataGrid.RowCount && array.Length > 0) {
+			int row = anchorRow;
+			// The line index is row - anchorRow, so line 0 lands on the anchor row. Pasting stops
+			// at whichever runs out first, rows or lines.
+			if (anchorRow < dataGrid.RowCount && lines.Length > 0) {
 				do {
-					char[] separator2 = new char[1] { '\t' };
-					string[] array2 = array[num5 - num].Split(separator2);
-					int num6 = 0;
-					if (0 < array2.Length) {
+					string[] fields = lines[row - anchorRow].Split('\t');
+					int fieldIndex = 0;
+					if (0 < fields.Length) {
 						do {
-							int columnIndex = num6 + num2;
-							dataGrid[columnIndex, num5].Value = array2[num6];
+							int columnIndex = fieldIndex + anchorColumn;
+							dataGrid[columnIndex, row].Value = fields[fieldIndex];
 							// Fields past the last column are dropped rather than wrapped onto the
 							// next row.
 							if (columnIndex == dataGrid.ColumnCount - 1) {
 								break;
 							}
 
-							num6 += 1;
+							fieldIndex += 1;
 						}
-						while (num6 < array2.Length);
+						while (fieldIndex < fields.Length);
 					}
 
-					num5++;
+					row++;
 				}
-				while (num5 < dataGrid.RowCount && num5 - num < array.Length);
+				while (row < dataGrid.RowCount && row - anchorRow < lines.Length);
 			}
 		}
 	}
