@@ -9,7 +9,6 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void ConstructAsetPointerGuarded(std.ui* _Al, CAset** _Ptr, CAset** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -22,7 +21,7 @@ internal unsafe partial class Module1 {
 			// The cleanup runs only if reading *_Val throws before the flag is set. Every normal
 			// path sets the flag first.
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -38,7 +37,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructMaterialPointerGuarded(std.uj* _Al, CMaterial** _Ptr, CMaterial** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -49,7 +47,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -65,7 +63,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPreCleanPointerGuarded(std.uk* _Al, CpreClean** _Ptr, CpreClean** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -76,7 +73,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -92,7 +89,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPinParamsPointerGuarded(std.ul* _Al, CPinParams** _Ptr, CPinParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -103,7 +99,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -119,7 +115,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPadParamsPointerGuarded(std.um* _Al, CPadParams** _Ptr, CPadParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -130,7 +125,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -146,7 +141,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructBallParamsPointerGuarded(std.un* _Al, CBallParams** _Ptr, CBallParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -157,7 +151,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -173,7 +167,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructSuspMassParamsPointerGuarded(std.uo* _Al, CSuspMassParams** _Ptr, CSuspMassParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -184,7 +177,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -200,7 +193,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructBeamPropsPointerGuarded(std.up* _Al, CBeamProps** _Ptr, CBeamProps** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -211,7 +203,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -227,7 +219,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPadNodesPointerGuarded(std.uq* _Al, CPadNodes** _Ptr, CPadNodes** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -238,7 +229,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -879,10 +870,7 @@ internal unsafe partial class Module1 {
 	/// Sorts the range by calling ozk with an iterator tag built from a default random-access tag.
 	/// </summary>
 	internal static void SortRange(ElementSequence* sequence, std.acg _First, std.acg _Last) {
-		std.forward_iterator_tag tag;
-		std.random_access_iterator_tag tag2;
-		tag2 = default;
-		tag = tag2;
+		std.forward_iterator_tag tag = default(std.random_access_iterator_tag);
 		ozk(sequence, _First, _Last, tag);
 	}
 
@@ -900,7 +888,6 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void ConstructPinPointer(std.ng* _Al, Cpin** _Ptr, Cpin** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -911,7 +898,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -932,7 +919,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPadPointer(std.nl* _Al, Cpad** _Ptr, Cpad** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -943,7 +929,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -960,7 +946,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructSuspMassPointer(std.nq* _Al, CSuspMass** _Ptr, CSuspMass** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -971,7 +956,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -988,7 +973,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructBallPointer(std.nv* _Al, CBall** _Ptr, CBall** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -999,7 +983,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1016,7 +1000,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructCoincidentPointer(std.sh* _Al, CCoincident** _Ptr, CCoincident** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1027,7 +1010,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1044,7 +1027,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructBeamPointer(std.oa* _Al, CBeam** _Ptr, CBeam** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1055,7 +1037,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1072,7 +1054,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructMassPointer(std.sl* _Al, CMass** _Ptr, CMass** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1083,7 +1064,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1100,7 +1081,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructSpringPointer(std.sq* _Al, CSpring** _Ptr, CSpring** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1111,7 +1091,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1128,7 +1108,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructAsetPointer(std.su* _Al, CAset** _Ptr, CAset** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1139,7 +1118,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1156,7 +1135,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructMaterialPointer(std.sy* _Al, CMaterial** _Ptr, CMaterial** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1167,7 +1145,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1184,7 +1162,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPreCleanPointer(std.tc* _Al, CpreClean** _Ptr, CpreClean** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1195,7 +1172,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1212,7 +1189,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPinParamsPointer(std.tg* _Al, CPinParams** _Ptr, CPinParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1223,7 +1199,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -1240,7 +1216,6 @@ internal unsafe partial class Module1 {
 
 	internal static void ConstructPadParamsPointer(std.tk* _Al, CPadParams** _Ptr, CPadParams** _Val) {
 		var _Constructed = false;
-		var _Localptr = _Ptr;
 		try {
 			if (_Ptr == null) {
 				_Constructed = true;
@@ -1251,7 +1226,7 @@ internal unsafe partial class Module1 {
 		}
 		finally {
 			if (!_Constructed) {
-				delete(_Localptr, _Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
