@@ -460,11 +460,11 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void PasteClipboardIntoGrid2(DataGridView dataGrid) {
 		//Get the text from clipboard and format
-		var result = Clipboard.GetText();
+		var clipboardText = Clipboard.GetText();
 		// An empty clipboard, or one holding no text, pastes nothing.
-		if (result != "") {
+		if (clipboardText != "") {
 			//Split clipboard into rows by cell
-			var rows = result.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			var rows = clipboardText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
 			//Get the starting cell text was pasted
 			int firstRow = default, firstColumn = default;
@@ -478,36 +478,35 @@ internal unsafe partial class Module1 {
 			}
 
 			//Add rows if not enough
-			var rowCountDifference = firstRow - dataGrid.RowCount + rows.Length;
-			if (0 < rowCountDifference) {
-				var j = rowCountDifference;
+			var rowsToAdd = firstRow - dataGrid.RowCount + rows.Length;
+			if (0 < rowsToAdd) {
 				do {
 					//Add rows only if allowed
 					if (dataGrid.AllowUserToAddRows) {
 						dataGrid.Rows.Add();
 					}
-					j -= 1;
-				} while (!(j == 0));
+					rowsToAdd -= 1;
+				} while (!(rowsToAdd == 0));
 			}
 
 			//Fill values in cells
-			var rowCount = firstRow;
+			var row = firstRow;
 			// This guard stops the loop from starting at all when the anchor lies beyond the last
 			// row.
 			if (firstRow < dataGrid.RowCount && 0 < rows.Length) {
 				do {
 					//Split row into cell
-					var cells = rows[rowCount - firstRow].Split(new[] { '\t' });
+					var cells = rows[row - firstRow].Split(new[] { '\t' });
 
 					//Fill cell values
 					var i = 0;
 					if (0 < cells.Length) {
 						do {
-							var columnCount = i + firstColumn;
-							dataGrid[columnCount, rowCount].Value = cells[i];
+							var column = i + firstColumn;
+							dataGrid[column, row].Value = cells[i];
 
 							//Exit if reached last column
-							if (columnCount == dataGrid.ColumnCount - 1) {
+							if (column == dataGrid.ColumnCount - 1) {
 								break;
 							}
 
@@ -516,8 +515,8 @@ internal unsafe partial class Module1 {
 					}
 
 					//Move to next row
-					rowCount += 1;
-				} while (!(rowCount >= dataGrid.RowCount || rowCount - firstRow >= rows.Length));
+					row += 1;
+				} while (!(row >= dataGrid.RowCount || row - firstRow >= rows.Length));
 			}
 		}
 	}
@@ -758,10 +757,10 @@ internal unsafe partial class Module1 {
 	/// </summary>
 	internal static void PasteGridFromClipboard2(DataGridView dataGrid) {
 		//Get the text from clipboard and format
-		var result = Clipboard.GetText();
-		if (result != "") {
+		var clipboardText = Clipboard.GetText();
+		if (clipboardText != "") {
 			//Split clipboard into rows by cell
-			var rows = result.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			var rows = clipboardText.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
 			//Get the starting cell text was pasted
 			int firstRow = default, firstColumn = default;
@@ -775,34 +774,33 @@ internal unsafe partial class Module1 {
 			}
 
 			//Add rows if not enough
-			var rowCountDifference = firstRow - dataGrid.RowCount + rows.Length;
-			if (0 < rowCountDifference) {
-				var j = rowCountDifference;
+			var rowsToAdd = firstRow - dataGrid.RowCount + rows.Length;
+			if (0 < rowsToAdd) {
 				do {
 					//Add rows only if allowed
 					if (dataGrid.AllowUserToAddRows) {
 						dataGrid.Rows.Add();
 					}
-					j -= 1;
-				} while (!(j == 0));
+					rowsToAdd -= 1;
+				} while (!(rowsToAdd == 0));
 			}
 
 			//Fill values in cells
-			var rowCount = firstRow;
+			var row = firstRow;
 			if (firstRow < dataGrid.RowCount && 0 < rows.Length) {
 				do {
 					//Split row into cell
-					var cells = rows[rowCount - firstRow].Split(new[] { '\t' });
+					var cells = rows[row - firstRow].Split(new[] { '\t' });
 
 					//Fill cell values
 					var i = 0;
 					if (0 < cells.Length) {
 						do {
-							var columnCount = i + firstColumn;
-							dataGrid[columnCount, rowCount].Value = cells[i];
+							var column = i + firstColumn;
+							dataGrid[column, row].Value = cells[i];
 
 							//Exit if reached last column
-							if (columnCount == dataGrid.ColumnCount - 1) {
+							if (column == dataGrid.ColumnCount - 1) {
 								break;
 							}
 
@@ -811,8 +809,8 @@ internal unsafe partial class Module1 {
 					}
 
 					//Move to next row
-					rowCount += 1;
-				} while (!(rowCount >= dataGrid.RowCount || rowCount - firstRow >= rows.Length));
+					row += 1;
+				} while (!(row >= dataGrid.RowCount || row - firstRow >= rows.Length));
 			}
 		}
 	}
