@@ -639,12 +639,12 @@ internal unsafe partial class Module1 {
 					var b = pixel.B * 0.11;
 
 					//Gray value
-					var c = (int)(r + g + b);
+					var gray = (int)(r + g + b);
 
 					// The fixed alpha of 150 replaces the pixel's own alpha, so every visible
 					// pixel is drawn partly see-through. This is what makes the icon look
 					// disabled.
-					var color = Color.FromArgb(150, c, c, c);
+					var color = Color.FromArgb(150, gray, gray, gray);
 					newImage.SetPixel(x, y, color);
 				}
 				else {
@@ -672,7 +672,7 @@ internal unsafe partial class Module1 {
 				// alpha included.
 				if (frontPixel.A > 0) {
 					//Replace front icon position with alpha
-					int rb, rr, gb, gr, bb, br;
+					int backRed, red, backGreen, green, backBlue, blue;
 					int alpha;
 					double alpha_prime;
 
@@ -684,24 +684,24 @@ internal unsafe partial class Module1 {
 					// transparencies, scaled to 0..255. With an opaque back (A 255) the result is
 					// always 255. With a transparent back (A 0) and front A 128, it is about 128.
 					alpha = (int)((1 - (1 - backPixel.A / 255.0) * alpha_prime) * 255);
-					// newAlpha is the weight given to the back colour and the front alpha the
+					// backWeight is the weight given to the back colour and the front alpha the
 					// weight given to the front colour. Both are in 0..255 and sum to 255, so each
 					// blended channel stays within 0..255.
-					var newAlpha = 255 - frontPixel.A;
+					var backWeight = 255 - frontPixel.A;
 
 					//Blend with background
-					rb = backPixel.R * newAlpha;
+					backRed = backPixel.R * backWeight;
 					// This uses integer division, so the channel is truncated. For example, a
 					// front R of 200 and back R of 100 with front alpha 128 give
 					// (200*128 + 100*127)/255 = 150.
-					rr = (frontPixel.R * frontPixel.A + rb) / 255;
-					gb = backPixel.G * newAlpha;
-					gr = (frontPixel.G * frontPixel.A + gb) / 255;
-					bb = backPixel.B * newAlpha;
-					br = (frontPixel.B * frontPixel.A + bb) / 255;
+					red = (frontPixel.R * frontPixel.A + backRed) / 255;
+					backGreen = backPixel.G * backWeight;
+					green = (frontPixel.G * frontPixel.A + backGreen) / 255;
+					backBlue = backPixel.B * backWeight;
+					blue = (frontPixel.B * frontPixel.A + backBlue) / 255;
 
 					//Add back cell alpha to front icon
-					color = Color.FromArgb(alpha, rr, gr, br);
+					color = Color.FromArgb(alpha, red, green, blue);
 				}
 				else {
 					//Show the back icon
