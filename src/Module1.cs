@@ -212,15 +212,15 @@ internal partial class Module1 {
 	}
 
 	internal static void ShowErrorMessage(string text) {
-		System.Windows.Forms.MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		MessageBox.Show(text, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
 	internal static void ShowInfoMessage(string text) {
-		System.Windows.Forms.MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	internal static void ShowWarningMessage(string text) {
-		System.Windows.Forms.MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 	}
 
 	internal static unsafe void SwapFloats(float* a, float* b) {
