@@ -29,28 +29,28 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PlaceConstruct(BallParamsAllocator* a, CBallParams** _Ptr, CBallParams** b)
     {
-        CBallParams** ptr = _Ptr;
-        // The flag is set only after the copy, so it stays false only if the copy throws.
-        bool flag = false;
+        // The constructed flag is set only after the copy, so it stays false only if the copy
+        // throws.
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
             // The delete runs only when the write into the slot did not complete. On success or
             // with a null _Ptr, nothing is released.
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -73,25 +73,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(SuspMassParamsAllocator* a, CSuspMassParams** _Ptr, CSuspMassParams** b)
     {
-        CSuspMassParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -111,25 +110,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(BeamPropsAllocator* a, CBeamProps** _Ptr, CBeamProps** b)
     {
-        CBeamProps** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -149,25 +147,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PadNodesAllocator* a, CPadNodes** _Ptr, CPadNodes** b)
     {
-        CPadNodes** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -195,25 +192,24 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PlaceConstruct(PinAllocator* _Al, Cpin** _Ptr, Cpin** a)
     {
-        Cpin** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -245,25 +241,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PadAllocator* _Al, Cpad** _Ptr, Cpad** a)
     {
-        Cpad** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -288,25 +283,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(SuspMassAllocator* _Al, CSuspMass** _Ptr, CSuspMass** a)
     {
-        CSuspMass** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -331,25 +325,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(BallAllocator* _Al, CBall** _Ptr, CBall** a)
     {
-        CBall** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -374,25 +367,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(CoincidentAllocator* _Al, CCoincident** _Ptr, CCoincident** a)
     {
-        CCoincident** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -417,25 +409,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(BeamAllocator* _Al, CBeam** _Ptr, CBeam** a)
     {
-        CBeam** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -460,25 +451,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(MassAllocator* _Al, CMass** _Ptr, CMass** a)
     {
-        CMass** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -503,25 +493,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(SpringAllocator* _Al, CSpring** _Ptr, CSpring** a)
     {
-        CSpring** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -546,25 +535,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(AsetAllocator* _Al, CAset** _Ptr, CAset** a)
     {
-        CAset** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -589,25 +577,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(MaterialAllocator* _Al, CMaterial** _Ptr, CMaterial** a)
     {
-        CMaterial** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -632,25 +619,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PreCleanAllocator* _Al, CpreClean** _Ptr, CpreClean** a)
     {
-        CpreClean** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -675,25 +661,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PinParamsAllocator* _Al, CPinParams** _Ptr, CPinParams** a)
     {
-        CPinParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -718,25 +703,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PadParamsAllocator2* _Al, CPadParams** _Ptr, CPadParams** a)
     {
-        CPadParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -761,25 +745,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(BallParamsAllocator2* _Al, CBallParams** _Ptr, CBallParams** a)
     {
-        CBallParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -804,25 +787,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(SuspMassParamsAllocator2* _Al, CSuspMassParams** _Ptr, CSuspMassParams** a)
     {
-        CSuspMassParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -847,25 +829,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(BeamPropsAllocator2* _Al, CBeamProps** _Ptr, CBeamProps** a)
     {
-        CBeamProps** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -890,25 +871,24 @@ internal partial class Module1
 
     internal static unsafe void PlaceConstruct(PadNodesAllocator2* _Al, CPadNodes** _Ptr, CPadNodes** a)
     {
-        CPadNodes** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *a;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1086,425 +1066,408 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PlaceConstructValue(PinAllocator* a, Cpin** _Ptr, Cpin** b)
     {
-        Cpin** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(PadAllocator* a, Cpad** _Ptr, Cpad** b)
     {
-        Cpad** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(SuspMassAllocator* a, CSuspMass** _Ptr, CSuspMass** b)
     {
-        CSuspMass** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(BallAllocator* a, CBall** _Ptr, CBall** b)
     {
-        CBall** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(CoincidentAllocator* a, CCoincident** _Ptr, CCoincident** b)
     {
-        CCoincident** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(BeamAllocator* a, CBeam** _Ptr, CBeam** b)
     {
-        CBeam** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(MassAllocator* a, CMass** _Ptr, CMass** b)
     {
-        CMass** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(SpringAllocator* a, CSpring** _Ptr, CSpring** b)
     {
-        CSpring** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(AsetAllocator* a, CAset** _Ptr, CAset** b)
     {
-        CAset** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(MaterialAllocator* a, CMaterial** _Ptr, CMaterial** b)
     {
-        CMaterial** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(PreCleanAllocator* a, CpreClean** _Ptr, CpreClean** b)
     {
-        CpreClean** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(PinParamsAllocator* a, CPinParams** _Ptr, CPinParams** b)
     {
-        CPinParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(PadParamsAllocator2* a, CPadParams** _Ptr, CPadParams** b)
     {
-        CPadParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(BallParamsAllocator2* a, CBallParams** _Ptr, CBallParams** b)
     {
-        CBallParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(SuspMassParamsAllocator2* a, CSuspMassParams** _Ptr, CSuspMassParams** b)
     {
-        CSuspMassParams** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(BeamPropsAllocator2* a, CBeamProps** _Ptr, CBeamProps** b)
     {
-        CBeamProps** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
 
     internal static unsafe void PlaceConstructValue(PadNodesAllocator2* a, CPadNodes** _Ptr, CPadNodes** b)
     {
-        CPadNodes** ptr = _Ptr;
-        bool flag = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
             }
             else
             {
                 *_Ptr = *b;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
