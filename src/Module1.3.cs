@@ -1047,17 +1047,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The tag carries no data; only its type is passed along with the range. _Last is copied to a
-    /// local before the call, so the caller's iterator is not the one handed on.
+    /// The tag carries no data; only its type is passed along with the range.
     /// </summary>
     internal static unsafe StringStorage* UninitializedMove(std.StringMoveIterator _First, std.StringMoveIterator _Last, StringStorage* _Dest, std.StringAllocator* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag t0 = default(std._Nonscalar_ptr_iterator_tag);
-        std.StringMoveIterator _Last2 = _Last;
         // Returns whatever pgb returns for the destination. The elements in [_First, _Last) are 32
         // bytes apart, matching Increment.
-        StringStorage* result = pgb(_First, _Last2, _Dest, _Al, t0);
-        return result;
+        return pgb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
@@ -1474,13 +1470,7 @@ internal partial class Module1
 
     internal static unsafe StringStorage* UninitializedMoveUnchecked(std.StringMoveIterator _First, std.StringMoveIterator _Last, StringStorage* _Dest, std.StringAllocator* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag t1;
-        // The tag is default-initialized and then copied, so it has the same empty value as in
-        // UninitializedMove.
-        std._Nonscalar_ptr_iterator_tag _Unchecked_tag = default(std._Nonscalar_ptr_iterator_tag);
-        t1 = _Unchecked_tag;
-        StringStorage* result = pgb(_First, _Last, _Dest, _Al, t1);
-        return result;
+        return pgb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe long Distance(SequenceIterator* a, std.SequenceConstIterator* _Right)
@@ -1502,8 +1492,7 @@ internal partial class Module1
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.StringMoveIterator* A_0, StringStorage** A_1)
     {
         // Only the tag's type matters; the returned value is always a default instance.
-        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-        return result;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>
@@ -1549,31 +1538,31 @@ internal partial class Module1
     {
         // A snapshot taken from hrv. Later changes to hrv do not reach hrq until this runs again.
         // For example, hrv 1000 gives hrq 900.
-        Module1.hrq = Module1.hrv - 100u;
+        hrq = hrv - 100u;
     }
 
     internal static void InitializeOffsetBy500()
     {
         // Same snapshot rule with an offset of 500, so hrv 1000 gives hrm 500.
-        Module1.hrm = Module1.hrv - 500u;
+        hrm = hrv - 500u;
     }
 
     internal static void InitializeSecondOffsetBy100()
     {
         // Taken from hst, not hrv. hst 1000 gives hsp 900.
-        Module1.hsp = Module1.hst - 100u;
+        hsp = hst - 100u;
     }
 
     internal static void InitializeSecondOffsetBy500()
     {
         // Taken from hst with an offset of 500. hst 1000 gives hsl 500.
-        Module1.hsl = Module1.hst - 500u;
+        hsl = hst - 500u;
     }
 
     internal static unsafe void Release(BoundaryConditionAllocator* a)
     {
         // All release work is done in pho. This wrapper adds no checks of its own.
-        Module1.pho(a);
+        pho(a);
     }
 
     internal static unsafe CboundaryCondition** ElementAt(BoundaryConditionAllocator* a, ulong _Pos)
@@ -1652,7 +1641,7 @@ internal partial class Module1
             // to a small size.
             if (2305843009213693951uL < _Count)
             {
-                Module1.ThrowBadAlloc();
+                ThrowBadAlloc();
                 return null;
             }
             // Each slot is one 8-byte pointer to a boundary condition, so 5 slots request 40
@@ -1662,7 +1651,7 @@ internal partial class Module1
             // as an oversize count.
             if (v == null)
             {
-                Module1.ThrowBadAlloc();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -1684,13 +1673,13 @@ internal partial class Module1
         {
             if (2305843009213693951uL < _Count)
             {
-                Module1.ThrowBadAlloc();
+                ThrowBadAlloc();
                 return null;
             }
             v = @new(_Count * 8uL);
             if (v == null)
             {
-                Module1.ThrowBadAlloc();
+                ThrowBadAlloc();
                 return null;
             }
         }
