@@ -1625,71 +1625,71 @@ internal partial class Module1
     /// <summary>
     /// Releases the block through delete, as the sized overload does.
     /// </summary>
-    internal static unsafe void Deallocate(BoundaryConditionAllocatorRebound* a, CboundaryCondition** _Ptr, ulong __unnamed001)
+    internal static unsafe void Deallocate(BoundaryConditionAllocatorRebound* a, CboundaryCondition** _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
     internal static unsafe CboundaryCondition** Allocate(BoundaryConditionSizeAllocator* a, ulong _Count)
     {
-        void* v = null;
+        void* block = null;
         // A zero count allocates nothing and returns null. Callers must accept a null block for an
         // empty collection.
         if (_Count != 0uL)
         {
             // The limit is checked before multiplying, so _Count * 8 below can never wrap around
             // to a small size.
-            if (2305843009213693951uL < _Count)
+            if (MaxSize(a) < _Count)
             {
                 ThrowBadAlloc();
                 return null;
             }
             // Each slot is one 8-byte pointer to a boundary condition, so 5 slots request 40
             // bytes.
-            v = @new(_Count * 8uL);
+            block = @new(_Count * 8uL);
             // A null result from the allocation is reported through ThrowBadAlloc, the same path
             // as an oversize count.
-            if (v == null)
+            if (block == null)
             {
                 ThrowBadAlloc();
                 return null;
             }
         }
-        return (CboundaryCondition**)v;
+        return (CboundaryCondition**)block;
     }
 
     internal static unsafe ulong MaxSize(BoundaryConditionSizeAllocator* a)
     {
-        // The same 2^61 - 1 bound that Allocate enforces, so size checks and allocation agree.
+        // Allocate enforces this 2^61 - 1 bound, so size checks and allocation agree.
         return 2305843009213693951uL;
     }
 
     internal static unsafe CboundaryCondition** Allocate(BoundaryConditionAllocatorRebound* a, ulong _Count)
     {
-        void* v = null;
+        void* block = null;
         // Same rules as the other Allocate: zero count gives null, counts above 2^61 - 1 go to
         // ThrowBadAlloc, and otherwise _Count * 8 bytes are requested.
         if (_Count != 0uL)
         {
-            if (2305843009213693951uL < _Count)
+            if (MaxSize(a) < _Count)
             {
                 ThrowBadAlloc();
                 return null;
             }
-            v = @new(_Count * 8uL);
-            if (v == null)
+            block = @new(_Count * 8uL);
+            if (block == null)
             {
                 ThrowBadAlloc();
                 return null;
             }
         }
-        return (CboundaryCondition**)v;
+        return (CboundaryCondition**)block;
     }
 
     internal static unsafe ulong MaxSize(BoundaryConditionAllocatorRebound* _Al)
     {
-        // Must match the bound tested in Allocate, so a count that passes here is never rejected
-        // there.
+        // Allocate tests its count against this bound, so a count that passes here is never
+        // rejected there.
         return 2305843009213693951uL;
     }
 
