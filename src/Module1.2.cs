@@ -46,12 +46,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void FreeNodes(std.qq* a, std.lp* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static void FreePointerArray(std.ls* a, float*** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
 
     internal static void FreeQrNodes(std.qr* a, std.pk* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static std.pk** CastNodeToHandle(std.pk* _Pnode)
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void FreeComponentGraphics(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static ComponentGraphics** AllocateComponentGraphics(std.GraphicsAllocator* a, ulong _Count)
@@ -242,7 +242,7 @@ internal unsafe partial class Module1
 
     internal static void FreeBcGraphics(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static std.GraphicsStructAllocatorPt* PassThroughPt(std.GraphicsStructAllocatorPt* a)
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCfeaSets(std.ms* a, CfeaSet** _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static ulong MaxCfeaSetCount(std.ms* a)
@@ -324,7 +324,7 @@ internal unsafe partial class Module1
 
     internal static void FreeMaterials(std.mw* a, Materials** _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static ulong MaxMaterialsCount(std.mw* a)
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
 
     internal static void FreeProperties(std.na* a, CProperty** _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static ulong MaxPropertyCount(std.na* a)
@@ -389,7 +389,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCpins(std.nf* a, Cpin** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static Cpin** AllocateCpins(std.nf* a, ulong _Count)
@@ -435,7 +435,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCpads(std.nk* a, Cpad** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static Cpad** AllocateCpads(std.nk* a, ulong _Count)
@@ -481,7 +481,7 @@ internal unsafe partial class Module1
 
     internal static void FreeSuspMasses(std.np* a, CSuspMass** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static CSuspMass** AllocateSuspMasses(std.np* a, ulong _Count)
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCBalls(std.nu* a, CBall** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static CBall** AllocateCBalls(std.nu* a, ulong _Count)
@@ -573,7 +573,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCBeams(std.nz* a, CBeam** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static CBeam** AllocateCBeams(std.nz* a, ulong _Count)
@@ -608,7 +608,7 @@ internal unsafe partial class Module1
 
     internal static void FreeOfNodes(std.qw* a, std.of* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static std.oi* InitOfIterator(std.oi* a, std.of* _Pnode, std.oh* _Plist)
@@ -619,7 +619,7 @@ internal unsafe partial class Module1
 
     internal static void FreeUints(std.oj* a, uint* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -653,7 +653,7 @@ internal unsafe partial class Module1
 
     internal static void FreeHrs(std.op* a, std.NativeHandleD* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -798,7 +798,7 @@ internal unsafe partial class Module1
 
     internal static void FreeLpNodes(std.qy* a, std.lp* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static std.pk** GetJvLastSlot(std.jv* a)
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
 
     internal static void FreePkNodes(std.ra* a, std.pk* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static std.fd* InitFdIterator(std.fd* a, std.pk* _Pnode, std.qs* _Plist)
@@ -864,7 +864,7 @@ internal unsafe partial class Module1
 
     internal static void FreeQtCfeaSets(std.qt* a, CfeaSet** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static CfeaSet** AllocateQtCfeaSets(std.qt* a, ulong _Count)
@@ -894,7 +894,7 @@ internal unsafe partial class Module1
 
     internal static void FreeQuMaterials(std.qu* a, Materials** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static Materials** AllocateQuMaterials(std.qu* a, ulong _Count)
@@ -924,7 +924,7 @@ internal unsafe partial class Module1
 
     internal static void FreeQvProperties(std.qv* a, CProperty** _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static CProperty** AllocateQvProperties(std.qv* a, ulong _Count)
@@ -1464,12 +1464,11 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Stores *b into the single slot _Ptr. A null _Ptr skips the store but still counts as
-    /// success. The finally block releases the range from _Backout to _Ptr only if the store did
-    /// not complete, so on success the caller keeps ownership of the slot.
+    /// success. The finally block releases the slot only if the store did not complete, so on
+    /// success the caller keeps ownership of the slot.
     /// </summary>
     internal static void ConstructCfeaRangeSafe(std.ms* a, CfeaSet** _Ptr, CfeaSet** b)
     {
-        CfeaSet** _Backout = _Ptr;
         bool _Success = false;
         try
         {
@@ -1483,7 +1482,7 @@ internal unsafe partial class Module1
         {
             if (!_Success)
             {
-                delete((void*)_Backout, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1507,7 +1506,6 @@ internal unsafe partial class Module1
 
     internal static void ConstructMaterialsRange(std.mw* a, Materials** _Ptr, Materials** b)
     {
-        Materials** _Backout = _Ptr;
         bool _Success = false;
         try
         {
@@ -1521,7 +1519,7 @@ internal unsafe partial class Module1
         {
             if (!_Success)
             {
-                delete((void*)_Backout, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1541,7 +1539,6 @@ internal unsafe partial class Module1
 
     internal static void ConstructPropertyRange(std.na* a, CProperty** _Ptr, CProperty** b)
     {
-        CProperty** _Backout = _Ptr;
         bool _Success = false;
         try
         {
@@ -1555,7 +1552,7 @@ internal unsafe partial class Module1
         {
             if (!_Success)
             {
-                delete((void*)_Backout, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1575,7 +1572,6 @@ internal unsafe partial class Module1
 
     internal static void ConstructUintRange(std.ol* a, uint* _Ptr, uint* b)
     {
-        uint* _Backout = _Ptr;
         bool _Success = false;
         try
         {
@@ -1589,7 +1585,7 @@ internal unsafe partial class Module1
         {
             if (!_Success)
             {
-                delete((void*)_Backout, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1610,11 +1606,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// Unlike the pointer variants, the 24-byte element is built by lkz from b rather than copied
     /// with a plain store. If lkz leaves by exception, _Success stays false and the finally block
-    /// releases the backout range.
+    /// releases the slot.
     /// </summary>
     internal static void ConstructHrRange(std.os* a, std.NativeHandleD* _Ptr, std.NativeHandleD* b)
     {
-        std.NativeHandleD* _Backout = _Ptr;
         bool _Success = false;
         try
         {
@@ -1628,7 +1623,7 @@ internal unsafe partial class Module1
         {
             if (!_Success)
             {
-                delete((void*)_Backout, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
