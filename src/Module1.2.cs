@@ -1306,41 +1306,41 @@ internal unsafe partial class Module1
     /// </summary>
     internal static double PowDouble(double _X, int _Y)
     {
-        uint num;
-        double _Ans = new double();
+        uint exponentBits;
+        double _Ans;
         if (0 <= _Y)
         {
-            num = (uint)_Y;
+            exponentBits = (uint)_Y;
         }
         else
         {
             // For int.MinValue, -_Y wraps back to int.MinValue in unchecked arithmetic. The cast
             // to uint then yields 2147483648, which is the correct magnitude, so no special case
             // is needed.
-            num = (uint)-_Y;
+            exponentBits = (uint)-_Y;
         }
         _Ans = 1.0;
         while (true)
         {
-            if (num != 0)
+            if (exponentBits != 0)
             {
-                // The low bit of num decides whether the current square of _X, which is _X to the
-                // power 2^k, takes part in the product.
-                if (((num & 1) != 0L))
+                // The low bit of exponentBits decides whether the current square of _X, which is
+                // _X to the power 2^k, takes part in the product.
+                if ((exponentBits & 1) != 0)
                     _Ans *= _X;
             }
             else
                 break;
-            num >>= 1;
+            exponentBits >>= 1;
             // The loop stops before squaring once no bits remain. Squaring one more time would do
             // nothing for the result and could overflow _X to infinity.
-            if (num == 0L)
+            if (exponentBits == 0)
                 break;
             _X *= _X;
         }
         // This takes the reciprocal of the whole product. A zero base with a negative exponent
         // therefore yields infinity rather than throwing.
-        if (_Y < 0L)
+        if (_Y < 0)
             _Ans = 1.0 / _Ans;
         return _Ans;
     }
@@ -1352,36 +1352,36 @@ internal unsafe partial class Module1
     /// </summary>
     internal static float PowFloat(float _X, int _Y)
     {
-        uint num;
-        float _Ans = new float();
+        uint exponentBits;
+        float _Ans;
         if (0 <= _Y)
         {
-            num = (uint)_Y;
+            exponentBits = (uint)_Y;
         }
         else
         {
             // As in PowDouble, int.MinValue wraps here and becomes 2147483648 after the cast.
-            num = (uint)-_Y;
+            exponentBits = (uint)-_Y;
         }
         _Ans = 1f;
         while (true)
         {
-            if (num != 0)
+            if (exponentBits != 0)
             {
-                if (((num & 1) != 0L))
+                if ((exponentBits & 1) != 0)
                     _Ans *= _X;
             }
             else
                 break;
-            num >>= 1;
+            exponentBits >>= 1;
             // Stopping here skips one useless squaring of _X, which in float precision would
             // overflow early.
-            if (num == 0L)
+            if (exponentBits == 0)
                 break;
             _X *= _X;
         }
         // A float zero base with a negative _Y gives positive infinity through 1f / 0f.
-        if (_Y < 0L)
+        if (_Y < 0)
             _Ans = 1f / _Ans;
         return _Ans;
     }
