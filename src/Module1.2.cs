@@ -5,9 +5,9 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            // 576460752303423487 is (2^64 - 1) / 32 rounded down. Any larger count makes _Count *
-            // 32 wrap past ulong, which would request a smaller block than intended.
-            if (_Count > 576460752303423487ul)
+            // MaxLeCount, 576460752303423487, is (2^64 - 1) / 32 rounded down. Any larger count
+            // makes _Count * 32 wrap past ulong, which would request a smaller block than intended.
+            if (_Count > MaxLeCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -133,9 +133,9 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            // 2305843009213693951 is 2^61 - 1, the largest count whose 8-byte size, _Count * 8,
-            // stays within ulong.
-            if (_Count > 2305843009213693951ul)
+            // MaxMaCount, 2^61 - 1, is the largest count whose 8-byte size, _Count * 8, stays
+            // within ulong.
+            if (_Count > MaxMaCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxMfCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxMkCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxCfeaSetCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxMaterialsCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxPropertyCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxNfCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxNkCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxNpCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -535,7 +535,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxNuCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -581,7 +581,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxNzCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -623,15 +623,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Each element is 4 bytes, so the bound is 2^62 - 1 = 4611686018427387903. That is the largest
-    /// count for which _Count * 4 fits in ulong.
+    /// Each element is 4 bytes, so the bound, MaxUintCount, is 2^62 - 1 = 4611686018427387903.
+    /// That is the largest count for which _Count * 4 fits in ulong.
     /// </summary>
     internal static uint* AllocateUints(std.ol* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 4611686018427387903ul)
+            if (_Count > MaxUintCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -657,15 +657,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Each element is 24 bytes. 768614336404564650 is (2^64 - 1) / 24 rounded down, which keeps
-    /// _Count * 24 from wrapping.
+    /// Each element is 24 bytes. The bound, MaxHrCount, is 768614336404564650, (2^64 - 1) / 24
+    /// rounded down, which keeps _Count * 24 from wrapping.
     /// </summary>
     internal static std.NativeHandleD* AllocateHrs(std.os* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 768614336404564650ul)
+            if (_Count > MaxHrCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -752,7 +752,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 9223372036854775807ul)
+            if (_Count > MaxCharCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -872,7 +872,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxQtCfeaCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -902,7 +902,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxQuMaterialsCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 2305843009213693951ul)
+            if (_Count > MaxQvPropertyCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -987,7 +987,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 4611686018427387903ul)
+            if (_Count > MaxOjUintCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 768614336404564650ul)
+            if (_Count > MaxOpHrCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -1048,7 +1048,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > 9223372036854775807ul)
+            if (_Count > MaxKyCharCount(a))
             {
                 ThrowBadAlloc();
                 return null;
