@@ -11,7 +11,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
     {
-        CComponent** result = _Ptr;
         bool constructed = false;
 
         // The flag is set only after the copy finishes, so the finally block releases the slot
@@ -27,7 +26,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -52,7 +51,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
     {
-        CbcCollection** result = _Ptr;
         bool constructed = false;
 
         try
@@ -64,7 +62,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -86,7 +84,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
     {
-        CfeaSubcase** result = _Ptr;
         bool constructed = false;
 
         try
@@ -98,7 +95,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -120,7 +117,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
     {
-        CoordinateSystem** result = _Ptr;
         bool constructed = false;
 
         try
@@ -132,7 +128,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -219,7 +215,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructGraphicsPtr(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -231,13 +226,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void ConstructComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -249,13 +243,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void ConstructCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -267,13 +260,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void ConstructSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -285,13 +277,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void ConstructCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -303,7 +294,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -507,7 +498,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -519,7 +509,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -540,7 +530,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
     {
-        var _This_arg = _Ptr;
         bool constructed = false;
 
         try
@@ -552,13 +541,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(_This_arg, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void AssignGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
     {
-        var @this = _Ptr;
         bool constructed = false;
 
         try
@@ -570,7 +558,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(@this, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -596,7 +584,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
     {
-        CbcGraphics** result = _Ptr;
         bool constructed = false;
 
         try
@@ -608,7 +595,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -630,7 +617,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
     {
-        var @this = _Ptr;
         bool constructed = false;
 
         try
@@ -642,7 +628,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(@this, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -653,7 +639,6 @@ internal partial class Module1
 
     internal static unsafe void AssignGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
     {
-        var @this = _Ptr;
         bool constructed = false;
 
         try
@@ -665,7 +650,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(@this, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -686,7 +671,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
-        var @this = _Ptr;
         bool constructed = false;
 
         try
@@ -698,13 +682,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(@this, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void ConstructCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -716,13 +699,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void AssignGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -734,7 +716,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -766,7 +748,6 @@ internal partial class Module1
 
     internal static unsafe void AssignGraphicsStructAlt(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -778,7 +759,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -789,7 +770,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructGraphicsStructAlt(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -801,13 +781,12 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
     internal static unsafe void AssignGraphicsStructAltMp(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -819,7 +798,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -1306,7 +1285,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructLlPtrValue(std.qo* _Al, std.ll** _Ptr, std.ll** _Val)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -1318,7 +1296,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -1379,7 +1357,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructLlPtrValueQx(std.qx* _Al, std.ll** _Ptr, std.ll** a)
     {
-        var @this = _Ptr;
         bool constructed = false;
 
         try
@@ -1391,7 +1368,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(@this, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -1440,7 +1417,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructJrFromHl(std.qo* _Al, std.jr* _Ptr, std.hl* _Val)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -1452,7 +1428,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 
@@ -1473,7 +1449,6 @@ internal partial class Module1
 
     internal static unsafe void ConstructLlPtrValueQxAlt(std.qx* _Al, std.ll** _Ptr, std.ll** b)
     {
-        var result = _Ptr;
         bool constructed = false;
 
         try
@@ -1485,7 +1460,7 @@ internal partial class Module1
         finally
         {
             if (!constructed)
-                delete(result, _Ptr);
+                delete(_Ptr, _Ptr);
         }
     }
 }
