@@ -18,7 +18,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             // Setting this after the store is what separates success from an exception. Moving it
             // earlier would stop the cleanup path from ever running.
             constructed = true;
@@ -41,7 +41,7 @@ internal partial class Module1
     internal static unsafe void AssignComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)a;
+            *_Ptr = *a;
     }
 
     internal static unsafe CbcCollection** ForwardCollectionPtr(CbcCollection** _Arg)
@@ -56,7 +56,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             constructed = true;
         }
         finally
@@ -74,7 +74,7 @@ internal partial class Module1
     internal static unsafe void AssignCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)a;
+            *_Ptr = *a;
     }
 
     internal static unsafe CfeaSubcase** ForwardSubcasePtr(CfeaSubcase** _Arg)
@@ -89,7 +89,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             constructed = true;
         }
         finally
@@ -107,7 +107,7 @@ internal partial class Module1
     internal static unsafe void AssignSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)a;
+            *_Ptr = *a;
     }
 
     internal static unsafe CoordinateSystem** ForwardCoordinatePtr(CoordinateSystem** _Arg)
@@ -122,7 +122,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             constructed = true;
         }
         finally
@@ -140,7 +140,7 @@ internal partial class Module1
     internal static unsafe void AssignCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)a;
+            *_Ptr = *a;
     }
 
     internal static unsafe std._Scalar_ptr_iterator_tag ComponentIteratorTag(CComponent** A_0, CComponent** A_1)
@@ -186,31 +186,31 @@ internal partial class Module1
     internal static unsafe void AssignGraphicsPtrValue(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void AssignComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void AssignCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void AssignSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void AssignCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void ConstructGraphicsPtr(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** b)
@@ -220,7 +220,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -237,7 +237,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -254,7 +254,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -271,7 +271,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -288,7 +288,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -503,7 +503,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -516,7 +516,7 @@ internal partial class Module1
     internal static unsafe void AssignCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)b;
+            *_Ptr = *b;
     }
 
     internal static unsafe bcGraphicsStruct* IdentityGraphicsStruct(bcGraphicsStruct* _Val)
@@ -589,7 +589,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             constructed = true;
         }
         finally
@@ -607,7 +607,7 @@ internal partial class Module1
     internal static unsafe void AssignCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)a;
+            *_Ptr = *a;
     }
 
     internal static unsafe bcGraphicsStruct* ForwardGraphicsStructRef(bcGraphicsStruct* _Arg)
@@ -666,7 +666,7 @@ internal partial class Module1
     internal static unsafe void AssignCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         if (_Ptr != null)
-            *(long*)_Ptr = *(long*)_Val;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe void ConstructGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
@@ -693,7 +693,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
@@ -1290,7 +1290,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)_Val;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -1362,7 +1362,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)a;
+                *_Ptr = *a;
             constructed = true;
         }
         finally
@@ -1454,7 +1454,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *(long*)_Ptr = *(long*)b;
+                *_Ptr = *b;
             constructed = true;
         }
         finally
