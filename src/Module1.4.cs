@@ -351,71 +351,71 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ComponentGraphics** NullGraphicsPtr(ComponentGraphics** A_0)
     {
-        return (ComponentGraphics**)(void*)null;
+        return null;
     }
 
     internal static unsafe CComponent** NullComponentPtr(CComponent** A_0)
     {
-        return (CComponent**)(void*)null;
+        return null;
     }
 
     internal static unsafe CbcCollection** NullCollectionPtr(CbcCollection** A_0)
     {
-        return (CbcCollection**)(void*)null;
+        return null;
     }
 
     internal static unsafe CfeaSubcase** NullSubcasePtr(CfeaSubcase** A_0)
     {
-        return (CfeaSubcase**)(void*)null;
+        return null;
     }
 
     internal static unsafe CoordinateSystem** NullCoordinatePtr(CoordinateSystem** A_0)
     {
-        return (CoordinateSystem**)(void*)null;
+        return null;
     }
 
     internal static void ComputeIrfLow()
     {
-        // Sets the value 100 below irk. The result is truncated to uint, so if irk is below 100 it
+        // Sets the value 100 below irk. The subtraction is in uint, so if irk is below 100 it
         // wraps to a large value instead of going negative.
-        irf = (uint)(irk - 100L);
+        irf = irk - 100;
     }
 
     internal static void ComputeIraLow()
     {
         // Sets the value 500 below irk. For example, irk = 1200 gives 700, while irk = 300 wraps
         // around in uint.
-        ira = (uint)(irk - 500L);
+        ira = irk - 500;
     }
 
     internal static void ComputeIsgLow()
     {
-        isg = (uint)(ism - 100L);
+        isg = ism - 100;
     }
 
     internal static void ComputeIsaLow()
     {
-        isa = (uint)(ism - 500L);
+        isa = ism - 500;
     }
 
     internal static void ComputeItmLow()
     {
-        itm = (uint)(itq - 100L);
+        itm = itq - 100;
     }
 
     internal static void ComputeItiLow()
     {
-        iti = (uint)(itq - 500L);
+        iti = itq - 500;
     }
 
     internal static void ComputeIuiLow()
     {
-        iui = (uint)(iun - 100L);
+        iui = iun - 100;
     }
 
     internal static void ComputeIucLow()
     {
-        iuc = (uint)(iun - 500L);
+        iuc = iun - 500;
     }
 
     internal static unsafe void CompareCbcGraphics(std.CbcGraphicsTraits* a, CbcGraphics** A_0, CbcGraphics** A_1)
@@ -738,7 +738,7 @@ internal partial class Module1
 
     internal static unsafe CbcGraphics** NullCbcGraphicsPtr(CbcGraphics** A_0)
     {
-        return (CbcGraphics**)(void*)null;
+        return null;
     }
 
     internal static unsafe bcGraphicsStruct* NullGraphicsStructPtr(bcGraphicsStruct* A_0)
@@ -804,12 +804,12 @@ internal partial class Module1
 
     internal static void ComputeIxlLow()
     {
-        ixl = (uint)(ixp - 100L);
+        ixl = ixp - 100;
     }
 
     internal static void ComputeIxhLow()
     {
-        ixh = (uint)(ixp - 500L);
+        ixh = ixp - 500;
     }
 
     internal static unsafe float* NodeCoordX(CNodeCoord* a)
@@ -824,102 +824,102 @@ internal partial class Module1
 
     internal static void ComputeIyrLow()
     {
-        iyr = (uint)(iyv - 100L);
+        iyr = iyv - 100;
     }
 
     internal static void ComputeIykLow()
     {
-        iyk = (uint)(iyv - 500L);
+        iyk = iyv - 500;
     }
 
     internal static void ComputeIzuLow()
     {
-        izu = (uint)(izy - 100L);
+        izu = izy - 100;
     }
 
     internal static void ComputeIzpLow()
     {
-        izp = (uint)(izy - 500L);
+        izp = izy - 500;
     }
 
     internal static void ComputeJarLow()
     {
-        jar = (uint)(jax - 100L);
+        jar = jax - 100;
     }
 
     internal static void ComputeJanLow()
     {
-        jan = (uint)(jax - 500L);
+        jan = jax - 500;
     }
 
     internal static void ComputeJbtLow()
     {
-        jbt = (uint)(jby - 100L);
+        jbt = jby - 100;
     }
 
     internal static void ComputeJboLow()
     {
-        jbo = (uint)(jby - 500L);
+        jbo = jby - 500;
     }
 
     internal static void ComputeJcrLow()
     {
-        jcr = (uint)(jcw - 100L);
+        jcr = jcw - 100;
     }
 
     internal static void ComputeJcnLow()
     {
-        jcn = (uint)(jcw - 500L);
+        jcn = jcw - 500;
     }
 
     internal static void ComputeJdrLow()
     {
-        jdr = (uint)(jdw - 100L);
+        jdr = jdw - 100;
     }
 
     internal static void ComputeJdnLow()
     {
-        jdn = (uint)(jdw - 500L);
+        jdn = jdw - 500;
     }
 
     internal static void ComputeJepLow()
     {
-        jep = (uint)(jev - 100L);
+        jep = jev - 100;
     }
 
     internal static void ComputeJelLow()
     {
-        jel = (uint)(jev - 500L);
+        jel = jev - 500;
     }
 
     internal static void ComputeJfrLow()
     {
-        jfr = (uint)(jfv - 100L);
+        jfr = jfv - 100;
     }
 
     internal static void ComputeJflLow()
     {
-        jfl = (uint)(jfv - 500L);
+        jfl = jfv - 500;
     }
 
     internal static void ComputeJgoLow()
     {
-        jgo = (uint)(jgs - 100L);
+        jgo = jgs - 100;
     }
 
     internal static void ComputeJgkLow()
     {
-        jgk = (uint)(jgs - 500L);
+        jgk = jgs - 500;
     }
 
     internal static void ComputeJhhLow()
     {
-        jhh = (uint)(jhp - 100L);
+        jhh = jhp - 100;
     }
 
     internal static void ComputeJhdLow()
     {
-        jhd = (uint)(jhp - 500L);
+        jhd = jhp - 500;
     }
 
     /// <summary>
@@ -952,42 +952,42 @@ internal partial class Module1
 
     internal static void ComputeJilLow()
     {
-        jil = (uint)(jip - 100L);
+        jil = jip - 100;
     }
 
     internal static void ComputeJihLow()
     {
-        jih = (uint)(jip - 500L);
+        jih = jip - 500;
     }
 
     internal static void ComputeJjcLow()
     {
-        jjc = (uint)(jjj - 100L);
+        jjc = jjj - 100;
     }
 
     internal static void ComputeJiyLow()
     {
-        jiy = (uint)(jjj - 500L);
+        jiy = jjj - 500;
     }
 
     internal static void ComputeJkdLow()
     {
-        jkd = (uint)(jkj - 100L);
+        jkd = jkj - 100;
     }
 
     internal static void ComputeJjzLow()
     {
-        jjz = (uint)(jkj - 500L);
+        jjz = jkj - 500;
     }
 
     internal static void ComputeJlcLow()
     {
-        jlc = (uint)(jlg - 100L);
+        jlc = jlg - 100;
     }
 
     internal static void ComputeJkyLow()
     {
-        jky = (uint)(jlg - 500L);
+        jky = jlg - 500;
     }
 
     /// <summary>
@@ -1036,12 +1036,12 @@ internal partial class Module1
 
     internal static void ComputeJnpLow()
     {
-        jnp = (uint)(jnt - 100L);
+        jnp = jnt - 100;
     }
 
     internal static void ComputeJnlLow()
     {
-        jnl = (uint)(jnt - 500L);
+        jnl = jnt - 500;
     }
 
     /// <summary>
@@ -1080,7 +1080,7 @@ internal partial class Module1
     {
         // Two handles are equal exactly when their stored node addresses match. The contents the
         // nodes point at are not compared.
-        return *(sbyte**)(void*)self == *(sbyte**)(void*)_Right;
+        return *(sbyte**)self == *(sbyte**)_Right;
     }
 
     /// <summary>
@@ -1151,7 +1151,7 @@ internal partial class Module1
 
     internal static unsafe std.fa* ResetFaNode(std.fa* self)
     {
-        qtv((std.qp*)(void*)self);
+        qtv((std.qp*)self);
         return self;
     }
 
@@ -1385,7 +1385,7 @@ internal partial class Module1
 
     internal static unsafe std.jq* ResetJqHandle(std.jq* self)
     {
-        qvu((std.qp*)(void*)self);
+        qvu((std.qp*)self);
         return self;
     }
 
@@ -1401,7 +1401,7 @@ internal partial class Module1
 
     internal static unsafe std.fa* ResetFaHandle(std.fa* self)
     {
-        qvu((std.qp*)(void*)self);
+        qvu((std.qp*)self);
         return self;
     }
 
