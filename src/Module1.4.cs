@@ -9,7 +9,7 @@ internal partial class Module1
     /// Copies one 8-byte pointer value into the slot at _Ptr. A null destination is skipped, and
     /// the copy still counts as done. The allocator argument is never used.
     /// </summary>
-    internal static unsafe void ConstructComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
+    internal static unsafe void ConstructComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** _Val)
     {
         bool constructed = false;
 
@@ -18,7 +18,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             // Setting this after the store is what separates success from an exception. Moving it
             // earlier would stop the cleanup path from ever running.
             constructed = true;
@@ -38,10 +38,10 @@ internal partial class Module1
     /// <summary>
     /// Performs the same 8-byte pointer copy as the construct form, but with no cleanup on failure.
     /// </summary>
-    internal static unsafe void AssignComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** a)
+    internal static unsafe void AssignComponentPtr(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *a;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe CbcCollection** ForwardCollectionPtr(CbcCollection** _Arg)
@@ -49,14 +49,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
+    internal static unsafe void ConstructCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -71,10 +71,10 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AssignCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** a)
+    internal static unsafe void AssignCollectionPtr(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *a;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe CfeaSubcase** ForwardSubcasePtr(CfeaSubcase** _Arg)
@@ -82,14 +82,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
+    internal static unsafe void ConstructSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -104,10 +104,10 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AssignSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** a)
+    internal static unsafe void AssignSubcasePtr(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *a;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe CoordinateSystem** ForwardCoordinatePtr(CoordinateSystem** _Arg)
@@ -115,14 +115,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
+    internal static unsafe void ConstructCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -137,10 +137,10 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AssignCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** a)
+    internal static unsafe void AssignCoordinatePtr(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *a;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe std._Scalar_ptr_iterator_tag ComponentIteratorTag(CComponent** A_0, CComponent** A_1)
@@ -183,44 +183,44 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void AssignGraphicsPtrValue(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** _Val)
+    internal static unsafe void AssignGraphicsPtrValue(std.GraphicsAllocator* _Al, ComponentGraphics** _Ptr, ComponentGraphics** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void AssignComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** _Val)
+    internal static unsafe void AssignComponentValue(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void AssignCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** _Val)
+    internal static unsafe void AssignCollectionValue(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void AssignSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
+    internal static unsafe void AssignSubcaseValue(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void AssignCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
+    internal static unsafe void AssignCoordinateValue(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void ConstructGraphicsPtr(std.GraphicsAllocator* a, ComponentGraphics** _Ptr, ComponentGraphics** b)
+    internal static unsafe void ConstructGraphicsPtr(std.GraphicsAllocator* _Al, ComponentGraphics** _Ptr, ComponentGraphics** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -230,14 +230,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructComponentValue(std.ComponentAllocator* a, CComponent** _Ptr, CComponent** b)
+    internal static unsafe void ConstructComponentValue(std.ComponentAllocator* _Al, CComponent** _Ptr, CComponent** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -247,14 +247,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructCollectionValue(std.CollectionAllocator* a, CbcCollection** _Ptr, CbcCollection** b)
+    internal static unsafe void ConstructCollectionValue(std.CollectionAllocator* _Al, CbcCollection** _Ptr, CbcCollection** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -264,14 +264,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructSubcaseValue(std.SubcaseAllocator* a, CfeaSubcase** _Ptr, CfeaSubcase** b)
+    internal static unsafe void ConstructSubcaseValue(std.SubcaseAllocator* _Al, CfeaSubcase** _Ptr, CfeaSubcase** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -281,14 +281,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructCoordinateValue(std.CoordinateAllocator* a, CoordinateSystem** _Ptr, CoordinateSystem** b)
+    internal static unsafe void ConstructCoordinateValue(std.CoordinateAllocator* _Al, CoordinateSystem** _Ptr, CoordinateSystem** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -418,17 +418,17 @@ internal partial class Module1
         iuc = iun - 500;
     }
 
-    internal static unsafe void CompareCbcGraphics(std.CbcGraphicsTraits* a, CbcGraphics** A_0, CbcGraphics** A_1)
+    internal static unsafe void CompareCbcGraphics(std.CbcGraphicsTraits* self, CbcGraphics** A_0, CbcGraphics** A_1)
     {
         return;
     }
 
-    internal static unsafe void CompareGraphicsStruct(std.NativeHandleA* a, bcGraphicsStruct* A_0, bcGraphicsStruct* A_1)
+    internal static unsafe void CompareGraphicsStruct(std.NativeHandleA* self, bcGraphicsStruct* A_0, bcGraphicsStruct* A_1)
     {
         return;
     }
 
-    internal static unsafe ulong GraphicsMaxCount(std.NativeHandleA* a)
+    internal static unsafe ulong GraphicsMaxCount(std.NativeHandleA* self)
     {
         // This ceiling must stay in step with the limit tested in the allocators, because callers
         // can use it to size requests that the allocators will then accept.
@@ -440,7 +440,7 @@ internal partial class Module1
     /// example, a count of 3 requests 168 bytes. Elements still have to be built in place before
     /// use.
     /// </summary>
-    internal static unsafe bcGraphicsStruct* AllocateGraphicsStruct(std.GraphicsStructAllocatorPt* a, ulong _Count)
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStruct(std.GraphicsStructAllocatorPt* _Al, ulong _Count)
     {
         void* result = null;
 
@@ -461,12 +461,12 @@ internal partial class Module1
         return (bcGraphicsStruct*)result;
     }
 
-    internal static unsafe ulong GraphicsMaxCountPt(std.GraphicsStructAllocatorPt* a)
+    internal static unsafe ulong GraphicsMaxCountPt(std.GraphicsStructAllocatorPt* _Al)
     {
         return 329406144173384850uL;
     }
 
-    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructMp(std.GraphicsStructAllocator* a, ulong _Count)
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructMp(std.GraphicsStructAllocator* _Al, ulong _Count)
     {
         void* result = null;
 
@@ -486,7 +486,7 @@ internal partial class Module1
         return 329406144173384850uL;
     }
 
-    internal static unsafe ulong GraphicsMaxCountAlloc(std.GraphicsStructAllocator* a)
+    internal static unsafe ulong GraphicsMaxCountAlloc(std.GraphicsStructAllocator* _Al)
     {
         return 329406144173384850uL;
     }
@@ -496,14 +496,14 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void ConstructCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    internal static unsafe void ConstructCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -513,10 +513,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AssignCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    internal static unsafe void AssignCbcGraphicsPtr(std.CbcGraphicsPtrAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *b;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe bcGraphicsStruct* IdentityGraphicsStruct(bcGraphicsStruct* _Val)
@@ -525,17 +525,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the struct in place at _Ptr by copying from b through lfu. A null destination does
+    /// Builds the struct in place at _Ptr by copying from _Val through lfu. A null destination does
     /// nothing, and the finally block releases the slot only if lfu throws.
     /// </summary>
-    internal static unsafe void ConstructGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    internal static unsafe void ConstructGraphicsStructValue(std.GraphicsStructAllocatorPt* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, b);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -545,14 +545,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AssignGraphicsStructValue(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    internal static unsafe void AssignGraphicsStructValue(std.GraphicsStructAllocatorPt* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, b);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -582,14 +582,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
+    internal static unsafe void ConstructCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -604,10 +604,10 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AssignCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** a)
+    internal static unsafe void AssignCbcGraphicsPtrAlloc(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         if (_Ptr != null)
-            *_Ptr = *a;
+            *_Ptr = *_Val;
     }
 
     internal static unsafe bcGraphicsStruct* ForwardGraphicsStructRef(bcGraphicsStruct* _Arg)
@@ -615,14 +615,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    internal static unsafe void ConstructGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, a);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -637,14 +637,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AssignGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    internal static unsafe void AssignGraphicsStructPtr(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, a);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -663,13 +663,13 @@ internal partial class Module1
         return qgx(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe void AssignCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** _Val)
+    internal static unsafe void AssignCbcGraphicsValue(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         if (_Ptr != null)
             *_Ptr = *_Val;
     }
 
-    internal static unsafe void ConstructGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
+    internal static unsafe void ConstructGraphicsStructCopy(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
@@ -686,14 +686,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructCbcGraphicsValue(std.CbcGraphicsAllocator* a, CbcGraphics** _Ptr, CbcGraphics** b)
+    internal static unsafe void ConstructCbcGraphicsValue(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -703,14 +703,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AssignGraphicsStructCopy(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    internal static unsafe void AssignGraphicsStructCopy(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, b);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -746,14 +746,14 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void AssignGraphicsStructAlt(std.GraphicsStructAllocatorPt* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    internal static unsafe void AssignGraphicsStructAlt(std.GraphicsStructAllocatorPt* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, b);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -768,14 +768,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructGraphicsStructAlt(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* a)
+    internal static unsafe void ConstructGraphicsStructAlt(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, a);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -785,14 +785,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AssignGraphicsStructAltMp(std.GraphicsStructAllocator* a, bcGraphicsStruct* _Ptr, bcGraphicsStruct* b)
+    internal static unsafe void AssignGraphicsStructAltMp(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, b);
+                lfu(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -812,12 +812,12 @@ internal partial class Module1
         ixh = ixp - 500;
     }
 
-    internal static unsafe float* NodeCoordX(CNodeCoord* a)
+    internal static unsafe float* NodeCoordX(CNodeCoord* self)
     {
-        return *(float**)a;
+        return *(float**)self;
     }
 
-    internal static unsafe void SaveNodeCoord(CNodeCoord* a, string fileName)
+    internal static unsafe void SaveNodeCoord(CNodeCoord* self, string fileName)
     {
         return;
     }
@@ -926,7 +926,7 @@ internal partial class Module1
     /// Only the component id string is released. The node, graphics and color arguments are left
     /// untouched.
     /// </summary>
-    internal static unsafe void ReleaseTetraComponent(TetraP* a, std.StringStorage* componentId, CNodeCoord* nodeCoord, ModelGraphics* modelGraphics, ComponentGraphics* compGraphics, int* color)
+    internal static unsafe void ReleaseTetraComponent(TetraP* self, std.StringStorage* componentId, CNodeCoord* nodeCoord, ModelGraphics* modelGraphics, ComponentGraphics* compGraphics, int* color)
     {
         lmu(componentId, true, 0UL);
     }
@@ -1012,26 +1012,26 @@ internal partial class Module1
         return (float)(value * value);
     }
 
-    internal static unsafe void ReleaseCuttingPlane(CuttingPlane* a)
+    internal static unsafe void ReleaseCuttingPlane(CuttingPlane* self)
     {
         return;
     }
 
-    internal static unsafe void ReleaseTexture(TextureImg* a)
+    internal static unsafe void ReleaseTexture(TextureImg* self)
     {
-        rts(*(void**)a);
+        rts(*(void**)self);
     }
 
-    internal static unsafe sbyte* DataPointer(f.aor* a)
+    internal static unsafe sbyte* DataPointer(f.aor* self)
     {
-        return *(sbyte**)a;
+        return *(sbyte**)self;
     }
 
-    internal static unsafe sbyte* DataPointerAt(f.aor* a, int i)
+    internal static unsafe sbyte* DataPointerAt(f.aor* self, int i)
     {
         // Offsets by i bytes from the stored data pointer. There is no bounds check, so i must lie
         // within that buffer.
-        return *(sbyte**)a + i;
+        return *(sbyte**)self + i;
     }
 
     internal static void ComputeJnpLow()
@@ -1053,18 +1053,18 @@ internal partial class Module1
         MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
-    internal static unsafe void ReleaseComponentHandle(std.hl* a)
+    internal static unsafe void ReleaseComponentHandle(std.hl* self)
     {
-        lmu((std.StringStorage*)a, true, 0UL);
+        lmu((std.StringStorage*)self, true, 0UL);
     }
 
     /// <summary>
-    /// Copies the 8-byte node pointer from a into _Right and returns _Right. Neither pointer may be
+    /// Copies the 8-byte node pointer from self into _Right and returns _Right. Neither pointer may be
     /// null.
     /// </summary>
-    internal static unsafe std.jq* CopyNodeHandle(std.jp* a, std.jq* _Right)
+    internal static unsafe std.jq* CopyNodeHandle(std.jp* self, std.jq* _Right)
     {
-        *(long*)_Right = *(long*)a;
+        *(long*)_Right = *(long*)self;
         return _Right;
     }
 
@@ -1355,14 +1355,14 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructLlPtrValueQx(std.qx* _Al, std.ll** _Ptr, std.ll** a)
+    internal static unsafe void ConstructLlPtrValueQx(std.qx* _Al, std.ll** _Ptr, std.ll** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *a;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
@@ -1447,14 +1447,14 @@ internal partial class Module1
         lmu((std.StringStorage*)_Ptr, true, 0UL);
     }
 
-    internal static unsafe void ConstructLlPtrValueQxAlt(std.qx* _Al, std.ll** _Ptr, std.ll** b)
+    internal static unsafe void ConstructLlPtrValueQxAlt(std.qx* _Al, std.ll** _Ptr, std.ll** _Val)
     {
         bool constructed = false;
 
         try
         {
             if (_Ptr != null)
-                *_Ptr = *b;
+                *_Ptr = *_Val;
             constructed = true;
         }
         finally
