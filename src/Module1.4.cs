@@ -148,7 +148,7 @@ internal partial class Module1
         return default;
     }
 
-    internal static unsafe void DestroyComponentRange(CComponent** _First, CComponent** _Last, std.ComponentRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyComponentRange(CComponent** _First, CComponent** _Last, std.ComponentRangeAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
         return;
     }
@@ -158,7 +158,7 @@ internal partial class Module1
         return default;
     }
 
-    internal static unsafe void DestroyCollectionRange(CbcCollection** _First, CbcCollection** _Last, std.CollectionRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyCollectionRange(CbcCollection** _First, CbcCollection** _Last, std.CollectionRangeAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
         return;
     }
@@ -168,7 +168,7 @@ internal partial class Module1
         return default;
     }
 
-    internal static unsafe void DestroySubcaseRange(CfeaSubcase** _First, CfeaSubcase** _Last, std.SubcaseRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroySubcaseRange(CfeaSubcase** _First, CfeaSubcase** _Last, std.SubcaseRangeAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
         return;
     }
@@ -178,7 +178,7 @@ internal partial class Module1
         return default;
     }
 
-    internal static unsafe void DestroyCoordinateRange(CoordinateSystem** _First, CoordinateSystem** _Last, std.CoordinateRangeAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyCoordinateRange(CoordinateSystem** _First, CoordinateSystem** _Last, std.CoordinateRangeAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag)
     {
         return;
     }
@@ -562,7 +562,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructNoAlloc(ulong _Count, bcGraphicsStruct* __unnamed001)
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructNoAlloc(ulong _Count, bcGraphicsStruct* _TypeHint)
     {
         void* result = null;
 
@@ -996,10 +996,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void SwapFloats2(float* a, float* b)
     {
-        float num = *a;
+        float temp = *a;
 
         *a = *b;
-        *b = num;
+        *b = temp;
     }
 
     /// <summary>
@@ -1198,7 +1198,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void ReleaseNodeBlockQx(std.qx* self, std.ll* _Ptr, ulong __unnamed001)
+    internal static unsafe void ReleaseNodeBlockQx(std.qx* self, std.ll* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
@@ -1304,7 +1304,7 @@ internal partial class Module1
     /// Shares the node-size constant and ceiling with the other node allocators, so the node layout
     /// cannot change in one place only.
     /// </summary>
-    internal static unsafe std.ll* AllocateNodeLink(ulong _Count, std.ll* __unnamed001)
+    internal static unsafe std.ll* AllocateNodeLink(ulong _Count, std.ll* _TypeHint)
     {
         void* result = null;
 
