@@ -1,13 +1,13 @@
 internal unsafe partial class Module1
 {
-    internal static std.StringStorage* AllocateRecords(std.le* a, ulong _Count)
+    internal static std.StringStorage* AllocateRecords(std.StringAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            // MaxLeCount, 576460752303423487, is (2^64 - 1) / 32 rounded down. Any larger count
+            // MaxRecordCount, 576460752303423487, is (2^64 - 1) / 32 rounded down. Any larger count
             // makes _Count * 32 wrap past ulong, which would request a smaller block than intended.
-            if (_Count > MaxLeCount(a))
+            if (_Count > MaxRecordCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -30,12 +30,12 @@ internal unsafe partial class Module1
     /// This must agree with the bound in AllocateRecords. Both use the largest count whose 32-byte
     /// size still fits in ulong.
     /// </summary>
-    internal static ulong MaxRecordCount(std.lg* a)
+    internal static ulong MaxRecordCount(std.StringAllocator3* a)
     {
         return 576460752303423487;
     }
 
-    internal static std.qq* PassThroughQqPointer(std.lq* a, std.qq* b)
+    internal static std.TreeNodeAllocatorA* PassThroughNodeAllocator(std.TreeAllocatorA* a, std.TreeNodeAllocatorA* b)
     {
         return b;
     }
@@ -44,12 +44,12 @@ internal unsafe partial class Module1
     /// The count is not used. The block goes back through delete in one call, regardless of how
     /// many elements it held.
     /// </summary>
-    internal static void FreeNodes(std.qq* a, std.lp* _Ptr, ulong _Count)
+    internal static void FreeNodes(std.TreeNodeAllocatorA* a, std.TreeNodeA* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static void FreePointerArray(std.ls* a, float*** _Ptr, ulong count)
+    internal static void FreePointerArray(std.FloatPtrPtrAllocator* a, float*** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
@@ -57,33 +57,33 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reads the first pointer-sized field of the container, which holds its head node pointer.
     /// </summary>
-    internal static std.pk** ReadHeadPointer(std.jv* a)
+    internal static std.TreeNodeB** ReadHeadPointer(std.TreeB* a)
     {
-        return *(std.pk***)a;
+        return *(std.TreeNodeB***)a;
     }
 
-    internal static std.qr* PassThroughQrPointer(std.ly* a, std.qr* b)
+    internal static std.TreeNodeAllocatorB* PassThroughNodeAllocator(std.TreeAllocatorB* a, std.TreeNodeAllocatorB* b)
     {
         return b;
     }
 
-    internal static void FreeQrNodes(std.qr* a, std.pk* _Ptr, ulong _Count)
+    internal static void FreeNodes(std.TreeNodeAllocatorB* a, std.TreeNodeB* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static std.pk** CastNodeToHandle(std.pk* _Pnode)
+    internal static std.TreeNodeB** CastNodeToHandle(std.TreeNodeB* _Pnode)
     {
-        return (std.pk**)_Pnode;
+        return (std.TreeNodeB**)_Pnode;
     }
 
     /// <summary>
     /// An iterator here is just a node pointer in its first field. _Plist is accepted but not
     /// stored, so two iterators over different lists compare equal if they hold the same node.
     /// </summary>
-    internal static std.pj* InitNodeIterator(std.pj* a, std.pk* _Pnode, std.qs* _Plist)
+    internal static std.TreeIteratorB* InitNodeIterator(std.TreeIteratorB* a, std.TreeNodeB* _Pnode, std.TreeOwnerB* _Plist)
     {
-        *(std.pk**)a = _Pnode;
+        *(std.TreeNodeB**)a = _Pnode;
         return a;
     }
 
@@ -91,24 +91,24 @@ internal unsafe partial class Module1
     /// Equality compares only the stored node pointers, not the contents of the nodes.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IterEquals(std.fd* a, std.fd* _Right)
+    internal static bool IterEquals(std.TreeIteratorB2* a, std.TreeIteratorB2* _Right)
     {
-        return *(std.pk**)a == *(std.pk**)_Right;
+        return *(std.TreeNodeB**)a == *(std.TreeNodeB**)_Right;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IterNotEquals(std.fd* a, std.fd* _Right)
+    internal static bool IterNotEquals(std.TreeIteratorB2* a, std.TreeIteratorB2* _Right)
     {
-        return *(std.pk**)a != *(std.pk**)_Right;
+        return *(std.TreeNodeB**)a != *(std.TreeNodeB**)_Right;
     }
 
-    internal static std.pl* InitLpIterator(std.pl* a, std.lp* _Pnode, std.lz* _Plist)
+    internal static std.TreeIteratorA* InitNodeIterator(std.TreeIteratorA* a, std.TreeNodeA* _Pnode, std.TreeOwnerA* _Plist)
     {
-        *(std.lp**)a = _Pnode;
+        *(std.TreeNodeA**)a = _Pnode;
         return a;
     }
 
-    internal static std.ma* PassThroughMa(std.ma* a, std.ma* b)
+    internal static std.ElementListGraphicsAllocator* PassThroughAllocator(std.ElementListGraphicsAllocator* a, std.ElementListGraphicsAllocator* b)
     {
         return b;
     }
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     /// allocators hold no state to copy.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.ma* AssignAllocator(std.ma* a, std.ma* A_0)
+    internal static std.ElementListGraphicsAllocator* AssignAllocator(std.ElementListGraphicsAllocator* a, std.ElementListGraphicsAllocator* A_0)
     {
         return a;
     }
@@ -128,14 +128,14 @@ internal unsafe partial class Module1
     /// gives null, oversize or failure goes through ThrowBadAlloc. The slots are left
     /// uninitialised.
     /// </summary>
-    internal static ElementListGraphics** AllocateElementListGraphics(std.ma* a, ulong _Count)
+    internal static ElementListGraphics** AllocateElementListGraphics(std.ElementListGraphicsAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            // MaxMaCount, 2^61 - 1, is the largest count whose 8-byte size, _Count * 8, stays
+            // MaxElementCount, 2^61 - 1, is the largest count whose 8-byte size, _Count * 8, stays
             // within ulong.
-            if (_Count > MaxMaCount(a))
+            if (_Count > MaxElementCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -154,18 +154,18 @@ internal unsafe partial class Module1
     /// This must match the bound used by the 8-byte pointer allocators, so callers that size growth
     /// from this value never trip ThrowBadAlloc.
     /// </summary>
-    internal static ulong MaxElementCount(std.mc* a)
+    internal static ulong MaxElementCount(std.ElementListGraphicsPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.CbcGraphicsAllocator* PassThroughMf(std.CbcGraphicsAllocator* a, std.CbcGraphicsAllocator* b)
+    internal static std.CbcGraphicsAllocator* PassThroughAllocator(std.CbcGraphicsAllocator* a, std.CbcGraphicsAllocator* b)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.CbcGraphicsAllocator* AssignAllocatorMf(std.CbcGraphicsAllocator* a, std.CbcGraphicsAllocator* A_0)
+    internal static std.CbcGraphicsAllocator* AssignAllocator(std.CbcGraphicsAllocator* a, std.CbcGraphicsAllocator* A_0)
     {
         return a;
     }
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxMfCount(a))
+            if (_Count > MaxCbcCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -195,13 +195,13 @@ internal unsafe partial class Module1
         return 2305843009213693951;
     }
 
-    internal static std.GraphicsAllocator* PassThroughMk(std.GraphicsAllocator* a, std.GraphicsAllocator* b)
+    internal static std.GraphicsAllocator* PassThroughAllocator(std.GraphicsAllocator* a, std.GraphicsAllocator* b)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.GraphicsAllocator* AssignAllocatorMk(std.GraphicsAllocator* a, std.GraphicsAllocator* A_0)
+    internal static std.GraphicsAllocator* AssignAllocator(std.GraphicsAllocator* a, std.GraphicsAllocator* A_0)
     {
         return a;
     }
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxMkCount(a))
+            if (_Count > MaxComponentCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -235,7 +235,7 @@ internal unsafe partial class Module1
         return (ComponentGraphics**)_Ptr;
     }
 
-    internal static ulong MaxComponentCount(std.mm* a)
+    internal static ulong MaxComponentCount(std.GraphicsPtrAllocator* a)
     {
         return 2305843009213693951;
     }
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
         delete(_Ptr);
     }
 
-    internal static std.GraphicsStructAllocatorPt* PassThroughPt(std.GraphicsStructAllocatorPt* a)
+    internal static std.GraphicsStructAllocatorPt* PassThroughAllocator(std.GraphicsStructAllocatorPt* a)
     {
         return a;
     }
@@ -254,16 +254,16 @@ internal unsafe partial class Module1
     /// Elements are raw pointers, which have no destructor, so destroying a range needs no
     /// per-element work.
     /// </summary>
-    internal static void DestroyCfeaRange(std.kb* a, CfeaSet** _First, CfeaSet** _Last)
+    internal static void DestroyCfeaRange(std.CfeaSetListHandle* a, CfeaSet** _First, CfeaSet** _Last)
     {
     }
 
-    internal static std.qt* PassThroughQt(std.qt* a)
+    internal static std.CfeaSetAllocator2* PassThroughAllocator(std.CfeaSetAllocator2* a)
     {
         return a;
     }
 
-    internal static CfeaSet** AllocateCfeaSets(std.ms* a, ulong _Count)
+    internal static CfeaSet** AllocateCfeaSets(std.CfeaSetAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -283,26 +283,26 @@ internal unsafe partial class Module1
         return (CfeaSet**)_Ptr;
     }
 
-    internal static void FreeCfeaSets(std.ms* a, CfeaSet** _Ptr, ulong _Count)
+    internal static void FreeCfeaSets(std.CfeaSetAllocator* a, CfeaSet** _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static ulong MaxCfeaSetCount(std.ms* a)
+    internal static ulong MaxCfeaSetCount(std.CfeaSetAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static void DestroyMaterialsRange(std.kc* a, Materials** _First, Materials** _Last)
+    internal static void DestroyMaterialsRange(std.MaterialsListHandle* a, Materials** _First, Materials** _Last)
     {
     }
 
-    internal static std.qu* PassThroughQu(std.qu* a)
+    internal static std.MaterialsAllocator2* PassThroughAllocator(std.MaterialsAllocator2* a)
     {
         return a;
     }
 
-    internal static Materials** AllocateMaterials(std.mw* a, ulong _Count)
+    internal static Materials** AllocateMaterials(std.MaterialsAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -322,26 +322,26 @@ internal unsafe partial class Module1
         return (Materials**)_Ptr;
     }
 
-    internal static void FreeMaterials(std.mw* a, Materials** _Ptr, ulong _Count)
+    internal static void FreeMaterials(std.MaterialsAllocator* a, Materials** _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static ulong MaxMaterialsCount(std.mw* a)
+    internal static ulong MaxMaterialsCount(std.MaterialsAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static void DestroyPropertyRange(std.kd* a, CProperty** _First, CProperty** _Last)
+    internal static void DestroyPropertyRange(std.PropertyListHandle* a, CProperty** _First, CProperty** _Last)
     {
     }
 
-    internal static std.qv* PassThroughQv(std.qv* a)
+    internal static std.PropertyAllocator2* PassThroughAllocator(std.PropertyAllocator2* a)
     {
         return a;
     }
 
-    internal static CProperty** AllocateProperties(std.na* a, ulong _Count)
+    internal static CProperty** AllocateProperties(std.PropertyAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -361,43 +361,43 @@ internal unsafe partial class Module1
         return (CProperty**)_Ptr;
     }
 
-    internal static void FreeProperties(std.na* a, CProperty** _Ptr, ulong _Count)
+    internal static void FreeProperties(std.PropertyAllocator* a, CProperty** _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static ulong MaxPropertyCount(std.na* a)
+    internal static ulong MaxPropertyCount(std.PropertyAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.nf* PassThroughNf(std.nf* a, std.nf* b)
+    internal static std.PinAllocator2* PassThroughAllocator(std.PinAllocator2* a, std.PinAllocator2* b)
     {
         return b;
     }
 
-    internal static std.nf* NfIdentity(std.nf* a)
+    internal static std.PinAllocator2* PassThroughAllocator(std.PinAllocator2* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.nf* AssignNf(std.nf* a, std.nf* A_0)
+    internal static std.PinAllocator2* AssignAllocator(std.PinAllocator2* a, std.PinAllocator2* A_0)
     {
         return a;
     }
 
-    internal static void FreeCpins(std.nf* a, Cpin** _Ptr, ulong count)
+    internal static void FreeCpins(std.PinAllocator2* a, Cpin** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static Cpin** AllocateCpins(std.nf* a, ulong _Count)
+    internal static Cpin** AllocateCpins(std.PinAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxNfCount(a))
+            if (_Count > MaxCpinCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -412,38 +412,38 @@ internal unsafe partial class Module1
         return (Cpin**)_Ptr;
     }
 
-    internal static ulong MaxCpinCount(std.ng* a)
+    internal static ulong MaxCpinCount(std.PinPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.nk* PassThroughNk(std.nk* a, std.nk* b)
+    internal static std.PadAllocator2* PassThroughAllocator(std.PadAllocator2* a, std.PadAllocator2* b)
     {
         return b;
     }
 
-    internal static std.nk* NkIdentity(std.nk* a)
+    internal static std.PadAllocator2* PassThroughAllocator(std.PadAllocator2* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.nk* AssignNk(std.nk* a, std.nk* A_0)
+    internal static std.PadAllocator2* AssignAllocator(std.PadAllocator2* a, std.PadAllocator2* A_0)
     {
         return a;
     }
 
-    internal static void FreeCpads(std.nk* a, Cpad** _Ptr, ulong count)
+    internal static void FreeCpads(std.PadAllocator2* a, Cpad** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static Cpad** AllocateCpads(std.nk* a, ulong _Count)
+    internal static Cpad** AllocateCpads(std.PadAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxNkCount(a))
+            if (_Count > MaxCpadCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -458,38 +458,38 @@ internal unsafe partial class Module1
         return (Cpad**)_Ptr;
     }
 
-    internal static ulong MaxCpadCount(std.nl* a)
+    internal static ulong MaxCpadCount(std.PadPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.np* PassThroughNp(std.np* a, std.np* b)
+    internal static std.SuspMassAllocator2* PassThroughAllocator(std.SuspMassAllocator2* a, std.SuspMassAllocator2* b)
     {
         return b;
     }
 
-    internal static std.np* NpIdentity(std.np* a)
+    internal static std.SuspMassAllocator2* PassThroughAllocator(std.SuspMassAllocator2* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.np* AssignNp(std.np* a, std.np* A_0)
+    internal static std.SuspMassAllocator2* AssignAllocator(std.SuspMassAllocator2* a, std.SuspMassAllocator2* A_0)
     {
         return a;
     }
 
-    internal static void FreeSuspMasses(std.np* a, CSuspMass** _Ptr, ulong count)
+    internal static void FreeSuspMasses(std.SuspMassAllocator2* a, CSuspMass** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static CSuspMass** AllocateSuspMasses(std.np* a, ulong _Count)
+    internal static CSuspMass** AllocateSuspMasses(std.SuspMassAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxNpCount(a))
+            if (_Count > MaxSuspMassCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -504,38 +504,38 @@ internal unsafe partial class Module1
         return (CSuspMass**)_Ptr;
     }
 
-    internal static ulong MaxSuspMassCount(std.nq* a)
+    internal static ulong MaxSuspMassCount(std.SuspMassPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.nu* PassThroughNu(std.nu* a, std.nu* b)
+    internal static std.BallAllocator2* PassThroughAllocator(std.BallAllocator2* a, std.BallAllocator2* b)
     {
         return b;
     }
 
-    internal static std.nu* NuIdentity(std.nu* a)
+    internal static std.BallAllocator2* PassThroughAllocator(std.BallAllocator2* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.nu* AssignNu(std.nu* a, std.nu* A_0)
+    internal static std.BallAllocator2* AssignAllocator(std.BallAllocator2* a, std.BallAllocator2* A_0)
     {
         return a;
     }
 
-    internal static void FreeCBalls(std.nu* a, CBall** _Ptr, ulong count)
+    internal static void FreeCBalls(std.BallAllocator2* a, CBall** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static CBall** AllocateCBalls(std.nu* a, ulong _Count)
+    internal static CBall** AllocateCBalls(std.BallAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxNuCount(a))
+            if (_Count > MaxCBallCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -550,38 +550,38 @@ internal unsafe partial class Module1
         return (CBall**)_Ptr;
     }
 
-    internal static ulong MaxCBallCount(std.nv* a)
+    internal static ulong MaxCBallCount(std.BallPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.nz* PassThroughNz(std.nz* a, std.nz* b)
+    internal static std.BeamAllocator2* PassThroughAllocator(std.BeamAllocator2* a, std.BeamAllocator2* b)
     {
         return b;
     }
 
-    internal static std.nz* NzIdentity(std.nz* a)
+    internal static std.BeamAllocator2* PassThroughAllocator(std.BeamAllocator2* a)
     {
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.nz* AssignNz(std.nz* a, std.nz* A_0)
+    internal static std.BeamAllocator2* AssignAllocator(std.BeamAllocator2* a, std.BeamAllocator2* A_0)
     {
         return a;
     }
 
-    internal static void FreeCBeams(std.nz* a, CBeam** _Ptr, ulong count)
+    internal static void FreeCBeams(std.BeamAllocator2* a, CBeam** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static CBeam** AllocateCBeams(std.nz* a, ulong _Count)
+    internal static CBeam** AllocateCBeams(std.BeamAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxNzCount(a))
+            if (_Count > MaxCBeamCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -596,28 +596,28 @@ internal unsafe partial class Module1
         return (CBeam**)_Ptr;
     }
 
-    internal static ulong MaxCBeamCount(std.oa* a)
+    internal static ulong MaxCBeamCount(std.BeamPtrAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static std.qh* PassThroughQh(std.qh* a)
+    internal static std.TreeNodeAllocatorC* PassThroughAllocator(std.TreeNodeAllocatorC* a)
     {
         return a;
     }
 
-    internal static void FreeOfNodes(std.qw* a, std.of* _Ptr, ulong count)
+    internal static void FreeNodes(std.TreeNodeAllocatorC2* a, std.TreeNodeC* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static std.oi* InitOfIterator(std.oi* a, std.of* _Pnode, std.oh* _Plist)
+    internal static std.TreeIteratorC* InitNodeIterator(std.TreeIteratorC* a, std.TreeNodeC* _Pnode, std.TreeOwnerC* _Plist)
     {
-        *(std.of**)a = _Pnode;
+        *(std.TreeNodeC**)a = _Pnode;
         return a;
     }
 
-    internal static void FreeUints(std.oj* a, uint* _Ptr, ulong count)
+    internal static void FreeUints(std.UintAllocator2* a, uint* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
@@ -626,7 +626,7 @@ internal unsafe partial class Module1
     /// Each element is 4 bytes, so the bound, MaxUintCount, is 2^62 - 1 = 4611686018427387903.
     /// That is the largest count for which _Count * 4 fits in ulong.
     /// </summary>
-    internal static uint* AllocateUints(std.ol* a, ulong _Count)
+    internal static uint* AllocateUints(std.UintAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -646,26 +646,26 @@ internal unsafe partial class Module1
         return (uint*)_Ptr;
     }
 
-    internal static ulong MaxUintCount(std.ol* a)
+    internal static ulong MaxUintCount(std.UintAllocator* a)
     {
         return 4611686018427387903;
     }
 
-    internal static void FreeHrs(std.op* a, std.NativeHandleD* _Ptr, ulong count)
+    internal static void FreeNativeHandles(std.NativeHandleDAllocator2* a, std.NativeHandleD* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
     /// <summary>
-    /// Each element is 24 bytes. The bound, MaxHrCount, is 768614336404564650, (2^64 - 1) / 24
+    /// Each element is 24 bytes. The bound, MaxNativeHandleCount, is 768614336404564650, (2^64 - 1) / 24
     /// rounded down, which keeps _Count * 24 from wrapping.
     /// </summary>
-    internal static std.NativeHandleD* AllocateHrs(std.os* a, ulong _Count)
+    internal static std.NativeHandleD* AllocateNativeHandles(std.NativeHandleDAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxHrCount(a))
+            if (_Count > MaxNativeHandleCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -680,7 +680,7 @@ internal unsafe partial class Module1
         return (std.NativeHandleD*)_Ptr;
     }
 
-    internal static ulong MaxHrCount(std.os* a)
+    internal static ulong MaxNativeHandleCount(std.NativeHandleDAllocator* a)
     {
         return 768614336404564650;
     }
@@ -690,19 +690,19 @@ internal unsafe partial class Module1
     /// bytes) past the start of that node. Callers treat this address as the slot holding the first
     /// link.
     /// </summary>
-    internal static std.ox** GetFirstNodeSlot(std.ov* a)
+    internal static std.TreeNodeD** GetFirstNodeSlot(std.TreeD* a)
     {
-        return *(std.ox***)a + 1;
+        return *(std.TreeNodeD***)a + 1;
     }
 
-    internal static std.ox** CastOxHandle(std.ox* _Pnode)
+    internal static std.TreeNodeD** CastNodeToHandle(std.TreeNodeD* _Pnode)
     {
-        return (std.ox**)_Pnode;
+        return (std.TreeNodeD**)_Pnode;
     }
 
-    internal static std.ex* InitExIterator(std.ex* a, std.ox* _Pnode, std.qk* _Plist)
+    internal static std.TreeIteratorD* InitNodeIterator(std.TreeIteratorD* a, std.TreeNodeD* _Pnode, std.TreeOwnerD* _Plist)
     {
-        *(std.ox**)a = _Pnode;
+        *(std.TreeNodeD**)a = _Pnode;
         return a;
     }
 
@@ -710,12 +710,12 @@ internal unsafe partial class Module1
     /// Returns the address 32 bytes into the node the iterator currently refers to. The iterator
     /// must hold a non-null node, or this dereference faults.
     /// </summary>
-    internal static std.pc* GetExEnd(std.ex* a)
+    internal static std.TreeValueD* NodeValueOffset(std.TreeIteratorD* a)
     {
-        return (std.pc*)(*(byte**)a + 32);
+        return (std.TreeValueD*)(*(byte**)a + 32);
     }
 
-    internal static sbyte* AllocateBytes(std.ku* a, ulong _Count)
+    internal static sbyte* AllocateBytes(std.ByteAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -733,12 +733,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reports ulong.MaxValue because a 1-byte element places no limit on the multiplication.
     /// </summary>
-    internal static ulong MaxByteCount(std.ku* a)
+    internal static ulong MaxByteCount(std.ByteAllocator* a)
     {
         return ulong.MaxValue;
     }
 
-    internal static std.ky* PassThroughKy(std.ky* a, std.ky* b)
+    internal static std.WideCharAllocator2* PassThroughAllocator(std.WideCharAllocator2* a, std.WideCharAllocator2* b)
     {
         return b;
     }
@@ -747,7 +747,7 @@ internal unsafe partial class Module1
     /// Each char is 2 bytes, so counts above 2^63 - 1 would wrap _Count * 2. Those counts are
     /// rejected before the multiplication.
     /// </summary>
-    internal static char* AllocateChars(std.la* a, ulong _Count)
+    internal static char* AllocateChars(std.WideCharAllocator* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -767,112 +767,112 @@ internal unsafe partial class Module1
         return (char*)_Ptr;
     }
 
-    internal static ulong MaxCharCount(std.la* a)
+    internal static ulong MaxCharCount(std.WideCharAllocator* a)
     {
         return 9223372036854775807;
     }
 
-    internal static ulong MaxBlockCount(std.le* _Al)
+    internal static ulong MaxBlockCount(std.StringAllocator2* _Al)
     {
         return 576460752303423487;
     }
 
     /// <summary>
     /// Two pointers (16 bytes) past the head node's start, where the second link is held.
-    /// GetJsFirstSlot uses the slot one pointer in.
+    /// GetFirstSlot uses the slot one pointer in.
     /// </summary>
-    internal static std.lp** GetJsLastSlot(std.js* a)
+    internal static std.TreeNodeA** GetLastSlot(std.TreeA* a)
     {
-        return *(std.lp***)a + 2;
+        return *(std.TreeNodeA***)a + 2;
     }
 
-    internal static std.lp** GetJsFirstSlot(std.js* a)
+    internal static std.TreeNodeA** GetFirstSlot(std.TreeA* a)
     {
-        return *(std.lp***)a + 1;
+        return *(std.TreeNodeA***)a + 1;
     }
 
-    internal static std.qq* PassThroughQq(std.qq* a)
+    internal static std.TreeNodeAllocatorA* PassThroughAllocator(std.TreeNodeAllocatorA* a)
     {
         return a;
     }
 
-    internal static void FreeLpNodes(std.qy* a, std.lp* _Ptr, ulong count)
+    internal static void FreeNodes(std.TreeNodeAllocatorA2* a, std.TreeNodeA* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static std.pk** GetJvLastSlot(std.jv* a)
+    internal static std.TreeNodeB** GetLastSlot(std.TreeB* a)
     {
-        return *(std.pk***)a + 2;
+        return *(std.TreeNodeB***)a + 2;
     }
 
-    internal static std.pk** GetJvFirstSlot(std.jv* a)
+    internal static std.TreeNodeB** GetFirstSlot(std.TreeB* a)
     {
-        return *(std.pk***)a + 1;
+        return *(std.TreeNodeB***)a + 1;
     }
 
-    internal static std.qr* PassThroughQrNode(std.qr* a)
+    internal static std.TreeNodeAllocatorB* PassThroughAllocator(std.TreeNodeAllocatorB* a)
     {
         return a;
     }
 
-    internal static void FreePkNodes(std.ra* a, std.pk* _Ptr, ulong count)
+    internal static void FreeNodes(std.TreeNodeAllocatorB2* a, std.TreeNodeB* _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static std.fd* InitFdIterator(std.fd* a, std.pk* _Pnode, std.qs* _Plist)
+    internal static std.TreeIteratorB2* InitNodeIterator(std.TreeIteratorB2* a, std.TreeNodeB* _Pnode, std.TreeOwnerB* _Plist)
     {
-        *(std.pk**)a = _Pnode;
+        *(std.TreeNodeB**)a = _Pnode;
         return a;
     }
 
     /// <summary>
-    /// Runs mik on the same storage viewed as std.rc, then returns the iterator itself so calls can
+    /// Runs mik on the same storage viewed as std.TreeConstIteratorB, then returns the iterator itself so calls can
     /// be chained.
     /// </summary>
-    internal static std.fd* NormalizeFd(std.fd* a)
+    internal static std.TreeIteratorB2* IncrementIterator(std.TreeIteratorB2* a)
     {
-        mik((std.rc*)a);
+        mik((std.TreeConstIteratorB*)a);
         return a;
     }
 
-    internal static std.pk* GetRcHead(std.rc* a)
+    internal static std.TreeNodeB* GetIteratorNode(std.TreeConstIteratorB* a)
     {
-        return *(std.pk**)a;
+        return *(std.TreeNodeB**)a;
     }
 
-    internal static std.lp* GetPlHead(std.pl* a)
+    internal static std.TreeNodeA* GetIteratorNode(std.TreeIteratorA* a)
     {
-        return *(std.lp**)a;
+        return *(std.TreeNodeA**)a;
     }
 
-    internal static ulong MaxMaDefaultCount(std.ma* _Al)
-    {
-        return 2305843009213693951;
-    }
-
-    internal static ulong MaxMfDefaultCount(std.CbcGraphicsAllocator* _Al)
+    internal static ulong MaxElementAllocCount(std.ElementListGraphicsAllocator* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxMkDefaultCount(std.GraphicsAllocator* _Al)
+    internal static ulong MaxCbcAllocCount(std.CbcGraphicsAllocator* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static void FreeQtCfeaSets(std.qt* a, CfeaSet** _Ptr, ulong count)
+    internal static ulong MaxComponentAllocCount(std.GraphicsAllocator* _Al)
+    {
+        return 2305843009213693951;
+    }
+
+    internal static void FreeCfeaSets(std.CfeaSetAllocator2* a, CfeaSet** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static CfeaSet** AllocateQtCfeaSets(std.qt* a, ulong _Count)
+    internal static CfeaSet** AllocateCfeaSets(std.CfeaSetAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxQtCfeaCount(a))
+            if (_Count > MaxCfeaSetAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -887,22 +887,22 @@ internal unsafe partial class Module1
         return (CfeaSet**)_Ptr;
     }
 
-    internal static ulong MaxQtCfeaCount(std.qt* _Al)
+    internal static ulong MaxCfeaSetAllocCount(std.CfeaSetAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static void FreeQuMaterials(std.qu* a, Materials** _Ptr, ulong count)
+    internal static void FreeMaterials(std.MaterialsAllocator2* a, Materials** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static Materials** AllocateQuMaterials(std.qu* a, ulong _Count)
+    internal static Materials** AllocateMaterials(std.MaterialsAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxQuMaterialsCount(a))
+            if (_Count > MaxMaterialsAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -917,22 +917,22 @@ internal unsafe partial class Module1
         return (Materials**)_Ptr;
     }
 
-    internal static ulong MaxQuMaterialsCount(std.qu* _Al)
+    internal static ulong MaxMaterialsAllocCount(std.MaterialsAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static void FreeQvProperties(std.qv* a, CProperty** _Ptr, ulong count)
+    internal static void FreeProperties(std.PropertyAllocator2* a, CProperty** _Ptr, ulong count)
     {
         delete(_Ptr);
     }
 
-    internal static CProperty** AllocateQvProperties(std.qv* a, ulong _Count)
+    internal static CProperty** AllocateProperties(std.PropertyAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxQvPropertyCount(a))
+            if (_Count > MaxPropertyAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -947,47 +947,47 @@ internal unsafe partial class Module1
         return (CProperty**)_Ptr;
     }
 
-    internal static ulong MaxQvPropertyCount(std.qv* _Al)
+    internal static ulong MaxPropertyAllocCount(std.PropertyAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNfAllocCount(std.nf* _Al)
+    internal static ulong MaxCpinAllocCount(std.PinAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNkAllocCount(std.nk* _Al)
+    internal static ulong MaxCpadAllocCount(std.PadAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNpAllocCount(std.np* _Al)
+    internal static ulong MaxSuspMassAllocCount(std.SuspMassAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNuAllocCount(std.nu* _Al)
+    internal static ulong MaxCBallAllocCount(std.BallAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNzAllocCount(std.nz* _Al)
+    internal static ulong MaxCBeamAllocCount(std.BeamAllocator2* _Al)
     {
         return 2305843009213693951;
     }
 
-    internal static std.qw* PassThroughQw(std.qw* a)
+    internal static std.TreeNodeAllocatorC2* PassThroughAllocator(std.TreeNodeAllocatorC2* a)
     {
         return a;
     }
 
-    internal static uint* AllocateOjUints(std.oj* a, ulong _Count)
+    internal static uint* AllocateUints(std.UintAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxOjUintCount(a))
+            if (_Count > MaxUintAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -1002,17 +1002,17 @@ internal unsafe partial class Module1
         return (uint*)_Ptr;
     }
 
-    internal static ulong MaxOjUintCount(std.oj* _Al)
+    internal static ulong MaxUintAllocCount(std.UintAllocator2* _Al)
     {
         return 4611686018427387903;
     }
 
-    internal static std.NativeHandleD* AllocateOpHrs(std.op* a, ulong _Count)
+    internal static std.NativeHandleD* AllocateNativeHandles(std.NativeHandleDAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxOpHrCount(a))
+            if (_Count > MaxNativeHandleAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -1027,28 +1027,28 @@ internal unsafe partial class Module1
         return (std.NativeHandleD*)_Ptr;
     }
 
-    internal static ulong MaxOpHrCount(std.op* _Al)
+    internal static ulong MaxNativeHandleAllocCount(std.NativeHandleDAllocator2* _Al)
     {
         return 768614336404564650;
     }
 
-    internal static std.pd* InitPdIterator(std.pd* a, std.ox* _Pnode, std.qk* _Plist)
+    internal static std.TreeIteratorD2* InitNodeIterator(std.TreeIteratorD2* a, std.TreeNodeD* _Pnode, std.TreeOwnerD* _Plist)
     {
-        *(std.ox**)a = _Pnode;
+        *(std.TreeNodeD**)a = _Pnode;
         return a;
     }
 
-    internal static ulong MaxKsCount(std.ks* _Al)
+    internal static ulong MaxByteAllocCount(std.ByteAllocator2* _Al)
     {
         return ulong.MaxValue;
     }
 
-    internal static char* AllocateKyChars(std.ky* a, ulong _Count)
+    internal static char* AllocateChars(std.WideCharAllocator2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
         {
-            if (_Count > MaxKyCharCount(a))
+            if (_Count > MaxCharAllocCount(a))
             {
                 ThrowBadAlloc();
                 return null;
@@ -1063,103 +1063,103 @@ internal unsafe partial class Module1
         return (char*)_Ptr;
     }
 
-    internal static ulong MaxKyCharCount(std.ky* _Al)
+    internal static ulong MaxCharAllocCount(std.WideCharAllocator2* _Al)
     {
         return 9223372036854775807;
     }
 
-    internal static ulong MaxLeCount(std.le* a)
+    internal static ulong MaxRecordCount(std.StringAllocator2* a)
     {
         return 576460752303423487;
     }
 
-    internal static std.qy* PassThroughQy(std.qy* a)
+    internal static std.TreeNodeAllocatorA2* PassThroughAllocator(std.TreeNodeAllocatorA2* a)
     {
         return a;
     }
 
-    internal static std.ra* PassThroughRa(std.ra* a)
+    internal static std.TreeNodeAllocatorB2* PassThroughAllocator(std.TreeNodeAllocatorB2* a)
     {
         return a;
     }
 
-    internal static std.rc* InitRcIterator(std.rc* a, std.pk* _Pnode, std.qs* _Plist)
+    internal static std.TreeConstIteratorB* InitNodeIterator(std.TreeConstIteratorB* a, std.TreeNodeB* _Pnode, std.TreeOwnerB* _Plist)
     {
-        *(std.pk**)a = _Pnode;
+        *(std.TreeNodeB**)a = _Pnode;
         return a;
     }
 
-    internal static ulong MaxMaCount(std.ma* a)
+    internal static ulong MaxElementCount(std.ElementListGraphicsAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxMfCount(std.CbcGraphicsAllocator* a)
+    internal static ulong MaxCbcCount(std.CbcGraphicsAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxMkCount(std.GraphicsAllocator* a)
+    internal static ulong MaxComponentCount(std.GraphicsAllocator* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxQtCount(std.qt* a)
+    internal static ulong MaxCfeaSetCount(std.CfeaSetAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxQuCount(std.qu* a)
+    internal static ulong MaxMaterialsCount(std.MaterialsAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxQvCount(std.qv* a)
+    internal static ulong MaxPropertyCount(std.PropertyAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNfCount(std.nf* a)
+    internal static ulong MaxCpinCount(std.PinAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNkCount(std.nk* a)
+    internal static ulong MaxCpadCount(std.PadAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNpCount(std.np* a)
+    internal static ulong MaxSuspMassCount(std.SuspMassAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNuCount(std.nu* a)
+    internal static ulong MaxCBallCount(std.BallAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxNzCount(std.nz* a)
+    internal static ulong MaxCBeamCount(std.BeamAllocator2* a)
     {
         return 2305843009213693951;
     }
 
-    internal static ulong MaxOjCount(std.oj* a)
+    internal static ulong MaxUintCount(std.UintAllocator2* a)
     {
         return 4611686018427387903;
     }
 
-    internal static ulong MaxOpCount(std.op* a)
+    internal static ulong MaxNativeHandleCount(std.NativeHandleDAllocator2* a)
     {
         return 768614336404564650;
     }
 
-    internal static ulong MaxKsAllocCount(std.ks* a)
+    internal static ulong MaxByteCount(std.ByteAllocator2* a)
     {
         return ulong.MaxValue;
     }
 
-    internal static ulong MaxKyCount(std.ky* a)
+    internal static ulong MaxCharCount(std.WideCharAllocator2* a)
     {
         return 9223372036854775807;
     }
@@ -1168,7 +1168,7 @@ internal unsafe partial class Module1
     /// Subtracts the first 8-byte fields of the two iterators as signed values. The result is in
     /// raw units of those fields, not divided by any element size.
     /// </summary>
-    internal static long DiffEy(std.PositionIterator* a, std.PositionIterator* _Right)
+    internal static long PositionDifference(std.PositionIterator* a, std.PositionIterator* _Right)
     {
         return *(long*)a - *(long*)_Right;
     }
@@ -1177,7 +1177,7 @@ internal unsafe partial class Module1
     /// Allocates raw 72-byte nodes. 256204778801521550 is (2^64 - 1) / 72 rounded down, so _Count *
     /// 72 cannot wrap. The node memory is uninitialised, and callers fill in the links.
     /// </summary>
-    internal static std.lp* AllocateQqNodes(std.qq* a, ulong _Count)
+    internal static std.TreeNodeA* AllocateNodes(std.TreeNodeAllocatorA* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1194,10 +1194,10 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.lp*)_Ptr;
+        return (std.TreeNodeA*)_Ptr;
     }
 
-    internal static std.pk* AllocateQrNodes(std.qr* a, ulong _Count)
+    internal static std.TreeNodeB* AllocateNodes(std.TreeNodeAllocatorB* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1214,10 +1214,10 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.pk*)_Ptr;
+        return (std.TreeNodeB*)_Ptr;
     }
 
-    internal static std.of* AllocateQhNodes(std.qh* a, ulong _Count)
+    internal static std.TreeNodeC* AllocateNodes(std.TreeNodeAllocatorC* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1234,10 +1234,10 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.of*)_Ptr;
+        return (std.TreeNodeC*)_Ptr;
     }
 
-    internal static std.lp* AllocateQyNodes(std.qy* a, ulong _Count)
+    internal static std.TreeNodeA* AllocateNodes(std.TreeNodeAllocatorA2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1254,10 +1254,10 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.lp*)_Ptr;
+        return (std.TreeNodeA*)_Ptr;
     }
 
-    internal static std.pk* AllocateRaNodes(std.ra* a, ulong _Count)
+    internal static std.TreeNodeB* AllocateNodes(std.TreeNodeAllocatorB2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1274,10 +1274,10 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.pk*)_Ptr;
+        return (std.TreeNodeB*)_Ptr;
     }
 
-    internal static std.of* AllocateQwNodes(std.qw* a, ulong _Count)
+    internal static std.TreeNodeC* AllocateNodes(std.TreeNodeAllocatorC2* a, ulong _Count)
     {
         void* _Ptr = null;
         if (_Count != 0)
@@ -1294,7 +1294,7 @@ internal unsafe partial class Module1
                 return null;
             }
         }
-        return (std.of*)_Ptr;
+        return (std.TreeNodeC*)_Ptr;
     }
 
     /// <summary>
@@ -1386,7 +1386,7 @@ internal unsafe partial class Module1
         return _Ans;
     }
 
-    internal static std.hg* WriteUnsigned(std.hg* _Ostr, uint* _Val)
+    internal static std.OutputStream* WriteUnsigned(std.OutputStream* _Ostr, uint* _Val)
     {
         return rsl(_Ostr, *_Val);
     }
@@ -1401,7 +1401,7 @@ internal unsafe partial class Module1
         return lgl(_Left, _Right) == 0;
     }
 
-    internal static std.hd* ReadStringInto(std.hd* _Istr, std.StringStorage* _Str)
+    internal static std.InputStream* ReadStringInto(std.InputStream* _Istr, std.StringStorage* _Str)
     {
         return tnv(_Istr, _Str);
     }
@@ -1420,7 +1420,7 @@ internal unsafe partial class Module1
         return lgl(_Left, _Right) != 0;
     }
 
-    internal static std.StringStorage* PassThroughDg(std.StringStorage* _Arg)
+    internal static std.StringStorage* PassThroughString(std.StringStorage* _Arg)
     {
         return _Arg;
     }
@@ -1429,30 +1429,30 @@ internal unsafe partial class Module1
     /// Always false, so two of these allocators never compare as interchangeable.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NeverEqualBytes(std.ku* _Left, std.ku* _Right)
+    internal static bool NeverEqualBytes(std.ByteAllocator* _Left, std.ByteAllocator* _Right)
     {
         return false;
     }
 
-    internal static std.StringStorage* PassThroughDgValue(std.StringStorage* _Val)
+    internal static std.StringStorage* PassThroughStringValue(std.StringStorage* _Val)
     {
         return _Val;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NeverEqualLg(std.lg* _Left, std.lg* _Right)
+    internal static bool NeverEqualRecords(std.StringAllocator3* _Left, std.StringAllocator3* _Right)
     {
         return false;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NeverEqualMc(std.mc* _Left, std.mc* _Right)
+    internal static bool NeverEqualElements(std.ElementListGraphicsPtrAllocator* _Left, std.ElementListGraphicsPtrAllocator* _Right)
     {
         return false;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NeverEqualMh(std.CbcGraphicsPtrAllocator* _Left, std.CbcGraphicsPtrAllocator* _Right)
+    internal static bool NeverEqualCbcGraphics(std.CbcGraphicsPtrAllocator* _Left, std.CbcGraphicsPtrAllocator* _Right)
     {
         return false;
     }
@@ -1467,7 +1467,7 @@ internal unsafe partial class Module1
     /// success. The finally block releases the slot only if the store did not complete, so on
     /// success the caller keeps ownership of the slot.
     /// </summary>
-    internal static void ConstructCfeaRangeSafe(std.ms* a, CfeaSet** _Ptr, CfeaSet** b)
+    internal static void ConstructCfeaRangeSafe(std.CfeaSetAllocator* a, CfeaSet** _Ptr, CfeaSet** b)
     {
         bool _Success = false;
         try
@@ -1491,7 +1491,7 @@ internal unsafe partial class Module1
     /// This is the same store as ConstructCfeaRangeSafe without the cleanup on failure. It is for
     /// slots that are already live.
     /// </summary>
-    internal static void AssignCfeaSetPtr(std.ms* a, CfeaSet** _Ptr, CfeaSet** b)
+    internal static void AssignCfeaSetPtr(std.CfeaSetAllocator* a, CfeaSet** _Ptr, CfeaSet** b)
     {
         if (_Ptr != null)
         {
@@ -1504,7 +1504,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructMaterialsRange(std.mw* a, Materials** _Ptr, Materials** b)
+    internal static void ConstructMaterialsRange(std.MaterialsAllocator* a, Materials** _Ptr, Materials** b)
     {
         bool _Success = false;
         try
@@ -1524,7 +1524,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void AssignMaterialsPtr(std.mw* a, Materials** _Ptr, Materials** b)
+    internal static void AssignMaterialsPtr(std.MaterialsAllocator* a, Materials** _Ptr, Materials** b)
     {
         if (_Ptr != null)
         {
@@ -1537,7 +1537,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructPropertyRange(std.na* a, CProperty** _Ptr, CProperty** b)
+    internal static void ConstructPropertyRange(std.PropertyAllocator* a, CProperty** _Ptr, CProperty** b)
     {
         bool _Success = false;
         try
@@ -1557,7 +1557,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void AssignPropertyPtr(std.na* a, CProperty** _Ptr, CProperty** b)
+    internal static void AssignPropertyPtr(std.PropertyAllocator* a, CProperty** _Ptr, CProperty** b)
     {
         if (_Ptr != null)
         {
@@ -1570,7 +1570,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void ConstructUintRange(std.ol* a, uint* _Ptr, uint* b)
+    internal static void ConstructUintRange(std.UintAllocator* a, uint* _Ptr, uint* b)
     {
         bool _Success = false;
         try
@@ -1590,7 +1590,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void AssignUintPtr(std.ol* a, uint* _Ptr, uint* b)
+    internal static void AssignUintPtr(std.UintAllocator* a, uint* _Ptr, uint* b)
     {
         if (_Ptr != null)
         {
@@ -1598,7 +1598,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.NativeHandleD* PassThroughHr(std.NativeHandleD* _Val)
+    internal static std.NativeHandleD* PassThroughNativeHandle(std.NativeHandleD* _Val)
     {
         return _Val;
     }
@@ -1608,7 +1608,7 @@ internal unsafe partial class Module1
     /// with a plain store. If lkz leaves by exception, _Success stays false and the finally block
     /// releases the slot.
     /// </summary>
-    internal static void ConstructHrRange(std.os* a, std.NativeHandleD* _Ptr, std.NativeHandleD* b)
+    internal static void ConstructNativeHandleRange(std.NativeHandleDAllocator* a, std.NativeHandleD* _Ptr, std.NativeHandleD* b)
     {
         bool _Success = false;
         try

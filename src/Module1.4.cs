@@ -461,12 +461,12 @@ internal partial class Module1
         return (bcGraphicsStruct*)result;
     }
 
-    internal static unsafe ulong GraphicsMaxCountPt(std.GraphicsStructAllocatorPt* _Al)
+    internal static unsafe ulong GraphicsMaxCount(std.GraphicsStructAllocatorPt* _Al)
     {
         return 329406144173384850uL;
     }
 
-    internal static unsafe bcGraphicsStruct* AllocateGraphicsStructMp(std.GraphicsStructAllocator* _Al, ulong _Count)
+    internal static unsafe bcGraphicsStruct* AllocateGraphicsStruct(std.GraphicsStructAllocator* _Al, ulong _Count)
     {
         void* result = null;
 
@@ -481,7 +481,7 @@ internal partial class Module1
         return (bcGraphicsStruct*)result;
     }
 
-    internal static unsafe ulong GraphicsMaxCountMp(std.GraphicsStructAllocator* _Al)
+    internal static unsafe ulong GraphicsMaxCount(std.GraphicsStructAllocator* _Al)
     {
         return 329406144173384850uL;
     }
@@ -785,7 +785,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AssignGraphicsStructAltMp(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
+    internal static unsafe void AssignGraphicsStructAlt(std.GraphicsStructAllocator* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
         bool constructed = false;
 
@@ -1053,7 +1053,7 @@ internal partial class Module1
         MessageBox.Show(text, "Rapid Connect", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
-    internal static unsafe void ReleaseComponentHandle(std.hl* self)
+    internal static unsafe void ReleaseComponentHandle(std.StringTreeValueSource* self)
     {
         lmu((std.StringStorage*)self, true, 0UL);
     }
@@ -1062,21 +1062,21 @@ internal partial class Module1
     /// Copies the 8-byte node pointer from self into _Right and returns _Right. Neither pointer may be
     /// null.
     /// </summary>
-    internal static unsafe std.jq* CopyNodeHandle(std.jp* self, std.jq* _Right)
+    internal static unsafe std.StringTreeIterator* CopyNodeHandle(std.StringTree* self, std.StringTreeIterator* _Right)
     {
         *(long*)_Right = *(long*)self;
         return _Right;
     }
 
-    internal static unsafe std.jr* NodeValuePtr(std.jq* _Found)
+    internal static unsafe std.StringTreeValue* NodeValuePtr(std.StringTreeIterator* _Found)
     {
         // The node's value begins 32 bytes past the node start. Callers rely on this offset
         // matching the node layout, so it must change together with the other 32-byte accessors.
-        return (std.jr*)(*(byte**)_Found + 32);
+        return (std.StringTreeValue*)(*(byte**)_Found + 32);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSameHandle(std.fa* self, std.fa* _Right)
+    internal static unsafe bool IsSameHandle(std.StringTreeIterator2* self, std.StringTreeIterator2* _Right)
     {
         // Two handles are equal exactly when their stored node addresses match. The contents the
         // nodes point at are not compared.
@@ -1087,25 +1087,25 @@ internal partial class Module1
     /// Stores the node returned by qth for the key into _Right, so the handle points at that node
     /// afterwards.
     /// </summary>
-    internal static unsafe std.jq* InsertKeyedNode(std.jp* self, std.jq* _Right, std.StringStorage* _Keyval)
+    internal static unsafe std.StringTreeIterator* FindKeyedNode(std.StringTree* self, std.StringTreeIterator* _Right, std.StringStorage* _Keyval)
     {
         *(void**)_Right = qth(self, _Keyval);
         return _Right;
     }
 
-    internal static unsafe std.ll** RootNodePtr(std.jp* _Right)
+    internal static unsafe std.StringTreeNode** ReadHeadPointer(std.StringTree* _Right)
     {
-        return *(std.ll***)_Right;
+        return *(std.StringTreeNode***)_Right;
     }
 
-    internal static unsafe std.lj* IdentityLjPtr(std.kk* _Comp, std.lj* _Right)
+    internal static unsafe std.lj* IdentityLjPtr(std.StringTreeCompare* _Comp, std.lj* _Right)
     {
         return _Right;
     }
 
-    internal static unsafe std.jq* SetNodeLink(std.jq* self, std.ll* _Pnode, std.ln* _Plist)
+    internal static unsafe std.StringTreeIterator* SetNodeLink(std.StringTreeIterator* self, std.StringTreeNode* _Pnode, std.StringTreeOwner* _Plist)
     {
-        *(std.ll**)self = _Pnode;
+        *(std.StringTreeNode**)self = _Pnode;
         return self;
     }
 
@@ -1113,45 +1113,45 @@ internal partial class Module1
     /// Uses the same 32-byte value offset as the found-node accessor. Both must agree, or reads
     /// will land on link fields instead of the value.
     /// </summary>
-    internal static unsafe std.jr* NodeValueOffset(std.jq* self)
+    internal static unsafe std.StringTreeValue* NodeValueOffset(std.StringTreeIterator* self)
     {
-        return (std.jr*)(*(byte**)self + 32);
+        return (std.StringTreeValue*)(*(byte**)self + 32);
     }
 
-    internal static unsafe std.ll* NodeLinkValue(std.qp* self)
+    internal static unsafe std.StringTreeNode* NodeLinkValue(std.StringTreeConstIterator* self)
     {
-        return *(std.ll**)self;
+        return *(std.StringTreeNode**)self;
     }
 
-    internal static unsafe std.jr* IdentityJrPtr(std.jr* _Val)
+    internal static unsafe std.StringTreeValue* IdentityTreeValuePtr(std.StringTreeValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.StringStorage* CastToComponentPtr(std.jp* self, std.jr* _Val)
+    internal static unsafe std.StringStorage* CastToComponentPtr(std.StringTree* self, std.StringTreeValue* _Val)
     {
         return (std.StringStorage*)_Val;
     }
 
-    internal static unsafe std.ll** CastToNodeLinkPtr(std.ll* _Pnode)
+    internal static unsafe std.StringTreeNode** CastToNodeLinkPtr(std.StringTreeNode* _Pnode)
     {
-        return (std.ll**)_Pnode;
+        return (std.StringTreeNode**)_Pnode;
     }
 
-    internal static unsafe std.fa* SetFaNodeLink(std.fa* self, std.ll* _Pnode, std.ln* _Plist)
+    internal static unsafe std.StringTreeIterator2* SetNodeLink(std.StringTreeIterator2* self, std.StringTreeNode* _Pnode, std.StringTreeOwner* _Plist)
     {
-        *(std.ll**)self = _Pnode;
+        *(std.StringTreeNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.jr* FaNodeValueOffset(std.fa* self)
+    internal static unsafe std.StringTreeValue* NodeValueOffset(std.StringTreeIterator2* self)
     {
-        return (std.jr*)(*(byte**)self + 32);
+        return (std.StringTreeValue*)(*(byte**)self + 32);
     }
 
-    internal static unsafe std.fa* ResetFaNode(std.fa* self)
+    internal static unsafe std.StringTreeIterator2* DecrementIterator(std.StringTreeIterator2* self)
     {
-        qtv((std.qp*)self);
+        qtv((std.StringTreeConstIterator*)self);
         return self;
     }
 
@@ -1159,12 +1159,12 @@ internal partial class Module1
     /// Reads the link stored 8 bytes into the head node, which is a different slot from the one at
     /// offset 16 used below.
     /// </summary>
-    internal static unsafe std.ll** NodeLinkOffset8(std.jp* self)
+    internal static unsafe std.StringTreeNode** NodeLinkOffset8(std.StringTree* self)
     {
-        return (std.ll**)(*(byte**)self + 8);
+        return (std.StringTreeNode**)(*(byte**)self + 8);
     }
 
-    internal static unsafe std.qo* IdentityQoPtr(std.lm* _Al, std.qo* _Ret_val)
+    internal static unsafe std.StringTreeNodeAllocator* IdentityNodeAllocatorPtr(std.StringTreeAllocator* _Al, std.StringTreeNodeAllocator* _Ret_val)
     {
         return _Ret_val;
     }
@@ -1173,14 +1173,14 @@ internal partial class Module1
     /// Frees the block with a single delete and ignores _Count, so the block must have come from a
     /// single-block allocation.
     /// </summary>
-    internal static unsafe void ReleaseNodeBlock(std.qo* self, std.ll* _Ptr, ulong _Count)
+    internal static unsafe void ReleaseNodeBlock(std.StringTreeNodeAllocator* self, std.StringTreeNode* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.qp* SetQpNodeLink(std.qp* self, std.ll* _Pnode, std.ln* _Plist)
+    internal static unsafe std.StringTreeConstIterator* SetNodeLink(std.StringTreeConstIterator* self, std.StringTreeNode* _Pnode, std.StringTreeOwner* _Plist)
     {
-        *(std.ll**)self = _Pnode;
+        *(std.StringTreeNode**)self = _Pnode;
         return self;
     }
 
@@ -1188,22 +1188,22 @@ internal partial class Module1
     /// Reads the link stored 16 bytes into the head node. This is distinct from the offset-8 slot,
     /// so the two must not be swapped.
     /// </summary>
-    internal static unsafe std.ll** NodeLinkOffset16(std.jp* self)
+    internal static unsafe std.StringTreeNode** NodeLinkOffset16(std.StringTree* self)
     {
-        return (std.ll**)(*(byte**)self + 16);
+        return (std.StringTreeNode**)(*(byte**)self + 16);
     }
 
-    internal static unsafe std.qo* IdentityQoRef(std.qo* self)
+    internal static unsafe std.StringTreeNodeAllocator* IdentityNodeAllocatorRef(std.StringTreeNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void ReleaseNodeBlockQx(std.qx* self, std.ll* _Ptr, ulong _Count)
+    internal static unsafe void ReleaseNodeBlock(std.StringTreeNodeAllocator2* self, std.StringTreeNode* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.qx* IdentityQxRef(std.qx* self)
+    internal static unsafe std.StringTreeNodeAllocator2* IdentityNodeAllocatorRef(std.StringTreeNodeAllocator2* self)
     {
         return self;
     }
@@ -1212,7 +1212,7 @@ internal partial class Module1
     /// Allocates storage for tree nodes of 72 bytes each. A count of zero yields null without
     /// raising an error.
     /// </summary>
-    internal static unsafe std.ll* AllocateNodeBlock72(std.qo* _Al, ulong _Count)
+    internal static unsafe std.StringTreeNode* AllocateNodeBlock72(std.StringTreeNodeAllocator* _Al, ulong _Count)
     {
         void* result = null;
 
@@ -1227,10 +1227,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.ll*)result;
+        return (std.StringTreeNode*)result;
     }
 
-    internal static unsafe std.ll* AllocateNodeBlockQx(std.qx* _Al, ulong _Count)
+    internal static unsafe std.StringTreeNode* AllocateNodeBlock72(std.StringTreeNodeAllocator2* _Al, ulong _Count)
     {
         void* result = null;
 
@@ -1242,26 +1242,26 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.ll*)result;
+        return (std.StringTreeNode*)result;
     }
 
-    internal static unsafe std.aot* InitAotFromComponent(std.aot* self, std.StringStorage* _This_arg)
+    internal static unsafe std.StringRef* InitStringRef(std.StringRef* self, std.StringStorage* _This_arg)
     {
         *(std.StringStorage**)self = _This_arg;
         return self;
     }
 
-    internal static unsafe std.jr* IdentityJrRef(std.jr* _Val)
+    internal static unsafe std.StringTreeValue* IdentityTreeValueRef(std.StringTreeValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.StringStorage* CastJrToComponent(std.jr* _Val)
+    internal static unsafe std.StringStorage* CastToComponentPtr(std.StringTreeValue* _Val)
     {
         return (std.StringStorage*)_Val;
     }
 
-    internal static unsafe std.ll** IdentityLlPtrPtr(std.ll** _Val)
+    internal static unsafe std.StringTreeNode** IdentityNodePtrPtr(std.StringTreeNode** _Val)
     {
         return _Val;
     }
@@ -1270,7 +1270,7 @@ internal partial class Module1
     /// Releasing a link slot does nothing, because it holds only a raw node pointer with no owned
     /// resources.
     /// </summary>
-    internal static unsafe void NoOpReleaseLlPtr(std.qo* _Al, std.ll** _Ptr)
+    internal static unsafe void NoOpReleaseNodePtr(std.StringTreeNodeAllocator* _Al, std.StringTreeNode** _Ptr)
     {
         return;
     }
@@ -1278,12 +1278,12 @@ internal partial class Module1
     /// <summary>
     /// The value slot holds string storage, so releasing it frees that string through lmu.
     /// </summary>
-    internal static unsafe void ReleaseJrComponent(std.qo* _Al, std.jr* _Ptr)
+    internal static unsafe void ReleaseTreeValue(std.StringTreeNodeAllocator* _Al, std.StringTreeValue* _Ptr)
     {
         lmu((std.StringStorage*)_Ptr, true, 0UL);
     }
 
-    internal static unsafe void ConstructLlPtrValue(std.qo* _Al, std.ll** _Ptr, std.ll** _Val)
+    internal static unsafe void ConstructNodePtrValue(std.StringTreeNodeAllocator* _Al, std.StringTreeNode** _Ptr, std.StringTreeNode** _Val)
     {
         bool constructed = false;
 
@@ -1304,7 +1304,7 @@ internal partial class Module1
     /// Shares the node-size constant and ceiling with the other node allocators, so the node layout
     /// cannot change in one place only.
     /// </summary>
-    internal static unsafe std.ll* AllocateNodeLink(ulong _Count, std.ll* _TypeHint)
+    internal static unsafe std.StringTreeNode* AllocateNodeLink(ulong _Count, std.StringTreeNode* _TypeHint)
     {
         void* result = null;
 
@@ -1316,10 +1316,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.ll*)result;
+        return (std.StringTreeNode*)result;
     }
 
-    internal static unsafe std.aot* InitAotFromThisArg(std.aot* self, std.StringStorage* _This_arg)
+    internal static unsafe std.StringRef* InitStringRefAlt(std.StringRef* self, std.StringStorage* _This_arg)
     {
         *(std.StringStorage**)self = _This_arg;
         return self;
@@ -1330,32 +1330,32 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.hl* IdentityHlPtr(std.hl* _Arg)
+    internal static unsafe std.StringTreeValueSource* IdentityTreeValueSourcePtr(std.StringTreeValueSource* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.aot* IdentityAotPtr(std.aot* _Arg)
+    internal static unsafe std.StringRef* IdentityStringRefPtr(std.StringRef* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void NoOpReleaseLlPtrQx(std.qx* _Al, std.ll** _Ptr)
+    internal static unsafe void NoOpReleaseNodePtr(std.StringTreeNodeAllocator2* _Al, std.StringTreeNode** _Ptr)
     {
         return;
     }
 
-    internal static unsafe void ReleaseJrComponentQx(std.qx* _Al, std.jr* _Ptr)
+    internal static unsafe void ReleaseTreeValue(std.StringTreeNodeAllocator2* _Al, std.StringTreeValue* _Ptr)
     {
         lmu((std.StringStorage*)_Ptr, true, 0UL);
     }
 
-    internal static unsafe std.ll** IdentityLlPtrRef(std.ll** _Arg)
+    internal static unsafe std.StringTreeNode** IdentityNodePtrRef(std.StringTreeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ConstructLlPtrValueQx(std.qx* _Al, std.ll** _Ptr, std.ll** _Val)
+    internal static unsafe void ConstructNodePtrValue(std.StringTreeNodeAllocator2* _Al, std.StringTreeNode** _Ptr, std.StringTreeNode** _Val)
     {
         bool constructed = false;
 
@@ -1372,20 +1372,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aou* InitAouFromComponent(std.aou* self, std.StringStorage* _Arg)
+    internal static unsafe std.StringRef2* InitStringRef(std.StringRef2* self, std.StringStorage* _Arg)
     {
         *(std.StringStorage**)self = _Arg;
         return self;
     }
 
-    internal static unsafe void ReleaseNodeLink(std.ko* _Al, std.ll* _Pnode)
+    internal static unsafe void ReleaseNodeLink(std.StringTreeNodeAllocator3* _Al, std.StringTreeNode* _Pnode)
     {
         delete(_Pnode);
     }
 
-    internal static unsafe std.jq* ResetJqHandle(std.jq* self)
+    internal static unsafe std.StringTreeIterator* IncrementIterator(std.StringTreeIterator* self)
     {
-        qvu((std.qp*)self);
+        qvu((std.StringTreeConstIterator*)self);
         return self;
     }
 
@@ -1393,19 +1393,19 @@ internal partial class Module1
     /// Zeroing the stored node pointer leaves the handle pointing nowhere. Any node it referred to
     /// is not freed.
     /// </summary>
-    internal static unsafe std.fa* ClearFaHandle(std.fa* self)
+    internal static unsafe std.StringTreeIterator2* ClearNodeHandle(std.StringTreeIterator2* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe std.fa* ResetFaHandle(std.fa* self)
+    internal static unsafe std.StringTreeIterator2* IncrementIterator(std.StringTreeIterator2* self)
     {
-        qvu((std.qp*)self);
+        qvu((std.StringTreeConstIterator*)self);
         return self;
     }
 
-    internal static unsafe std.qp* ClearQpHandle(std.qp* self)
+    internal static unsafe std.StringTreeConstIterator* ClearNodeHandle(std.StringTreeConstIterator* self)
     {
         *(long*)self = 0L;
         return self;
@@ -1415,7 +1415,7 @@ internal partial class Module1
     /// Builds the value at _Ptr from _Val via qwr. The slot is released only if qwr throws, and a
     /// null _Ptr is skipped.
     /// </summary>
-    internal static unsafe void ConstructJrFromHl(std.qo* _Al, std.jr* _Ptr, std.hl* _Val)
+    internal static unsafe void ConstructTreeValue(std.StringTreeNodeAllocator* _Al, std.StringTreeValue* _Ptr, std.StringTreeValueSource* _Val)
     {
         bool constructed = false;
 
@@ -1432,22 +1432,22 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.jr* IdentityJrValue(std.jr* _Arg)
+    internal static unsafe std.StringTreeValue* IdentityTreeValueArg(std.StringTreeValue* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void NoOpReleaseLlPtrQxAlt(std.qx* _Al, std.ll** _Ptr)
+    internal static unsafe void NoOpReleaseNodePtrAlt(std.StringTreeNodeAllocator2* _Al, std.StringTreeNode** _Ptr)
     {
         return;
     }
 
-    internal static unsafe void ReleaseJrComponentQxAlt(std.qx* _Al, std.jr* _Ptr)
+    internal static unsafe void ReleaseTreeValueAlt(std.StringTreeNodeAllocator2* _Al, std.StringTreeValue* _Ptr)
     {
         lmu((std.StringStorage*)_Ptr, true, 0UL);
     }
 
-    internal static unsafe void ConstructLlPtrValueQxAlt(std.qx* _Al, std.ll** _Ptr, std.ll** _Val)
+    internal static unsafe void ConstructNodePtrValueAlt(std.StringTreeNodeAllocator2* _Al, std.StringTreeNode** _Ptr, std.StringTreeNode** _Val)
     {
         bool constructed = false;
 

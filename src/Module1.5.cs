@@ -156,7 +156,7 @@ internal unsafe partial class Module1 {
 	internal static void rvb(exception* a) {
 	}
 
-	internal static void lgo(hd._Sentry_base* a) {
+	internal static void lgo(InputStream._Sentry_base* a) {
 	}
 
 	internal static void pqd(ComponentGraphics* a) {
@@ -252,11 +252,11 @@ internal unsafe partial class Module1 {
 	}
 
 	// Streams: the stand-in streams carry no data.
-	internal static hg* rsl(hg* ostr, uint val) {
+	internal static OutputStream* rsl(OutputStream* ostr, uint val) {
 		return ostr;
 	}
 
-	internal static hd* tnv(hd* istr, StringStorage* str) {
+	internal static InputStream* tnv(InputStream* istr, StringStorage* str) {
 		return istr;
 	}
 
@@ -269,8 +269,8 @@ internal unsafe partial class Module1 {
 		*dest = *src;
 	}
 
-	internal static void qwr(jr* dest, hl* src) {
-		*(hl*)dest = *src;
+	internal static void qwr(StringTreeValue* dest, StringTreeValueSource* src) {
+		*(StringTreeValueSource*)dest = *src;
 	}
 
 	internal static bcGraphicsStruct* qgx(bcGraphicsStruct* first, bcGraphicsStruct* last, bcGraphicsStruct* dest, GraphicsStructAllocatorPt* al, long offset, _Nonscalar_ptr_iterator_tag tag) {
@@ -281,22 +281,22 @@ internal unsafe partial class Module1 {
 		return dest;
 	}
 
-	internal static void ozk(ElementSequence* sequence, acg first, acg last, forward_iterator_tag tag) {
+	internal static void ozk(ElementSequence* sequence, SequenceSourceIterator first, SequenceSourceIterator last, forward_iterator_tag tag) {
 	}
 
 	// Tree iterator steps and lookup. The node links are not declared here, so a step stays where it
 	// is and a lookup finds nothing: it returns the head node (the tree's first field), its end.
-	internal static void mik(rc* a) {
+	internal static void mik(TreeConstIteratorB* a) {
 	}
 
-	internal static void qtv(qp* a) {
+	internal static void qtv(StringTreeConstIterator* a) {
 	}
 
-	internal static void qvu(qp* a) {
+	internal static void qvu(StringTreeConstIterator* a) {
 	}
 
-	internal static ll* qth(jp* tree, StringStorage* key) {
-		return *(ll**)tree;
+	internal static StringTreeNode* qth(StringTree* tree, StringStorage* key) {
+		return *(StringTreeNode**)tree;
 	}
 
 	// Renderer-side helpers that are not gl* calls.

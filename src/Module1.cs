@@ -185,8 +185,8 @@ internal partial class Module1 {
 		rvb((exception*)a);
 	}
 
-	internal static unsafe void ReleaseSentry(hd.sentry* a) {
-		lgo((hd._Sentry_base*)a);
+	internal static unsafe void ReleaseSentry(InputStream.sentry* a) {
+		lgo((InputStream._Sentry_base*)a);
 	}
 
 	internal static unsafe tm* GetLocalTime64(long* _Time) {

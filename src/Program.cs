@@ -7,7 +7,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Copies *_Val into the slot at _Ptr. A null _Ptr is treated as done and nothing is written.
 	/// </summary>
-	internal static void ConstructAsetPointerGuarded(std.ui* _Al, CAset** _Ptr, CAset** _Val) {
+	internal static void ConstructAsetPointerGuarded(std.AsetPtrAllocator2* _Al, CAset** _Ptr, CAset** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -35,7 +35,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructMaterialPointerGuarded(std.uj* _Al, CMaterial** _Ptr, CMaterial** _Val) {
+	internal static void ConstructMaterialPointerGuarded(std.MaterialPtrAllocator2* _Al, CMaterial** _Ptr, CMaterial** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -61,7 +61,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructPreCleanPointerGuarded(std.uk* _Al, CpreClean** _Ptr, CpreClean** _Val) {
+	internal static void ConstructPreCleanPointerGuarded(std.PreCleanPtrAllocator2* _Al, CpreClean** _Ptr, CpreClean** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -87,7 +87,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructPinParamsPointerGuarded(std.ul* _Al, CPinParams** _Ptr, CPinParams** _Val) {
+	internal static void ConstructPinParamsPointerGuarded(std.PinParamsPtrAllocator2* _Al, CPinParams** _Ptr, CPinParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -113,7 +113,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructPadParamsPointerGuarded(std.um* _Al, CPadParams** _Ptr, CPadParams** _Val) {
+	internal static void ConstructPadParamsPointerGuarded(std.PadParamsPtrAllocator2* _Al, CPadParams** _Ptr, CPadParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -139,7 +139,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructBallParamsPointerGuarded(std.un* _Al, CBallParams** _Ptr, CBallParams** _Val) {
+	internal static void ConstructBallParamsPointerGuarded(std.BallParamsPtrAllocator* _Al, CBallParams** _Ptr, CBallParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -165,7 +165,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructSuspMassParamsPointerGuarded(std.uo* _Al, CSuspMassParams** _Ptr, CSuspMassParams** _Val) {
+	internal static void ConstructSuspMassParamsPointerGuarded(std.SuspMassParamsPtrAllocator* _Al, CSuspMassParams** _Ptr, CSuspMassParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -191,7 +191,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructBeamPropsPointerGuarded(std.up* _Al, CBeamProps** _Ptr, CBeamProps** _Val) {
+	internal static void ConstructBeamPropsPointerGuarded(std.BeamPropsPtrAllocator* _Al, CBeamProps** _Ptr, CBeamProps** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -217,7 +217,7 @@ internal unsafe partial class Module1 {
 		return _Dest;
 	}
 
-	internal static void ConstructPadNodesPointerGuarded(std.uq* _Al, CPadNodes** _Ptr, CPadNodes** _Val) {
+	internal static void ConstructPadNodesPointerGuarded(std.PadNodesPtrAllocator* _Al, CPadNodes** _Ptr, CPadNodes** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -238,41 +238,41 @@ internal unsafe partial class Module1 {
 	/// Reinterprets the node's first field as the stored element pointer. This requires that field
 	/// to be at offset 0 of the node layout.
 	/// </summary>
-	internal static CCoincident** ReadCoincidentPointer(std.ff* _Pnext) {
+	internal static CCoincident** ReadCoincidentPointer(std.CoincidentIterator* _Pnext) {
 		return *(CCoincident***)_Pnext;
 	}
-	internal static CSpring** ReadSpringPointer(std.fg* _Pnext) {
+	internal static CSpring** ReadSpringPointer(std.SpringIterator* _Pnext) {
 		return *(CSpring***)_Pnext;
 	}
-	internal static CMass** ReadMassPointer(std.fh* _Pnext) {
+	internal static CMass** ReadMassPointer(std.MassIterator* _Pnext) {
 		return *(CMass***)_Pnext;
 	}
-	internal static CAset** ReadAsetPointer(std.fi* _Pnext) {
+	internal static CAset** ReadAsetPointer(std.AsetIterator* _Pnext) {
 		return *(CAset***)_Pnext;
 	}
-	internal static CpreClean** ReadPreCleanPointer(std.fj* _Pnext) {
+	internal static CpreClean** ReadPreCleanPointer(std.PreCleanIterator* _Pnext) {
 		return *(CpreClean***)_Pnext;
 	}
-	internal static CPinParams** ReadPinParamsPointer(std.fk* _Pnext) {
+	internal static CPinParams** ReadPinParamsPointer(std.PinParamsIterator* _Pnext) {
 		return *(CPinParams***)_Pnext;
 	}
-	internal static CPadParams** ReadPadParamsPointer(std.fl* _Pnext) {
+	internal static CPadParams** ReadPadParamsPointer(std.PadParamsIterator* _Pnext) {
 		return *(CPadParams***)_Pnext;
 	}
-	internal static CPadNodes** ReadPadNodesPointer(std.fm* _Pnext) {
+	internal static CPadNodes** ReadPadNodesPointer(std.PadNodesIterator* _Pnext) {
 		return *(CPadNodes***)_Pnext;
 	}
-	internal static CSuspMassParams** ReadSuspMassParamsPointer(std.fn* _Pnext) {
+	internal static CSuspMassParams** ReadSuspMassParamsPointer(std.SuspMassParamsIterator* _Pnext) {
 		return *(CSuspMassParams***)_Pnext;
 	}
-	internal static CBallParams** ReadBallParamsPointer(std.fp* _Pnext) {
+	internal static CBallParams** ReadBallParamsPointer(std.BallParamsIterator* _Pnext) {
 		return *(CBallParams***)_Pnext;
 	}
-	internal static CMaterial** ReadMaterialPointer(std.fq* _Pnext) {
+	internal static CMaterial** ReadMaterialPointer(std.MaterialIterator* _Pnext) {
 		return *(CMaterial***)_Pnext;
 	}
 
-	internal static CBeamProps** ReadBeamPropsPointer(std.fr* _Pnext) {
+	internal static CBeamProps** ReadBeamPropsPointer(std.BeamPropsIterator* _Pnext) {
 		return *(CBeamProps***)_Pnext;
 	}
 
@@ -524,19 +524,19 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Copies only the raw Materials** position. _Left then aliases the same element as _Right.
 	/// </summary>
-	internal static std.abq* CopyIteratorState(std.kc* _Right, std.abq* _Left) {
+	internal static std.MaterialsIterator2* CopyIteratorState(std.MaterialsListHandle* _Right, std.MaterialsIterator2* _Left) {
 		*(Materials***)_Left = *(Materials***)_Right;
 		return _Left;
 	}
 
-	internal static Materials** ReadMaterialsPointer(std.abr* _Where) {
+	internal static Materials** ReadMaterialsPointer(std.MaterialsIterator* _Where) {
 		return *(Materials***)_Where;
 	}
 
 	/// <summary>
 	/// Moves the iterator to the next element. No bounds check is made against the container's end.
 	/// </summary>
-	internal static std.abr* AdvanceMaterialsIterator(std.abr* _Iter) {
+	internal static std.MaterialsIterator* AdvanceMaterialsIterator(std.MaterialsIterator* _Iter) {
 		*(Materials***)_Iter += 1;
 		return _Iter;
 	}
@@ -544,23 +544,23 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Iterators compare equal only when they hold the same element address.
 	/// </summary>
-	internal static bool IsMaterialsIteratorNotEqual(std.abr* _Left, std.abr* _Right) {
+	internal static bool IsMaterialsIteratorNotEqual(std.MaterialsIterator* _Left, std.MaterialsIterator* _Right) {
 		return !(*(Materials***)_Left == *(Materials***)_Right);
 	}
 
-	internal static bool IsMaterialsIteratorEqual(std.abr* _Left, std.abr* _Right) {
+	internal static bool IsMaterialsIteratorEqual(std.MaterialsIterator* _Left, std.MaterialsIterator* _Right) {
 		return *(Materials***)_Left == *(Materials***)_Right;
 	}
 
 	/// <summary>
 	/// The container argument is not used. The iterator holds only the raw element pointer.
 	/// </summary>
-	internal static std.abq* CreateMaterialsIterator(std.abq* _Iter, Materials** _Parg, std._Container_base0* _Pvector) {
+	internal static std.MaterialsIterator2* CreateMaterialsIterator(std.MaterialsIterator2* _Iter, Materials** _Parg, std._Container_base0* _Pvector) {
 		*(Materials***)_Iter = _Parg;
 		return _Iter;
 	}
 
-	internal static std.abr* InitMaterialsIterator(std.abr* _Iter, Materials** _Parg, std._Container_base0* _Pvector) {
+	internal static std.MaterialsIterator* InitMaterialsIterator(std.MaterialsIterator* _Iter, Materials** _Parg, std._Container_base0* _Pvector) {
 		*(Materials***)_Iter = _Parg;
 		return _Iter;
 	}
@@ -568,7 +568,7 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Does nothing. Copying this iterator needs no bookkeeping.
 	/// </summary>
-	internal static void IgnoreMaterialsIteratorCopy(std.abr* _Left, std.abr* _Right) {
+	internal static void IgnoreMaterialsIteratorCopy(std.MaterialsIterator* _Left, std.MaterialsIterator* _Right) {
 	}
 
 	internal static StringStorage* ForwardIteratorValue(StringStorage* _Val) {
@@ -818,45 +818,45 @@ internal unsafe partial class Module1 {
 	/// <summary>
 	/// Same layout as the Materials iterator helpers, over CProperty** elements.
 	/// </summary>
-	internal static std.aci* CopyPropertyIteratorState(std.kd* _Right, std.aci* _Left) {
+	internal static std.PropertyIterator2* CopyPropertyIteratorState(std.PropertyListHandle* _Right, std.PropertyIterator2* _Left) {
 		*(CProperty***)_Left = *(CProperty***)_Right;
 		return _Left;
 	}
 
-	internal static CProperty** ReadPropertyPointer(std.acj* _Where) {
+	internal static CProperty** ReadPropertyPointer(std.PropertyIterator* _Where) {
 		return *(CProperty***)_Where;
 	}
 
 	/// <summary>
 	/// Moves to the next element with no end check.
 	/// </summary>
-	internal static std.acj* AdvancePropertyIterator(std.acj* _Iter) {
+	internal static std.PropertyIterator* AdvancePropertyIterator(std.PropertyIterator* _Iter) {
 		*(CProperty***)_Iter += 1;
 		return _Iter;
 	}
 
-	internal static bool IsPropertyIteratorNotEqual(std.acj* _Left, std.acj* _Right) {
+	internal static bool IsPropertyIteratorNotEqual(std.PropertyIterator* _Left, std.PropertyIterator* _Right) {
 		return !(*(CProperty***)_Left == *(CProperty***)_Right);
 	}
 
-	internal static bool IsPropertyIteratorEqual(std.acj* _Left, std.acj* _Right) {
+	internal static bool IsPropertyIteratorEqual(std.PropertyIterator* _Left, std.PropertyIterator* _Right) {
 		return *(CProperty***)_Left == *(CProperty***)_Right;
 	}
 
-	internal static std.aci* CreatePropertyIterator(std.aci* _Iter, CProperty** _Parg, std._Container_base0* _Pvector) {
+	internal static std.PropertyIterator2* CreatePropertyIterator(std.PropertyIterator2* _Iter, CProperty** _Parg, std._Container_base0* _Pvector) {
 		*(CProperty***)_Iter = _Parg;
 		return _Iter;
 	}
 
-	internal static std.acj* InitPropertyIterator(std.acj* _Iter, CProperty** _Parg, std._Container_base0* _Pvector) {
+	internal static std.PropertyIterator* InitPropertyIterator(std.PropertyIterator* _Iter, CProperty** _Parg, std._Container_base0* _Pvector) {
 		*(CProperty***)_Iter = _Parg;
 		return _Iter;
 	}
 
-	internal static void IgnorePropertyIteratorCopy(std.acj* _Left, std.acj* _Right) {
+	internal static void IgnorePropertyIteratorCopy(std.PropertyIterator* _Left, std.PropertyIterator* _Right) {
 	}
 
-	internal static std.le* ConvertIteratorToBase(ElementSequence* _Begin, std.le* _Target) {
+	internal static std.StringAllocator2* ConvertIteratorToBase(ElementSequence* _Begin, std.StringAllocator2* _Target) {
 		return _Target;
 	}
 
@@ -865,14 +865,14 @@ internal unsafe partial class Module1 {
 	}
 
 	/// <summary>
-	/// Sorts the range by calling ozk with an iterator tag built from a default random-access tag.
+	/// Fills the sequence by calling ozk with an iterator tag built from a default random-access tag.
 	/// </summary>
-	internal static void SortRange(ElementSequence* sequence, std.acg _First, std.acg _Last) {
+	internal static void FillSequence(ElementSequence* sequence, std.SequenceSourceIterator _First, std.SequenceSourceIterator _Last) {
 		std.forward_iterator_tag tag = default(std.random_access_iterator_tag);
 		ozk(sequence, _First, _Last, tag);
 	}
 
-	internal static std.random_access_iterator_tag* ForwardRandomAccessTag(std.random_access_iterator_tag* _Tag, std.acg* _Iter) {
+	internal static std.random_access_iterator_tag* ForwardRandomAccessTag(std.random_access_iterator_tag* _Tag, std.SequenceSourceIterator* _Iter) {
 		return _Tag;
 	}
 
@@ -884,7 +884,7 @@ internal unsafe partial class Module1 {
 	/// Follows the same guarded copy as ConstructAsetPointerGuarded: a null _Ptr writes nothing,
 	/// and cleanup runs only when the copy throws.
 	/// </summary>
-	internal static void ConstructPinPointer(std.ng* _Al, Cpin** _Ptr, Cpin** _Val) {
+	internal static void ConstructPinPointer(std.PinPtrAllocator* _Al, Cpin** _Ptr, Cpin** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -905,7 +905,7 @@ internal unsafe partial class Module1 {
 	/// Same copy without the cleanup guard. A null _Ptr is silently ignored, but _Val is assumed to
 	/// be non-null.
 	/// </summary>
-	internal static void AssignPinPointer(std.ng* _Al, Cpin** _Ptr, Cpin** _Val) {
+	internal static void AssignPinPointer(std.PinPtrAllocator* _Al, Cpin** _Ptr, Cpin** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -915,7 +915,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructPadPointer(std.nl* _Al, Cpad** _Ptr, Cpad** _Val) {
+	internal static void ConstructPadPointer(std.PadPtrAllocator* _Al, Cpad** _Ptr, Cpad** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -932,7 +932,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignPadPointer(std.nl* _Al, Cpad** _Ptr, Cpad** _Val) {
+	internal static void AssignPadPointer(std.PadPtrAllocator* _Al, Cpad** _Ptr, Cpad** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -942,7 +942,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructSuspMassPointer(std.nq* _Al, CSuspMass** _Ptr, CSuspMass** _Val) {
+	internal static void ConstructSuspMassPointer(std.SuspMassPtrAllocator* _Al, CSuspMass** _Ptr, CSuspMass** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -959,7 +959,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignSuspMassPointer(std.nq* _Al, CSuspMass** _Ptr, CSuspMass** _Val) {
+	internal static void AssignSuspMassPointer(std.SuspMassPtrAllocator* _Al, CSuspMass** _Ptr, CSuspMass** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -969,7 +969,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructBallPointer(std.nv* _Al, CBall** _Ptr, CBall** _Val) {
+	internal static void ConstructBallPointer(std.BallPtrAllocator* _Al, CBall** _Ptr, CBall** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -986,7 +986,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignBallPointer(std.nv* _Al, CBall** _Ptr, CBall** _Val) {
+	internal static void AssignBallPointer(std.BallPtrAllocator* _Al, CBall** _Ptr, CBall** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -996,7 +996,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructCoincidentPointer(std.sh* _Al, CCoincident** _Ptr, CCoincident** _Val) {
+	internal static void ConstructCoincidentPointer(std.CoincidentPtrAllocator* _Al, CCoincident** _Ptr, CCoincident** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1013,7 +1013,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignCoincidentPointer(std.sh* _Al, CCoincident** _Ptr, CCoincident** _Val) {
+	internal static void AssignCoincidentPointer(std.CoincidentPtrAllocator* _Al, CCoincident** _Ptr, CCoincident** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1023,7 +1023,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructBeamPointer(std.oa* _Al, CBeam** _Ptr, CBeam** _Val) {
+	internal static void ConstructBeamPointer(std.BeamPtrAllocator* _Al, CBeam** _Ptr, CBeam** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1040,7 +1040,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignBeamPointer(std.oa* _Al, CBeam** _Ptr, CBeam** _Val) {
+	internal static void AssignBeamPointer(std.BeamPtrAllocator* _Al, CBeam** _Ptr, CBeam** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1050,7 +1050,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructMassPointer(std.sl* _Al, CMass** _Ptr, CMass** _Val) {
+	internal static void ConstructMassPointer(std.MassPtrAllocator* _Al, CMass** _Ptr, CMass** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1067,7 +1067,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignMassPointer(std.sl* _Al, CMass** _Ptr, CMass** _Val) {
+	internal static void AssignMassPointer(std.MassPtrAllocator* _Al, CMass** _Ptr, CMass** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructSpringPointer(std.sq* _Al, CSpring** _Ptr, CSpring** _Val) {
+	internal static void ConstructSpringPointer(std.SpringPtrAllocator* _Al, CSpring** _Ptr, CSpring** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1094,7 +1094,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignSpringPointer(std.sq* _Al, CSpring** _Ptr, CSpring** _Val) {
+	internal static void AssignSpringPointer(std.SpringPtrAllocator* _Al, CSpring** _Ptr, CSpring** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1104,7 +1104,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructAsetPointer(std.su* _Al, CAset** _Ptr, CAset** _Val) {
+	internal static void ConstructAsetPointer(std.AsetPtrAllocator* _Al, CAset** _Ptr, CAset** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1121,7 +1121,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignAsetPointer(std.su* _Al, CAset** _Ptr, CAset** _Val) {
+	internal static void AssignAsetPointer(std.AsetPtrAllocator* _Al, CAset** _Ptr, CAset** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1131,7 +1131,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructMaterialPointer(std.sy* _Al, CMaterial** _Ptr, CMaterial** _Val) {
+	internal static void ConstructMaterialPointer(std.MaterialPtrAllocator* _Al, CMaterial** _Ptr, CMaterial** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1148,7 +1148,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignMaterialPointer(std.sy* _Al, CMaterial** _Ptr, CMaterial** _Val) {
+	internal static void AssignMaterialPointer(std.MaterialPtrAllocator* _Al, CMaterial** _Ptr, CMaterial** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1158,7 +1158,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructPreCleanPointer(std.tc* _Al, CpreClean** _Ptr, CpreClean** _Val) {
+	internal static void ConstructPreCleanPointer(std.PreCleanPtrAllocator* _Al, CpreClean** _Ptr, CpreClean** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1175,7 +1175,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignPreCleanPointer(std.tc* _Al, CpreClean** _Ptr, CpreClean** _Val) {
+	internal static void AssignPreCleanPointer(std.PreCleanPtrAllocator* _Al, CpreClean** _Ptr, CpreClean** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1185,7 +1185,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructPinParamsPointer(std.tg* _Al, CPinParams** _Ptr, CPinParams** _Val) {
+	internal static void ConstructPinParamsPointer(std.PinParamsPtrAllocator* _Al, CPinParams** _Ptr, CPinParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {
@@ -1202,7 +1202,7 @@ internal unsafe partial class Module1 {
 		}
 	}
 
-	internal static void AssignPinParamsPointer(std.tg* _Al, CPinParams** _Ptr, CPinParams** _Val) {
+	internal static void AssignPinParamsPointer(std.PinParamsPtrAllocator* _Al, CPinParams** _Ptr, CPinParams** _Val) {
 		if (_Ptr != null) {
 			*_Ptr = *_Val;
 		}
@@ -1212,7 +1212,7 @@ internal unsafe partial class Module1 {
 		return _Val;
 	}
 
-	internal static void ConstructPadParamsPointer(std.tk* _Al, CPadParams** _Ptr, CPadParams** _Val) {
+	internal static void ConstructPadParamsPointer(std.PadParamsPtrAllocator* _Al, CPadParams** _Ptr, CPadParams** _Val) {
 		var _Constructed = false;
 		try {
 			if (_Ptr == null) {

@@ -333,31 +333,31 @@ namespace std
 	{
 	}
 
-	public unsafe struct abq
+	public unsafe struct MaterialsIterator2
 	{
 	}
 
-	public unsafe struct abr
+	public unsafe struct MaterialsIterator
 	{
 	}
 
-	public unsafe struct acg
+	public unsafe struct SequenceSourceIterator
 	{
 	}
 
-	public unsafe struct aci
+	public unsafe struct PropertyIterator2
 	{
 	}
 
-	public unsafe struct acj
+	public unsafe struct PropertyIterator
 	{
 	}
 
-	public unsafe struct aot
+	public unsafe struct StringRef
 	{
 	}
 
-	public unsafe struct aou
+	public unsafe struct StringRef2
 	{
 	}
 
@@ -373,7 +373,7 @@ namespace std
 	{
 	}
 
-	public unsafe struct ex
+	public unsafe struct TreeIteratorD
 	{
 	}
 
@@ -381,47 +381,47 @@ namespace std
 	{
 	}
 
-	public unsafe struct fa
+	public unsafe struct StringTreeIterator2
 	{
 	}
 
-	public unsafe struct fd
+	public unsafe struct TreeIteratorB2
 	{
 	}
 
-	public unsafe struct ff
+	public unsafe struct CoincidentIterator
 	{
 	}
 
-	public unsafe struct fg
+	public unsafe struct SpringIterator
 	{
 	}
 
-	public unsafe struct fh
+	public unsafe struct MassIterator
 	{
 	}
 
-	public unsafe struct fi
+	public unsafe struct AsetIterator
 	{
 	}
 
-	public unsafe struct fj
+	public unsafe struct PreCleanIterator
 	{
 	}
 
-	public unsafe struct fk
+	public unsafe struct PinParamsIterator
 	{
 	}
 
-	public unsafe struct fl
+	public unsafe struct PadParamsIterator
 	{
 	}
 
-	public unsafe struct fm
+	public unsafe struct PadNodesIterator
 	{
 	}
 
-	public unsafe struct fn
+	public unsafe struct SuspMassParamsIterator
 	{
 	}
 
@@ -429,87 +429,87 @@ namespace std
 	{
 	}
 
-	public unsafe struct fp
+	public unsafe struct BallParamsIterator
 	{
 	}
 
-	public unsafe struct fq
+	public unsafe struct MaterialIterator
 	{
 	}
 
-	public unsafe struct fr
+	public unsafe struct BeamPropsIterator
 	{
 	}
 
-	public unsafe struct hg
+	public unsafe struct OutputStream
 	{
 	}
 
-	public unsafe struct hl
+	public unsafe struct StringTreeValueSource
 	{
 	}
 
-	public unsafe struct jp
+	public unsafe struct StringTree
 	{
 	}
 
-	public unsafe struct jq
+	public unsafe struct StringTreeIterator
 	{
 	}
 
-	public unsafe struct jr
+	public unsafe struct StringTreeValue
 	{
 	}
 
-	public unsafe struct js
+	public unsafe struct TreeA
 	{
 	}
 
-	public unsafe struct jv
+	public unsafe struct TreeB
 	{
 	}
 
-	public unsafe struct kb
+	public unsafe struct CfeaSetListHandle
 	{
 	}
 
-	public unsafe struct kc
+	public unsafe struct MaterialsListHandle
 	{
 	}
 
-	public unsafe struct kd
+	public unsafe struct PropertyListHandle
 	{
 	}
 
-	public unsafe struct kk
+	public unsafe struct StringTreeCompare
 	{
 	}
 
-	public unsafe struct ko
+	public unsafe struct StringTreeNodeAllocator3
 	{
 	}
 
-	public unsafe struct ks
+	public unsafe struct ByteAllocator2
 	{
 	}
 
-	public unsafe struct ku
+	public unsafe struct ByteAllocator
 	{
 	}
 
-	public unsafe struct ky
+	public unsafe struct WideCharAllocator2
 	{
 	}
 
-	public unsafe struct la
+	public unsafe struct WideCharAllocator
 	{
 	}
 
-	public unsafe struct le
+	public unsafe struct StringAllocator2
 	{
 	}
 
-	public unsafe struct lg
+	public unsafe struct StringAllocator3
 	{
 	}
 
@@ -517,211 +517,211 @@ namespace std
 	{
 	}
 
-	public unsafe struct ll
+	public unsafe struct StringTreeNode
 	{
 	}
 
-	public unsafe struct lm
+	public unsafe struct StringTreeAllocator
 	{
 	}
 
-	public unsafe struct ln
+	public unsafe struct StringTreeOwner
 	{
 	}
 
-	public unsafe struct lp
+	public unsafe struct TreeNodeA
 	{
 	}
 
-	public unsafe struct lq
+	public unsafe struct TreeAllocatorA
 	{
 	}
 
-	public unsafe struct ls
+	public unsafe struct FloatPtrPtrAllocator
 	{
 	}
 
-	public unsafe struct ly
+	public unsafe struct TreeAllocatorB
 	{
 	}
 
-	public unsafe struct lz
+	public unsafe struct TreeOwnerA
 	{
 	}
 
-	public unsafe struct ma
+	public unsafe struct ElementListGraphicsAllocator
 	{
 	}
 
-	public unsafe struct mc
+	public unsafe struct ElementListGraphicsPtrAllocator
 	{
 	}
 
-	public unsafe struct mm
+	public unsafe struct GraphicsPtrAllocator
 	{
 	}
 
-	public unsafe struct ms
+	public unsafe struct CfeaSetAllocator
 	{
 	}
 
-	public unsafe struct mw
+	public unsafe struct MaterialsAllocator
 	{
 	}
 
-	public unsafe struct na
+	public unsafe struct PropertyAllocator
 	{
 	}
 
-	public unsafe struct nf
+	public unsafe struct PinAllocator2
 	{
 	}
 
-	public unsafe struct ng
+	public unsafe struct PinPtrAllocator
 	{
 	}
 
-	public unsafe struct nk
+	public unsafe struct PadAllocator2
 	{
 	}
 
-	public unsafe struct nl
+	public unsafe struct PadPtrAllocator
 	{
 	}
 
-	public unsafe struct np
+	public unsafe struct SuspMassAllocator2
 	{
 	}
 
-	public unsafe struct nq
+	public unsafe struct SuspMassPtrAllocator
 	{
 	}
 
-	public unsafe struct nu
+	public unsafe struct BallAllocator2
 	{
 	}
 
-	public unsafe struct nv
+	public unsafe struct BallPtrAllocator
 	{
 	}
 
-	public unsafe struct nz
+	public unsafe struct BeamAllocator2
 	{
 	}
 
-	public unsafe struct oa
+	public unsafe struct BeamPtrAllocator
 	{
 	}
 
-	public unsafe struct of
+	public unsafe struct TreeNodeC
 	{
 	}
 
-	public unsafe struct oh
+	public unsafe struct TreeOwnerC
 	{
 	}
 
-	public unsafe struct oi
+	public unsafe struct TreeIteratorC
 	{
 	}
 
-	public unsafe struct oj
+	public unsafe struct UintAllocator2
 	{
 	}
 
-	public unsafe struct ol
+	public unsafe struct UintAllocator
 	{
 	}
 
-	public unsafe struct op
+	public unsafe struct NativeHandleDAllocator2
 	{
 	}
 
-	public unsafe struct os
+	public unsafe struct NativeHandleDAllocator
 	{
 	}
 
-	public unsafe struct ov
+	public unsafe struct TreeD
 	{
 	}
 
-	public unsafe struct ox
+	public unsafe struct TreeNodeD
 	{
 	}
 
-	public unsafe struct pc
+	public unsafe struct TreeValueD
 	{
 	}
 
-	public unsafe struct pd
+	public unsafe struct TreeIteratorD2
 	{
 	}
 
-	public unsafe struct pj
+	public unsafe struct TreeIteratorB
 	{
 	}
 
-	public unsafe struct pk
+	public unsafe struct TreeNodeB
 	{
 	}
 
-	public unsafe struct pl
+	public unsafe struct TreeIteratorA
 	{
 	}
 
-	public unsafe struct qh
+	public unsafe struct TreeNodeAllocatorC
 	{
 	}
 
-	public unsafe struct qk
+	public unsafe struct TreeOwnerD
 	{
 	}
 
-	public unsafe struct qo
+	public unsafe struct StringTreeNodeAllocator
 	{
 	}
 
-	public unsafe struct qp
+	public unsafe struct StringTreeConstIterator
 	{
 	}
 
-	public unsafe struct qq
+	public unsafe struct TreeNodeAllocatorA
 	{
 	}
 
-	public unsafe struct qr
+	public unsafe struct TreeNodeAllocatorB
 	{
 	}
 
-	public unsafe struct qs
+	public unsafe struct TreeOwnerB
 	{
 	}
 
-	public unsafe struct qt
+	public unsafe struct CfeaSetAllocator2
 	{
 	}
 
-	public unsafe struct qu
+	public unsafe struct MaterialsAllocator2
 	{
 	}
 
-	public unsafe struct qv
+	public unsafe struct PropertyAllocator2
 	{
 	}
 
-	public unsafe struct qw
+	public unsafe struct TreeNodeAllocatorC2
 	{
 	}
 
-	public unsafe struct qx
+	public unsafe struct StringTreeNodeAllocator2
 	{
 	}
 
-	public unsafe struct qy
+	public unsafe struct TreeNodeAllocatorA2
 	{
 	}
 
-	public unsafe struct ra
+	public unsafe struct TreeNodeAllocatorB2
 	{
 	}
 
@@ -734,7 +734,7 @@ namespace std
 		}
 	}
 
-	public unsafe struct rc
+	public unsafe struct TreeConstIteratorB
 	{
 	}
 
@@ -742,23 +742,23 @@ namespace std
 	{
 	}
 
-	public unsafe struct sh
+	public unsafe struct CoincidentPtrAllocator
 	{
 	}
 
-	public unsafe struct sl
+	public unsafe struct MassPtrAllocator
 	{
 	}
 
-	public unsafe struct sq
+	public unsafe struct SpringPtrAllocator
 	{
 	}
 
-	public unsafe struct su
+	public unsafe struct AsetPtrAllocator
 	{
 	}
 
-	public unsafe struct sy
+	public unsafe struct MaterialPtrAllocator
 	{
 	}
 
@@ -766,51 +766,51 @@ namespace std
 	{
 	}
 
-	public unsafe struct tc
+	public unsafe struct PreCleanPtrAllocator
 	{
 	}
 
-	public unsafe struct tg
+	public unsafe struct PinParamsPtrAllocator
 	{
 	}
 
-	public unsafe struct tk
+	public unsafe struct PadParamsPtrAllocator
 	{
 	}
 
-	public unsafe struct ui
+	public unsafe struct AsetPtrAllocator2
 	{
 	}
 
-	public unsafe struct uj
+	public unsafe struct MaterialPtrAllocator2
 	{
 	}
 
-	public unsafe struct uk
+	public unsafe struct PreCleanPtrAllocator2
 	{
 	}
 
-	public unsafe struct ul
+	public unsafe struct PinParamsPtrAllocator2
 	{
 	}
 
-	public unsafe struct um
+	public unsafe struct PadParamsPtrAllocator2
 	{
 	}
 
-	public unsafe struct un
+	public unsafe struct BallParamsPtrAllocator
 	{
 	}
 
-	public unsafe struct uo
+	public unsafe struct SuspMassParamsPtrAllocator
 	{
 	}
 
-	public unsafe struct up
+	public unsafe struct BeamPropsPtrAllocator
 	{
 	}
 
-	public unsafe struct uq
+	public unsafe struct PadNodesPtrAllocator
 	{
 	}
 
@@ -818,7 +818,7 @@ namespace std
 	{
 	}
 
-	public unsafe struct hd
+	public unsafe struct InputStream
 	{
 		public struct sentry
 		{
