@@ -828,12 +828,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Runs mik on the same storage viewed as std.TreeConstIteratorB, then returns the iterator itself so calls can
+    /// Runs IncrementConstTreeIterator on the same storage viewed as std.TreeConstIteratorB, then returns the iterator itself so calls can
     /// be chained.
     /// </summary>
     internal static std.TreeIteratorB2* IncrementIterator(std.TreeIteratorB2* a)
     {
-        mik((std.TreeConstIteratorB*)a);
+        IncrementConstTreeIterator((std.TreeConstIteratorB*)a);
         return a;
     }
 
@@ -1388,36 +1388,36 @@ internal unsafe partial class Module1
 
     internal static std.OutputStream* WriteUnsigned(std.OutputStream* _Ostr, uint* _Val)
     {
-        return rsl(_Ostr, *_Val);
+        return StreamWriteUnsigned(_Ostr, *_Val);
     }
 
     /// <summary>
-    /// Equality holds only when the comparison through lgl returns exactly zero. Ordering results,
+    /// Equality holds only when the comparison through StringCompare returns exactly zero. Ordering results,
     /// negative or positive, both count as unequal.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool StringEquals(std.StringStorage* _Left, sbyte* _Right)
     {
-        return lgl(_Left, _Right) == 0;
+        return StringCompare(_Left, _Right) == 0;
     }
 
     internal static std.InputStream* ReadStringInto(std.InputStream* _Istr, std.StringStorage* _Str)
     {
-        return tnv(_Istr, _Str);
+        return StreamReadString(_Istr, _Str);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool StringNotEquals(std.StringStorage* _Left, std.StringStorage* _Right)
     {
-        // Defined as the negation of mjq, so it stays consistent with whatever equality mjq
+        // Defined as the negation of StringsEqual, so it stays consistent with whatever equality StringsEqual
         // reports.
-        return !mjq(_Left, _Right);
+        return !StringsEqual(_Left, _Right);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool StringNotEqualsPtr(std.StringStorage* _Left, sbyte* _Right)
     {
-        return lgl(_Left, _Right) != 0;
+        return StringCompare(_Left, _Right) != 0;
     }
 
     internal static std.StringStorage* PassThroughString(std.StringStorage* _Arg)
@@ -1604,8 +1604,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Unlike the pointer variants, the 24-byte element is built by lkz from b rather than copied
-    /// with a plain store. If lkz leaves by exception, _Success stays false and the finally block
+    /// Unlike the pointer variants, the 24-byte element is built by CopyConstructNativeHandleD from b rather than copied
+    /// with a plain store. If CopyConstructNativeHandleD leaves by exception, _Success stays false and the finally block
     /// releases the slot.
     /// </summary>
     internal static void ConstructNativeHandleRange(std.NativeHandleDAllocator* a, std.NativeHandleD* _Ptr, std.NativeHandleD* b)
@@ -1615,7 +1615,7 @@ internal unsafe partial class Module1
         {
             if (_Ptr != null)
             {
-                lkz(_Ptr, b);
+                CopyConstructNativeHandleD(_Ptr, b);
             }
             _Success = true;
         }

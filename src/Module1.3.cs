@@ -1051,9 +1051,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe StringStorage* UninitializedMove(std.StringMoveIterator _First, std.StringMoveIterator _Last, StringStorage* _Dest, std.StringAllocator* _Al)
     {
-        // Returns whatever pgb returns for the destination. The elements in [_First, _Last) are 32
+        // Returns whatever MoveConstructStrings returns for the destination. The elements in [_First, _Last) are 32
         // bytes apart, matching Increment.
-        return pgb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return MoveConstructStrings(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
@@ -1470,7 +1470,7 @@ internal partial class Module1
 
     internal static unsafe StringStorage* UninitializedMoveUnchecked(std.StringMoveIterator _First, std.StringMoveIterator _Last, StringStorage* _Dest, std.StringAllocator* _Al)
     {
-        return pgb(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+        return MoveConstructStrings(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe long Distance(SequenceIterator* a, std.SequenceConstIterator* _Right)
@@ -1561,8 +1561,8 @@ internal partial class Module1
 
     internal static unsafe void Release(BoundaryConditionAllocator* a)
     {
-        // All release work is done in pho. This wrapper adds no checks of its own.
-        pho(a);
+        // All release work is done in TidyBoundaryConditionList. This wrapper adds no checks of its own.
+        TidyBoundaryConditionList(a);
     }
 
     internal static unsafe CboundaryCondition** ElementAt(BoundaryConditionAllocator* a, ulong _Pos)

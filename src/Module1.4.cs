@@ -525,8 +525,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the struct in place at _Ptr by copying from _Val through lfu. A null destination does
-    /// nothing, and the finally block releases the slot only if lfu throws.
+    /// Builds the struct in place at _Ptr by copying from _Val through CopyConstructGraphicsStruct. A null destination does
+    /// nothing, and the finally block releases the slot only if CopyConstructGraphicsStruct throws.
     /// </summary>
     internal static unsafe void ConstructGraphicsStructValue(std.GraphicsStructAllocatorPt* _Al, bcGraphicsStruct* _Ptr, bcGraphicsStruct* _Val)
     {
@@ -535,7 +535,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -552,7 +552,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -622,7 +622,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -644,7 +644,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -655,12 +655,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Hands the whole range to qgx with a zero offset and a non-scalar tag, so element copies run
+    /// Hands the whole range to CopyConstructGraphicsStructs with a zero offset and a non-scalar tag, so element copies run
     /// through per-element construction instead of a raw block copy.
     /// </summary>
     internal static unsafe bcGraphicsStruct* CopyGraphicsStructRange(bcGraphicsStruct* _First, bcGraphicsStruct* _Last, bcGraphicsStruct* _Dest, std.GraphicsStructAllocatorPt* _Al)
     {
-        return qgx(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
+        return CopyConstructGraphicsStructs(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe void AssignCbcGraphicsValue(std.CbcGraphicsAllocator* _Al, CbcGraphics** _Ptr, CbcGraphics** _Val)
@@ -676,7 +676,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -710,7 +710,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -727,7 +727,7 @@ internal partial class Module1
 
     internal static unsafe bcGraphicsStruct* MoveGraphicsStructRange(bcGraphicsStruct* _First, bcGraphicsStruct* _Last, bcGraphicsStruct* _Dest, std.GraphicsStructAllocatorPt* _Al)
     {
-        return qgx(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
+        return CopyConstructGraphicsStructs(_First, _Last, _Dest, _Al, 0L, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe bcGraphicsStruct** StoreGraphicsStructPtr(bcGraphicsStruct** _Dest, bcGraphicsStruct* _Src)
@@ -753,7 +753,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -775,7 +775,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -792,7 +792,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                lfu(_Ptr, _Val);
+                CopyConstructGraphicsStruct(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -928,7 +928,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseTetraComponent(TetraP* self, std.StringStorage* componentId, CNodeCoord* nodeCoord, ModelGraphics* modelGraphics, ComponentGraphics* compGraphics, int* color)
     {
-        lmu(componentId, true, 0UL);
+        StringTidy(componentId, true, 0UL);
     }
 
     /// <summary>
@@ -1019,7 +1019,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseTexture(TextureImg* self)
     {
-        rts(*(void**)self);
+        free(*(void**)self);
     }
 
     internal static unsafe sbyte* DataPointer(f.aor* self)
@@ -1055,7 +1055,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseComponentHandle(std.StringTreeValueSource* self)
     {
-        lmu((std.StringStorage*)self, true, 0UL);
+        StringTidy((std.StringStorage*)self, true, 0UL);
     }
 
     /// <summary>
@@ -1084,12 +1084,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stores the node returned by qth for the key into _Right, so the handle points at that node
+    /// Stores the node returned by FindLowerBoundNode for the key into _Right, so the handle points at that node
     /// afterwards.
     /// </summary>
     internal static unsafe std.StringTreeIterator* FindKeyedNode(std.StringTree* self, std.StringTreeIterator* _Right, std.StringStorage* _Keyval)
     {
-        *(void**)_Right = qth(self, _Keyval);
+        *(void**)_Right = FindLowerBoundNode(self, _Keyval);
         return _Right;
     }
 
@@ -1151,7 +1151,7 @@ internal partial class Module1
 
     internal static unsafe std.StringTreeIterator2* DecrementIterator(std.StringTreeIterator2* self)
     {
-        qtv((std.StringTreeConstIterator*)self);
+        DecrementConstTreeIterator((std.StringTreeConstIterator*)self);
         return self;
     }
 
@@ -1276,11 +1276,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The value slot holds string storage, so releasing it frees that string through lmu.
+    /// The value slot holds string storage, so releasing it frees that string through StringTidy.
     /// </summary>
     internal static unsafe void ReleaseTreeValue(std.StringTreeNodeAllocator* _Al, std.StringTreeValue* _Ptr)
     {
-        lmu((std.StringStorage*)_Ptr, true, 0UL);
+        StringTidy((std.StringStorage*)_Ptr, true, 0UL);
     }
 
     internal static unsafe void ConstructNodePtrValue(std.StringTreeNodeAllocator* _Al, std.StringTreeNode** _Ptr, std.StringTreeNode** _Val)
@@ -1347,7 +1347,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseTreeValue(std.StringTreeNodeAllocator2* _Al, std.StringTreeValue* _Ptr)
     {
-        lmu((std.StringStorage*)_Ptr, true, 0UL);
+        StringTidy((std.StringStorage*)_Ptr, true, 0UL);
     }
 
     internal static unsafe std.StringTreeNode** IdentityNodePtrRef(std.StringTreeNode** _Arg)
@@ -1385,7 +1385,7 @@ internal partial class Module1
 
     internal static unsafe std.StringTreeIterator* IncrementIterator(std.StringTreeIterator* self)
     {
-        qvu((std.StringTreeConstIterator*)self);
+        IncrementConstTreeIterator((std.StringTreeConstIterator*)self);
         return self;
     }
 
@@ -1401,7 +1401,7 @@ internal partial class Module1
 
     internal static unsafe std.StringTreeIterator2* IncrementIterator(std.StringTreeIterator2* self)
     {
-        qvu((std.StringTreeConstIterator*)self);
+        IncrementConstTreeIterator((std.StringTreeConstIterator*)self);
         return self;
     }
 
@@ -1412,7 +1412,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the value at _Ptr from _Val via qwr. The slot is released only if qwr throws, and a
+    /// Builds the value at _Ptr from _Val via CopyConstructNodeValue. The slot is released only if CopyConstructNodeValue throws, and a
     /// null _Ptr is skipped.
     /// </summary>
     internal static unsafe void ConstructTreeValue(std.StringTreeNodeAllocator* _Al, std.StringTreeValue* _Ptr, std.StringTreeValueSource* _Val)
@@ -1422,7 +1422,7 @@ internal partial class Module1
         try
         {
             if (_Ptr != null)
-                qwr(_Ptr, _Val);
+                CopyConstructNodeValue(_Ptr, _Val);
             constructed = true;
         }
         finally
@@ -1444,7 +1444,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseTreeValueAlt(std.StringTreeNodeAllocator2* _Al, std.StringTreeValue* _Ptr)
     {
-        lmu((std.StringStorage*)_Ptr, true, 0UL);
+        StringTidy((std.StringStorage*)_Ptr, true, 0UL);
     }
 
     internal static unsafe void ConstructNodePtrValueAlt(std.StringTreeNodeAllocator2* _Al, std.StringTreeNode** _Ptr, std.StringTreeNode** _Val)

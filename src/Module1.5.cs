@@ -117,8 +117,8 @@ internal unsafe partial class Module1 {
 	[DllImport("msvcrt", EntryPoint = "localtime", CallingConvention = CallingConvention.Cdecl)]
 	internal static extern tm* _localtime64(long* time);
 
-	[DllImport("msvcrt", EntryPoint = "strchr", CallingConvention = CallingConvention.Cdecl)]
-	internal static extern sbyte* tnm(sbyte* str, int ch);
+	[DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl)]
+	internal static extern sbyte* strchr(sbyte* str, int ch);
 
 	internal static void __ExceptionPtrCopy(void* dest, void* src) {
 		*(exception_ptr*)dest = *(exception_ptr*)src;
@@ -153,167 +153,167 @@ internal unsafe partial class Module1 {
 	}
 
 	// Destructors of structs that own nothing here.
-	internal static void rvb(exception* a) {
+	internal static void DestroyException(exception* a) {
 	}
 
-	internal static void lgo(InputStream._Sentry_base* a) {
+	internal static void ReleaseSentryBase(InputStream._Sentry_base* a) {
 	}
 
-	internal static void pqd(ComponentGraphics* a) {
+	internal static void ReleaseComponentGraphics(ComponentGraphics* a) {
 	}
 
-	internal static void lbh(opengl.CGraphics* a) {
+	internal static void ReleaseCGraphics(opengl.CGraphics* a) {
 	}
 
-	internal static void kxk(ModelGraphics* a) {
+	internal static void ReleaseModelGraphics(ModelGraphics* a) {
 	}
 
-	internal static void non(CfbprepData* a) {
+	internal static void ReleasePrepData(CfbprepData* a) {
 	}
 
-	internal static void psk(CfeaModel* a) {
+	internal static void ReleaseFeaModel(CfeaModel* a) {
 	}
 
-	internal static void pho(BoundaryConditionAllocator* a) {
+	internal static void TidyBoundaryConditionList(BoundaryConditionAllocator* a) {
 	}
 
-	internal static void lnh(LinkedBase* a, bool built, ulong newSize) {
+	internal static void TidyLinkedBase(LinkedBase* a, bool built, ulong newSize) {
 	}
 
-	internal static void lns(ElementSequence* a) {
+	internal static void TidyElementSequence(ElementSequence* a) {
 	}
 
-	internal static void lon(NativeHandleB* a) {
+	internal static void TidyOwnerHandle(NativeHandleB* a) {
 	}
 
-	internal static void lpe(ElementListHandle* a) {
+	internal static void TidyElementList(ElementListHandle* a) {
 	}
 
-	internal static void lps(CbcGraphicsTraits* a) {
+	internal static void TidyCbcList(CbcGraphicsTraits* a) {
 	}
 
-	internal static void lqd(ComponentListHandle* a) {
+	internal static void TidyComponentList(ComponentListHandle* a) {
 	}
 
-	internal static void lqi(NativeHandleA* a) {
+	internal static void TidyBcStructList(NativeHandleA* a) {
 	}
 
-	internal static void lra(PinListHandle* a) {
+	internal static void TidyPinList(PinListHandle* a) {
 	}
 
-	internal static void lrh(PadListHandle* a) {
+	internal static void TidyPadList(PadListHandle* a) {
 	}
 
-	internal static void lro(SuspMassListHandle* a) {
+	internal static void TidySuspMassList(SuspMassListHandle* a) {
 	}
 
-	internal static void lrv(BallListHandle* a) {
+	internal static void TidyBallList(BallListHandle* a) {
 	}
 
-	internal static void lsc(BeamListHandle* a) {
+	internal static void TidyBeamList(BeamListHandle* a) {
 	}
 
 	// Strings. StringStorage holds no characters here, so every string is the empty string:
 	// releasing, assigning and appending leave it as it is, and it equals only "".
-	internal static void lmu(StringStorage* a, bool built, ulong newSize) {
+	internal static void StringTidy(StringStorage* a, bool built, ulong newSize) {
 	}
 
-	internal static void lmr(StringStorage* a, StringStorage* right) {
+	internal static void StringAssignMove(StringStorage* a, StringStorage* right) {
 		*a = *right;
 	}
 
-	internal static StringStorage* lms(StringStorage* a, StringStorage* right, ulong pos, ulong count) {
+	internal static StringStorage* StringAssign(StringStorage* a, StringStorage* right, ulong pos, ulong count) {
 		*a = *right;
 		return a;
 	}
 
-	internal static StringStorage* lms(StringStorage* a, ulong count, sbyte ch) {
+	internal static StringStorage* StringAssign(StringStorage* a, ulong count, sbyte ch) {
 		return a;
 	}
 
-	internal static StringStorage* lgc(StringStorage* a, StringStorage* right, ulong pos, ulong count) {
+	internal static StringStorage* StringAppend(StringStorage* a, StringStorage* right, ulong pos, ulong count) {
 		return a;
 	}
 
-	internal static StringStorage* lgc(StringStorage* a, ulong count, sbyte ch) {
+	internal static StringStorage* StringAppend(StringStorage* a, ulong count, sbyte ch) {
 		return a;
 	}
 
-	internal static int lgl(StringStorage* left, sbyte* right) {
+	internal static int StringCompare(StringStorage* left, sbyte* right) {
 		return *right == 0 ? 0 : -1;
 	}
 
-	internal static bool mjq(StringStorage* left, StringStorage* right) {
+	internal static bool StringsEqual(StringStorage* left, StringStorage* right) {
 		return true;
 	}
 
-	internal static StringStorage* pgb(StringMoveIterator first, StringMoveIterator last, StringStorage* dest, StringAllocator* al, _Nonscalar_ptr_iterator_tag tag) {
+	internal static StringStorage* MoveConstructStrings(StringMoveIterator first, StringMoveIterator last, StringStorage* dest, StringAllocator* al, _Nonscalar_ptr_iterator_tag tag) {
 		return dest;
 	}
 
 	// Streams: the stand-in streams carry no data.
-	internal static OutputStream* rsl(OutputStream* ostr, uint val) {
+	internal static OutputStream* StreamWriteUnsigned(OutputStream* ostr, uint val) {
 		return ostr;
 	}
 
-	internal static InputStream* tnv(InputStream* istr, StringStorage* str) {
+	internal static InputStream* StreamReadString(InputStream* istr, StringStorage* str) {
 		return istr;
 	}
 
 	// Element construction and ranges.
-	internal static void lfu(bcGraphicsStruct* dest, bcGraphicsStruct* src) {
+	internal static void CopyConstructGraphicsStruct(bcGraphicsStruct* dest, bcGraphicsStruct* src) {
 		*dest = *src;
 	}
 
-	internal static void lkz(NativeHandleD* dest, NativeHandleD* src) {
+	internal static void CopyConstructNativeHandleD(NativeHandleD* dest, NativeHandleD* src) {
 		*dest = *src;
 	}
 
-	internal static void qwr(StringTreeValue* dest, StringTreeValueSource* src) {
+	internal static void CopyConstructNodeValue(StringTreeValue* dest, StringTreeValueSource* src) {
 		*(StringTreeValueSource*)dest = *src;
 	}
 
-	internal static bcGraphicsStruct* qgx(bcGraphicsStruct* first, bcGraphicsStruct* last, bcGraphicsStruct* dest, GraphicsStructAllocatorPt* al, long offset, _Nonscalar_ptr_iterator_tag tag) {
+	internal static bcGraphicsStruct* CopyConstructGraphicsStructs(bcGraphicsStruct* first, bcGraphicsStruct* last, bcGraphicsStruct* dest, GraphicsStructAllocatorPt* al, long offset, _Nonscalar_ptr_iterator_tag tag) {
 		for (; first != last; first++, dest++) {
-			lfu(dest, first);
+			CopyConstructGraphicsStruct(dest, first);
 		}
 
 		return dest;
 	}
 
-	internal static void ozk(ElementSequence* sequence, SequenceSourceIterator first, SequenceSourceIterator last, forward_iterator_tag tag) {
+	internal static void FillSequenceFromRange(ElementSequence* sequence, SequenceSourceIterator first, SequenceSourceIterator last, forward_iterator_tag tag) {
 	}
 
 	// Tree iterator steps and lookup. The node links are not declared here, so a step stays where it
 	// is and a lookup finds nothing: it returns the head node (the tree's first field), its end.
-	internal static void mik(TreeConstIteratorB* a) {
+	internal static void IncrementConstTreeIterator(TreeConstIteratorB* a) {
 	}
 
-	internal static void qtv(StringTreeConstIterator* a) {
+	internal static void DecrementConstTreeIterator(StringTreeConstIterator* a) {
 	}
 
-	internal static void qvu(StringTreeConstIterator* a) {
+	internal static void IncrementConstTreeIterator(StringTreeConstIterator* a) {
 	}
 
-	internal static StringTreeNode* qth(StringTree* tree, StringStorage* key) {
+	internal static StringTreeNode* FindLowerBoundNode(StringTree* tree, StringStorage* key) {
 		return *(StringTreeNode**)tree;
 	}
 
 	// Renderer-side helpers that are not gl* calls.
-	internal static void qra(long hdc) {
+	internal static void SwapBuffers(long hdc) {
 	}
 
-	internal static void lay(quaternion* q, float* mat) {
+	internal static void QuaternionFromMatrix(quaternion* q, float* mat) {
 	}
 
 	internal static TextureImg* loadBMP(sbyte* path) {
 		return null;
 	}
 
-	internal static void lbj(opengl.CGraphics* a, TextureImg* texture) {
+	internal static void CreateTexture(opengl.CGraphics* a, TextureImg* texture) {
 	}
 
-	internal static void rts(void* ptr) {
+	internal static void free(void* ptr) {
 		Marshal.FreeHGlobal((IntPtr)ptr);
 	}
 }

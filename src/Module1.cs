@@ -7,7 +7,7 @@ using std;
 
 internal partial class Module1 {
 	internal static unsafe sbyte* FindChar(sbyte* _Str, int _Ch) {
-		return tnm(_Str, _Ch);
+		return strchr(_Str, _Ch);
 	}
 
 	internal static double hypot(double _X, double _Y) {
@@ -143,7 +143,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DestroyRuntimeError(runtime_error* a) {
-		rvb((exception*)a);
+		DestroyException((exception*)a);
 	}
 
 	internal static unsafe _Ignore* ReturnIgnoreRef(_Ignore* a) {
@@ -174,19 +174,19 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void DestroySystemErrorBase(_System_error* a) {
-		rvb((exception*)a);
+		DestroyException((exception*)a);
 	}
 
 	internal static unsafe void DestroySystemError(system_error* a) {
-		rvb((exception*)a);
+		DestroyException((exception*)a);
 	}
 
 	internal static unsafe void DestroyIosFailure(ios_base.failure* a) {
-		rvb((exception*)a);
+		DestroyException((exception*)a);
 	}
 
 	internal static unsafe void ReleaseSentry(InputStream.sentry* a) {
-		lgo((InputStream._Sentry_base*)a);
+		ReleaseSentryBase((InputStream._Sentry_base*)a);
 	}
 
 	internal static unsafe tm* GetLocalTime64(long* _Time) {
@@ -557,7 +557,7 @@ internal partial class Module1 {
 	/// only the contents are released, as for objects the caller still owns.
 	/// </summary>
 	internal static unsafe void* DestroyComponentGraphics(ComponentGraphics* a, uint flags) {
-		pqd(a);
+		ReleaseComponentGraphics(a);
 		if ((flags & 1u) != 0) {
 			delete(a);
 		}
@@ -571,7 +571,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe quaternion* SetQuaternionFromMatrix(quaternion* a, float* mat) {
-		lay(a, mat);
+		QuaternionFromMatrix(a, mat);
 		return a;
 	}
 
@@ -581,7 +581,7 @@ internal partial class Module1 {
 	internal static unsafe void LoadBitmapTexture(opengl.CGraphics* a, sbyte* path) {
 		if (path != null) {
 			TextureImg* texture = loadBMP(path);
-			lbj(a, texture);
+			CreateTexture(a, texture);
 		}
 	}
 
@@ -612,7 +612,7 @@ internal partial class Module1 {
 		glDisable(2881u);
 		glClearColor(1f, 1f, 1f, 1f);
 		glClear(16640u);
-		qra(*(long*)a);
+		SwapBuffers(*(long*)a);
 		glFlush();
 		glEnable(2896u);
 		glEnable(3042u);
@@ -675,7 +675,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void* DestroyCGraphics(opengl.CGraphics* a, uint flags) {
-		lbh(a);
+		ReleaseCGraphics(a);
 		if ((flags & 1u) != 0) {
 			delete(a);
 		}
@@ -684,7 +684,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void* DestroyModelGraphics(ModelGraphics* a, uint flags) {
-		kxk(a);
+		ReleaseModelGraphics(a);
 		if ((flags & 1u) != 0) {
 			delete(a);
 		}
@@ -693,7 +693,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void* DestroyPrepData(CfbprepData* a, uint flags) {
-		non(a);
+		ReleasePrepData(a);
 		if ((flags & 1u) != 0) {
 			delete(a);
 		}
@@ -702,7 +702,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void* DestroyFeaModel(CfeaModel* a, uint flags) {
-		psk(a);
+		ReleaseFeaModel(a);
 		if ((flags & 1u) != 0) {
 			delete(a);
 		}
@@ -711,7 +711,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseStringHandle(StringHandle* a) {
-		lmu((StringStorage*)a, true, 0ul);
+		StringTidy((StringStorage*)a, true, 0ul);
 	}
 
 	/// <summary>
@@ -719,15 +719,15 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe StringStorage* AssignString(StringStorage* a, StringStorage* _Right) {
 		if (a != _Right) {
-			lmu(a, true, 0ul);
-			lmr(a, _Right);
+			StringTidy(a, true, 0ul);
+			StringAssignMove(a, _Right);
 		}
 
 		return a;
 	}
 
 	internal static unsafe void ReleaseString(StringStorage* a) {
-		lmu(a, true, 0ul);
+		StringTidy(a, true, 0ul);
 	}
 
 	/// <summary>
@@ -736,34 +736,34 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe StringStorage* AssignStringFrom(StringStorage* a, StringStorage* _Right) {
 		if (a != _Right) {
-			lms(a, _Right, 0ul, ulong.MaxValue);
+			StringAssign(a, _Right, 0ul, ulong.MaxValue);
 		}
 
 		return a;
 	}
 
 	internal static unsafe StringStorage* AssignStringChar(StringStorage* a, sbyte _Ch) {
-		return lms(a, 1ul, _Ch);
+		return StringAssign(a, 1ul, _Ch);
 	}
 
 	internal static unsafe StringStorage* AppendString(StringStorage* a, StringStorage* _Right) {
-		return lgc(a, _Right, 0ul, ulong.MaxValue);
+		return StringAppend(a, _Right, 0ul, ulong.MaxValue);
 	}
 
 	internal static unsafe StringStorage* AppendStringChar(StringStorage* a, sbyte _Ch) {
-		return lgc(a, 1ul, _Ch);
+		return StringAppend(a, 1ul, _Ch);
 	}
 
 	internal static unsafe StringStorage* AppendStringAll(StringStorage* a, StringStorage* _Right) {
-		return lgc(a, _Right, 0ul, ulong.MaxValue);
+		return StringAppend(a, _Right, 0ul, ulong.MaxValue);
 	}
 
 	internal static unsafe void ReleaseLinkedBase(LinkedBase* a) {
-		lnh(a, true, 0ul);
+		TidyLinkedBase(a, true, 0ul);
 	}
 
 	internal static unsafe void ClearElementSequence(ElementSequence* a) {
-		lns(a);
+		TidyElementSequence(a);
 	}
 
 	internal static unsafe SequenceIterator* CopySequenceToIterator(ElementSequence* a, SequenceIterator* b) {
@@ -804,7 +804,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseOwnerHandle(NativeHandleB* a) {
-		lon(a);
+		TidyOwnerHandle(a);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -813,7 +813,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseElementListHandle(ElementListHandle* a) {
-		lpe(a);
+		TidyElementList(a);
 	}
 
 	internal static unsafe ElementListGraphics** GetElementListAt(ElementListHandle* a, ulong _Pos) {
@@ -823,7 +823,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseCbcListHandle(CbcGraphicsTraits* a) {
-		lps(a);
+		TidyCbcList(a);
 	}
 
 	internal static unsafe CbcGraphics** GetCbcListAt(CbcGraphicsTraits* a, ulong _Pos) {
@@ -831,7 +831,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseComponentListHandle(ComponentListHandle* a) {
-		lqd(a);
+		TidyComponentList(a);
 	}
 
 	internal static unsafe ComponentGraphics** GetComponentListAt(ComponentListHandle* a, ulong _Pos) {
@@ -839,7 +839,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseBcStructListHandle(NativeHandleA* a) {
-		lqi(a);
+		TidyBcStructList(a);
 	}
 
 	internal static unsafe bcGraphicsStruct* GetBcStructListAt(NativeHandleA* a, ulong _Pos) {
@@ -847,7 +847,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleasePinListHandle(PinListHandle* a) {
-		lra(a);
+		TidyPinList(a);
 	}
 
 	internal static unsafe Cpin** GetPinListAt(PinListHandle* a, ulong _Pos) {
@@ -855,7 +855,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleasePadListHandle(PadListHandle* a) {
-		lrh(a);
+		TidyPadList(a);
 	}
 
 	internal static unsafe Cpad** GetPadListAt(PadListHandle* a, ulong _Pos) {
@@ -863,7 +863,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseSuspMassListHandle(SuspMassListHandle* a) {
-		lro(a);
+		TidySuspMassList(a);
 	}
 
 	internal static unsafe CSuspMass** GetSuspMassListAt(SuspMassListHandle* a, ulong _Pos) {
@@ -871,7 +871,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseBallListHandle(BallListHandle* a) {
-		lrv(a);
+		TidyBallList(a);
 	}
 
 	internal static unsafe CBall** GetBallListAt(BallListHandle* a, ulong _Pos) {
@@ -883,7 +883,7 @@ internal partial class Module1 {
 	}
 
 	internal static unsafe void ReleaseBeamListHandle(BeamListHandle* a) {
-		lsc(a);
+		TidyBeamList(a);
 	}
 
 	internal static unsafe CBeam** GetBeamListAt(BeamListHandle* a, ulong _Pos) {

@@ -865,11 +865,11 @@ internal unsafe partial class Module1 {
 	}
 
 	/// <summary>
-	/// Fills the sequence by calling ozk with an iterator tag built from a default random-access tag.
+	/// Fills the sequence by calling FillSequenceFromRange with an iterator tag built from a default random-access tag.
 	/// </summary>
 	internal static void FillSequence(ElementSequence* sequence, std.SequenceSourceIterator _First, std.SequenceSourceIterator _Last) {
 		std.forward_iterator_tag tag = default(std.random_access_iterator_tag);
-		ozk(sequence, _First, _Last, tag);
+		FillSequenceFromRange(sequence, _First, _Last, tag);
 	}
 
 	internal static std.random_access_iterator_tag* ForwardRandomAccessTag(std.random_access_iterator_tag* _Tag, std.SequenceSourceIterator* _Iter) {
