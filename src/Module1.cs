@@ -231,9 +231,8 @@ internal partial class Module1 {
 
 	/// <summary>
 	/// Brightness factor for tinted icons. Any blue gives 0.8, red greater than green gives 1.0,
-	/// otherwise 0.9. The four tinting branches in CreateIconVariant compute the same factor inline
-	/// from the colour layer's pixel with R &gt; G, which gives the same result as R &lt;= G picking
-	/// 0.9.
+	/// otherwise 0.9. The four tinting branches of CreateIconVariant take it from the colour
+	/// layer's pixel.
 	/// </summary>
 	internal static double GetLuminanceWeight(int R, int G, int B) {
 		return B != 0 ? 0.8 : R <= G ? 0.9 : 1.0;
@@ -322,7 +321,7 @@ internal partial class Module1 {
 						// The divisor linePixel.A + colorPixel.A is at least 1 here, because
 						// colorPixel.A > 0, so it cannot divide by zero.
 						if (colorPixel.A > 0) {
-							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							brightness = (float)GetLuminanceWeight(colorPixel.R, colorPixel.G, colorPixel.B);
 							double transparency = 1.0 - colorPixel.A / 255.0;
 							int alpha = (int)((1.0 - (1.0 - linePixel.A / 255.0) * transparency) * 255.0);
 							double redSum = colorPixel.A * R + linePixel.A * linePixel.R;
@@ -348,7 +347,7 @@ internal partial class Module1 {
 					for (int y = 0; y <= bitmap.Height - 1; y++) {
 						Color colorPixel = colorIcon.GetPixel(x, y);
 						if (colorPixel.A > 0) {
-							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							brightness = (float)GetLuminanceWeight(colorPixel.R, colorPixel.G, colorPixel.B);
 							color = Color.FromArgb(colorPixel.A, (int)(R * (double)brightness), (int)(G * (double)brightness), (int)(B * (double)brightness));
 						} else {
 							color = Color.FromArgb(0, R, G, B);
@@ -378,7 +377,7 @@ internal partial class Module1 {
 						Color featurePixel = featureIcon.GetPixel(x, y);
 						Color colorPixel = colorIcon.GetPixel(x, y);
 						if (colorPixel.A > 0) {
-							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							brightness = (float)GetLuminanceWeight(colorPixel.R, colorPixel.G, colorPixel.B);
 							double transparency = 1.0 - colorPixel.A / 255.0;
 							int alpha = (int)((1.0 - (1.0 - featurePixel.A / 255.0) * transparency) * 255.0);
 							double redSum = colorPixel.A * R + featurePixel.A * featurePixel.R;
@@ -408,7 +407,7 @@ internal partial class Module1 {
 						if (thinLinePixel.A <= 0 && colorPixel.A <= 0) {
 							color = Color.FromArgb(0, R, G, B);
 						} else {
-							brightness = (float)(colorPixel.B != 0 ? 0.8 : colorPixel.R > colorPixel.G ? 1.0 : 0.9);
+							brightness = (float)GetLuminanceWeight(colorPixel.R, colorPixel.G, colorPixel.B);
 							// The colour layer counts at half opacity in the alpha. The thin line
 							// counts five times in the colour mix, so thin strokes stay prominent.
 							double transparency = 1.0 - colorPixel.A / 255.0 * 0.5;
